@@ -1,0 +1,16 @@
+using System;
+using DevExpress.XtraBars.Localization;
+
+namespace desktoptodo2 {
+    public class MyBarLocalizer : BarLocalizer {
+        public override string GetLocalizedString(BarString id) {
+            if (id == BarString.ReorderAndRename) {
+                string str = base.GetLocalizedString(id);
+                string nstr = str.Replace("&", "").Replace("...", "");
+                return nstr;
+            }
+
+            return base.GetLocalizedString(id);
+        }
+    }
+}
