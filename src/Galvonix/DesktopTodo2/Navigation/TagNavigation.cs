@@ -1,3 +1,4 @@
+using Galvonix.DesktopTodo2.Util;
 using Galvonix.DesktopTodo2.DataAccess;
 using Galvonix.DesktopTodo2.Model;
 using System.Collections.Generic;

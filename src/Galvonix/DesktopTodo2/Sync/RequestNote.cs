@@ -25,10 +25,10 @@ namespace Galvonix.DesktopTodo2.Sync
 			// Constructing a RequestNote always turns hiding of completed data off and saves it,
 			// so the guards in GetNotes and DeleteNote pass for this instance unless the setting
 			// is switched on again.
-			if (Util.Settings.It.HideCompletedData)
+			if (Properties.Settings.Default.HideCompletedData)
 			{
-				Util.Settings.It.HideCompletedData = false;
-				Util.Settings.It.Save();
+				Properties.Settings.Default.HideCompletedData = false;
+				Properties.Settings.Default.Save();
 			}
 			
 
@@ -45,7 +45,7 @@ namespace Galvonix.DesktopTodo2.Sync
 		public void GetNotes(DateTime lastEdit, string token, int start)
 		{
 			// No sync if completed data are hidden!
-			if (Util.Settings.It.HideCompletedData)
+			if (Properties.Settings.Default.HideCompletedData)
 				return;
 
 
@@ -88,7 +88,7 @@ namespace Galvonix.DesktopTodo2.Sync
 		public void DeleteNote(List<string> noteIds, string token)
 		{
 			// No sync if completed data are hidden!
-			if (Util.Settings.It.HideCompletedData)
+			if (Properties.Settings.Default.HideCompletedData)
 				return;
 
 			mArg = new ResponseEventArgs();
@@ -121,7 +121,7 @@ namespace Galvonix.DesktopTodo2.Sync
 		{
 			// Checked again at parse time, because the setting can change while the request is in
 			// flight.
-			if (Util.Settings.It.HideCompletedData)
+			if (Properties.Settings.Default.HideCompletedData)
 				return;
 			
 			
