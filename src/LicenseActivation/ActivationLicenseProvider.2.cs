@@ -10,6 +10,8 @@ namespace LicenseActivation
     {
         internal partial class KeyTextBuilder
         {
+            internal string accumulatedText = "";
+
             /// <summary>
             /// Appends one value to the key text. Values are appended in call order, so callers
             /// must keep the same order when building and when comparing key text.

@@ -23,6 +23,56 @@ namespace LicenseActivation
     /// </summary>
     internal partial class ActivationLicenseProvider : LicenseProvider
     {
+        /// <summary>
+        /// Grants a license only when LicenseBlob is signed, its data loads, and it is valid and not
+        /// expired; otherwise refuses.
+        /// </summary>
+        public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
+        {
+            LicenseBlobReader reader = new LicenseBlobReader();
+            if (reader.VerifySignature(LicenseBlob) && reader.LoadLicenseData(LicenseBlob)
+                && reader.IsValid && !reader.IsExpired && reader.ExpiryDate >= DateTime.Today)
+                return new ActivationLicense(type.FullName);
+            if (allowExceptions)
+                throw new LicenseException(type, instance);
+            return null;
+        }
+
+        internal static RSACryptoServiceProvider LoadPublicKey(string keyXml)
+        {
+            RSACryptoServiceProvider rsa = new RSACryptoServiceProvider();
+            rsa.FromXmlString(keyXml);
+            return rsa;
+        }
+
+        internal static bool VerifySignedData(RSACryptoServiceProvider key, byte[] data, byte[] signature)
+        {
+            return key.VerifyData(data, new SHA1CryptoServiceProvider(), signature);
+        }
+
+        private class ActivationLicense : License
+        {
+            private string licenseKey;
+
+            public ActivationLicense(string key)
+            {
+                licenseKey = key;
+            }
+
+            public override string LicenseKey
+            {
+                get { return licenseKey; }
+            }
+
+            public override void Dispose()
+            {
+            }
+        }
+
+        internal class ActivationResult
+        {
+        }
+
         private partial class LicenseBlobReader
         {
             private static Dictionary<string, int> keywordIndex;
@@ -48,63 +98,63 @@ namespace LicenseActivation
                             if (keywordIndex == null)
                             {
                                 Dictionary<string, int> index = new Dictionary<string, int>(57);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(64818), 0);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(64862), 1);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(64896), 2);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(64918), 3);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(64940), 4);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(64968), 5);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(64978), 6);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(64988), 7);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65000), 8);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65008), 9);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65032), 10);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65058), 11);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65068), 12);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65090), 13);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65118), 14);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65138), 15);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65168), 16);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65192), 17);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65236), 18);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65268), 19);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65306), 20);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65338), 21);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65382), 22);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65414), 23);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65458), 24);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65482), 25);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65518), 26);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65536), 27);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65566), 28);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65590), 29);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65626), 30);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65648), 31);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65682), 32);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65698), 33);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65746), 34);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65800), 35);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65826), 36);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65860), 37);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65908), 38);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65934), 39);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65960), 40);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(65998), 41);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66044), 42);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66080), 43);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66110), 44);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66134), 45);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66166), 46);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66204), 47);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66242), 48);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66292), 49);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66350), 50);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66398), 51);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66440), 52);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66476), 53);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66520), 54);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66564), 55);
-                                index.Add(AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66590), 56);
+                                index.Add(AppRuntime.ConstantStrings.Get(64818), 0);
+                                index.Add(AppRuntime.ConstantStrings.Get(64862), 1);
+                                index.Add(AppRuntime.ConstantStrings.Get(64896), 2);
+                                index.Add(AppRuntime.ConstantStrings.Get(64918), 3);
+                                index.Add(AppRuntime.ConstantStrings.Get(64940), 4);
+                                index.Add(AppRuntime.ConstantStrings.Get(64968), 5);
+                                index.Add(AppRuntime.ConstantStrings.Get(64978), 6);
+                                index.Add(AppRuntime.ConstantStrings.Get(64988), 7);
+                                index.Add(AppRuntime.ConstantStrings.Get(65000), 8);
+                                index.Add(AppRuntime.ConstantStrings.Get(65008), 9);
+                                index.Add(AppRuntime.ConstantStrings.Get(65032), 10);
+                                index.Add(AppRuntime.ConstantStrings.Get(65058), 11);
+                                index.Add(AppRuntime.ConstantStrings.Get(65068), 12);
+                                index.Add(AppRuntime.ConstantStrings.Get(65090), 13);
+                                index.Add(AppRuntime.ConstantStrings.Get(65118), 14);
+                                index.Add(AppRuntime.ConstantStrings.Get(65138), 15);
+                                index.Add(AppRuntime.ConstantStrings.Get(65168), 16);
+                                index.Add(AppRuntime.ConstantStrings.Get(65192), 17);
+                                index.Add(AppRuntime.ConstantStrings.Get(65236), 18);
+                                index.Add(AppRuntime.ConstantStrings.Get(65268), 19);
+                                index.Add(AppRuntime.ConstantStrings.Get(65306), 20);
+                                index.Add(AppRuntime.ConstantStrings.Get(65338), 21);
+                                index.Add(AppRuntime.ConstantStrings.Get(65382), 22);
+                                index.Add(AppRuntime.ConstantStrings.Get(65414), 23);
+                                index.Add(AppRuntime.ConstantStrings.Get(65458), 24);
+                                index.Add(AppRuntime.ConstantStrings.Get(65482), 25);
+                                index.Add(AppRuntime.ConstantStrings.Get(65518), 26);
+                                index.Add(AppRuntime.ConstantStrings.Get(65536), 27);
+                                index.Add(AppRuntime.ConstantStrings.Get(65566), 28);
+                                index.Add(AppRuntime.ConstantStrings.Get(65590), 29);
+                                index.Add(AppRuntime.ConstantStrings.Get(65626), 30);
+                                index.Add(AppRuntime.ConstantStrings.Get(65648), 31);
+                                index.Add(AppRuntime.ConstantStrings.Get(65682), 32);
+                                index.Add(AppRuntime.ConstantStrings.Get(65698), 33);
+                                index.Add(AppRuntime.ConstantStrings.Get(65746), 34);
+                                index.Add(AppRuntime.ConstantStrings.Get(65800), 35);
+                                index.Add(AppRuntime.ConstantStrings.Get(65826), 36);
+                                index.Add(AppRuntime.ConstantStrings.Get(65860), 37);
+                                index.Add(AppRuntime.ConstantStrings.Get(65908), 38);
+                                index.Add(AppRuntime.ConstantStrings.Get(65934), 39);
+                                index.Add(AppRuntime.ConstantStrings.Get(65960), 40);
+                                index.Add(AppRuntime.ConstantStrings.Get(65998), 41);
+                                index.Add(AppRuntime.ConstantStrings.Get(66044), 42);
+                                index.Add(AppRuntime.ConstantStrings.Get(66080), 43);
+                                index.Add(AppRuntime.ConstantStrings.Get(66110), 44);
+                                index.Add(AppRuntime.ConstantStrings.Get(66134), 45);
+                                index.Add(AppRuntime.ConstantStrings.Get(66166), 46);
+                                index.Add(AppRuntime.ConstantStrings.Get(66204), 47);
+                                index.Add(AppRuntime.ConstantStrings.Get(66242), 48);
+                                index.Add(AppRuntime.ConstantStrings.Get(66292), 49);
+                                index.Add(AppRuntime.ConstantStrings.Get(66350), 50);
+                                index.Add(AppRuntime.ConstantStrings.Get(66398), 51);
+                                index.Add(AppRuntime.ConstantStrings.Get(66440), 52);
+                                index.Add(AppRuntime.ConstantStrings.Get(66476), 53);
+                                index.Add(AppRuntime.ConstantStrings.Get(66520), 54);
+                                index.Add(AppRuntime.ConstantStrings.Get(66564), 55);
+                                index.Add(AppRuntime.ConstantStrings.Get(66590), 56);
                                 keywordIndex = index;
                             }
                             int keyword;
@@ -301,7 +351,7 @@ namespace LicenseActivation
 
             internal bool ParseFlag(string e)
             {
-                if (e == AppRuntime.ConstantStrings.PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(66620)) return true;
+                if (e == AppRuntime.ConstantStrings.Get(66620)) return true;
                 return false;
             }
             internal Int32 ParseInt32(string e)

@@ -8,5 +8,9 @@ namespace Licensing
 {
     internal partial class CustomLicenseProvider : LicenseProvider
     {
+        public override License GetLicense(LicenseContext context, System.Type type, object instance, bool allowExceptions)
+        {
+            return new LicenseActivation.ActivationLicenseProvider().GetLicense(context, type, instance, allowExceptions);
+        }
     }
 }

@@ -1,0 +1,16 @@
+// Stands in for the licence code's hidden-string runtime: it decodes nothing, so every hidden string is empty.
+namespace AppRuntime
+{
+    internal static class ConstantStrings
+    {
+        internal static string Get(int index)
+        {
+            return "";
+        }
+    }
+
+    internal static class TermsCatalog
+    {
+        internal static readonly string CurrentVersion = typeof(TermsCatalog).Assembly.GetName().Version.ToString();
+    }
+}
