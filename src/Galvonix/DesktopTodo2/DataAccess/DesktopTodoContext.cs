@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Data.Entity.Migrations;
+using System.Data.SQLite;
 using System.Linq;
 
 namespace Galvonix.DesktopTodo2.DataAccess
@@ -38,7 +39,7 @@ namespace Galvonix.DesktopTodo2.DataAccess
         public DbSet<Tag> Tags { get => _tags; set => _tags = value; }
        
 
-        public DesktopTodoContext()
+        public DesktopTodoContext() : base(new SQLiteConnection("Data Source=" + ConfigUtil.GetPath("DesktopTodo2.db")), true)
         {
             Database.SetInitializer(new MigrateDatabaseToLatestVersion<DesktopTodoContext, Configuration>());
         }
@@ -73,17 +74,17 @@ namespace Galvonix.DesktopTodo2.DataAccess
 
         public void DeleteFolder(Folder folder)
         {
-            // Tasks of a removed folder move to id 1, the entry InitData seeds as the "none"
+            // Tasks of a removed folder move to ID_NONE, the entry InitData seeds as the "none"
             // folder, so their foreign keys stay valid.
-            folder.Tasks?.ForEach((e) => e.FolderId = 1);
+            folder.Tasks?.ForEach((e) => e.FolderId = DesktopTodoObject.ID_NONE);
             Folders.Remove(folder);
             SaveChanges();
         }
 
         public void DeleteContext(Context context)
         {
-            // Same rule as DeleteFolder: orphaned tasks fall back to context id 1.
-            context.Tasks?.ForEach((e) => e.ContextId = 1);
+            // Same rule as DeleteFolder: orphaned tasks fall back to context ID_NONE.
+            context.Tasks?.ForEach((e) => e.ContextId = DesktopTodoObject.ID_NONE);
             Contexts.Remove(context);
             SaveChanges();
         }
@@ -92,10 +93,10 @@ namespace Galvonix.DesktopTodo2.DataAccess
         //For ocassional or big changes to tag storage, like bulk rename 
         public void RefreshTags()
         {
-            // Every tag except id 1, the seeded "none" tag, is dropped, then the list is rebuilt
+            // Every tag except ID_NONE, the seeded "none" tag, is dropped, then the list is rebuilt
             // from task text. Nothing is saved until all tasks have been scanned.
             foreach (var tag in Tags)
-                if (tag.Id != 1)
+                if (tag.Id != DesktopTodoObject.ID_NONE)
                     Tags.Remove(tag);
 
             foreach (var task in Tasks)
@@ -166,7 +167,7 @@ namespace Galvonix.DesktopTodo2.DataAccess
                 context.Database.ExecuteSqlCommand("DELETE FROM AccessToken");
                 context.Database.ExecuteSqlCommand("DELETE FROM AccountInfo");
                 context.Database.ExecuteSqlCommand("DELETE FROM SyncInfo");
-                // The "none" rows are seeded again after the wipe so the id 1 fallbacks keep
+                // The "none" rows are seeded again after the wipe so the ID_NONE fallbacks keep
                 // working.
                 context.InitData();
                 context.SaveChanges();               
@@ -177,8 +178,9 @@ namespace Galvonix.DesktopTodo2.DataAccess
         {
             base.OnModelCreating(modelBuilder);
 
-            modelBuilder.Entity<AccountInfo>().HasKey(e => e.UserId);
-            modelBuilder.Entity<AccessToken>().HasKey(e => e.Token);
+            modelBuilder.Entity<AccountInfo>().HasKey(e => e.UserId).ToTable("AccountInfo");
+            modelBuilder.Entity<AccessToken>().HasKey(e => e.Token).ToTable("AccessToken");
+            modelBuilder.Entity<SyncInfo>().ToTable("SyncInfo");
         }
     }
 }

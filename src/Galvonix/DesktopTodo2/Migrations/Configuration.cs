@@ -9,6 +9,7 @@ namespace Galvonix.DesktopTodo2.Migrations
         {
             // Schema changes need explicit migration classes; none are generated automatically.
             AutomaticMigrationsEnabled = false;
+            SetSqlGenerator("System.Data.SQLite", new SQLiteMigrationSqlGenerator());
         }
 
         protected override void Seed(DesktopTodoContext context)

@@ -16,31 +16,31 @@ namespace Galvonix.DesktopTodo2.Migrations
 		public override void Up()
 		{
 	CreateTable(
-				"Todoes",
+				"AccessToken",
 				c => new
             	{
                 	Token = c.String(nullable: false, maxLength: 4000),
-                	Title = c.String(maxLength: 4000),
-                	IsTrashed = c.Int(nullable: false),
-                	Body = c.String(maxLength: 4000),
-                	BodyMarkdown = c.String(maxLength: 4000),
-                	CreatedDate = c.DateTime(nullable: false),
+                	RefreshToken = c.String(maxLength: 4000),
+                	Expiration = c.Int(nullable: false),
+                	TokenType = c.String(maxLength: 4000),
+                	Scope = c.String(maxLength: 4000),
+                	CreationTime = c.DateTime(nullable: false),
             	})
             	.PrimaryKey(t => t.Token);
 	CreateTable(
-				"Notifications",
+				"AccountInfo",
 				c => new
             	{
                 	UserId = c.String(nullable: false, maxLength: 4000),
-                	Title = c.String(maxLength: 4000),
-                	Message = c.String(maxLength: 4000),
-                	CurrentWarningAction = c.Int(nullable: false),
-                	ExpirationDateTime = c.DateTime(nullable: false),
-                	WarningDateTime = c.DateTime(nullable: false),
-                	SnoozeDateTime = c.DateTime(nullable: false),
-                	LastShownDate = c.DateTime(nullable: false),
-                	CreatedDate = c.DateTime(nullable: false),
-                	ModifiedDate = c.DateTime(nullable: false),
+                	Alias = c.String(maxLength: 4000),
+                	Email = c.String(maxLength: 4000),
+                	TimeZone = c.Int(nullable: false),
+                	LastEditFolder = c.DateTime(nullable: false),
+                	LastEditContext = c.DateTime(nullable: false),
+                	LastEditTask = c.DateTime(nullable: false),
+                	LastDeleteTask = c.DateTime(nullable: false),
+                	LastEditNote = c.DateTime(nullable: false),
+                	LastDeleteNote = c.DateTime(nullable: false),
             	})
             	.PrimaryKey(t => t.UserId);
 	CreateTable(
@@ -53,42 +53,42 @@ namespace Galvonix.DesktopTodo2.Migrations
                 	SyncInfo_Id1 = c.String(maxLength: 4000),
             	})
             	.PrimaryKey(t => t.Id)
-            	.ForeignKey("SyncInfos", t => t.SyncInfo_Id)
-            	.ForeignKey("SyncInfos", t => t.SyncInfo_Id1)
+            	.ForeignKey("SyncInfo", t => t.SyncInfo_Id)
+            	.ForeignKey("SyncInfo", t => t.SyncInfo_Id1)
             	.Index(t => t.SyncInfo_Id)
             	.Index(t => t.SyncInfo_Id1);
 	CreateTable(
-				"SyncInfos",
+				"Tasks",
 				c => new
             	{
                 	Id = c.String(nullable: false, maxLength: 4000),
                 	Title = c.String(maxLength: 4000),
-                	Body = c.String(),
-                	BodyMarkdown = c.String(maxLength: 4000),
+                	Tag = c.String(),
+                	Note = c.String(maxLength: 4000),
                 	ParentId = c.String(maxLength: 4000),
                 	ContextId = c.String(maxLength: 4000),
                 	FolderId = c.String(maxLength: 4000),
                 	Priority = c.Int(nullable: false),
                 	Status = c.Int(nullable: false),
-                	CreatedDate = c.DateTime(nullable: false),
-                	ModifiedDate = c.DateTime(nullable: false),
+                	StartTime = c.DateTime(nullable: false),
+                	DueTime = c.DateTime(nullable: false),
                 	StartDate = c.DateTime(nullable: false),
                 	DueDate = c.DateTime(nullable: false),
-                	IsTrashed = c.Int(nullable: false),
-                	IsSoftDelete = c.Boolean(nullable: false),
-                	SyncDate = c.DateTime(nullable: false),
-                	ExternalId = c.String(maxLength: 4000),
+                	Reminder = c.Int(nullable: false),
+                	ReminderDismissed = c.Boolean(nullable: false),
+                	CompletionDate = c.DateTime(nullable: false),
+                	Repeat = c.String(maxLength: 4000),
                 	SyncInfo_Id = c.String(maxLength: 4000),
                 	SyncInfo_Id1 = c.String(maxLength: 4000),
                 	SyncInfo_Id2 = c.String(maxLength: 4000),
             	})
             	.PrimaryKey(t => t.Id)
-            	.ForeignKey("SyncInfos", t => t.ParentId)
-            	.ForeignKey("SyncRefs", t => t.ContextId)
+            	.ForeignKey("Tasks", t => t.ParentId)
+            	.ForeignKey("Contexts", t => t.ContextId)
             	.ForeignKey("Folders", t => t.FolderId)
-            	.ForeignKey("SyncInfos", t => t.SyncInfo_Id)
-            	.ForeignKey("SyncInfos", t => t.SyncInfo_Id1)
-            	.ForeignKey("SyncInfos", t => t.SyncInfo_Id2)
+            	.ForeignKey("SyncInfo", t => t.SyncInfo_Id)
+            	.ForeignKey("SyncInfo", t => t.SyncInfo_Id1)
+            	.ForeignKey("SyncInfo", t => t.SyncInfo_Id2)
             	.Index(t => t.ParentId)
             	.Index(t => t.ContextId)
             	.Index(t => t.FolderId)
@@ -96,7 +96,7 @@ namespace Galvonix.DesktopTodo2.Migrations
             	.Index(t => t.SyncInfo_Id1)
             	.Index(t => t.SyncInfo_Id2);
 	CreateTable(
-				"SyncRefs",
+				"Contexts",
 				c => new
             	{
                 	Id = c.String(nullable: false, maxLength: 4000),
@@ -105,25 +105,25 @@ namespace Galvonix.DesktopTodo2.Migrations
                 	SyncInfo_Id1 = c.String(maxLength: 4000),
             	})
             	.PrimaryKey(t => t.Id)
-            	.ForeignKey("SyncInfos", t => t.SyncInfo_Id)
-            	.ForeignKey("SyncInfos", t => t.SyncInfo_Id1)
+            	.ForeignKey("SyncInfo", t => t.SyncInfo_Id)
+            	.ForeignKey("SyncInfo", t => t.SyncInfo_Id1)
             	.Index(t => t.SyncInfo_Id)
             	.Index(t => t.SyncInfo_Id1);
 	CreateTable(
-				"Favorites",
+				"Notes",
 				c => new
             	{
                 	Id = c.String(nullable: false, maxLength: 4000),
-                	Name = c.String(maxLength: 4000),
-                	Query = c.String(),
+                	Title = c.String(maxLength: 4000),
+                	Text = c.String(),
                 	FolderId = c.String(maxLength: 4000),
                 	SyncInfo_Id = c.String(maxLength: 4000),
                 	SyncInfo_Id1 = c.String(maxLength: 4000),
             	})
             	.PrimaryKey(t => t.Id)
             	.ForeignKey("Folders", t => t.FolderId)
-            	.ForeignKey("SyncInfos", t => t.SyncInfo_Id)
-            	.ForeignKey("SyncInfos", t => t.SyncInfo_Id1)
+            	.ForeignKey("SyncInfo", t => t.SyncInfo_Id)
+            	.ForeignKey("SyncInfo", t => t.SyncInfo_Id1)
             	.Index(t => t.FolderId)
             	.Index(t => t.SyncInfo_Id)
             	.Index(t => t.SyncInfo_Id1);
@@ -133,17 +133,17 @@ namespace Galvonix.DesktopTodo2.Migrations
             	{
                 	Id = c.String(nullable: false, maxLength: 4000),
                 	Name = c.String(maxLength: 4000),
-                	NormalizedName = c.String(maxLength: 4000),
-                	Description = c.String(maxLength: 4000),
-                	TagGroupId = c.String(maxLength: 4000),
             	})
             	.PrimaryKey(t => t.Id);
 	CreateTable(
-				"TagGroups",
+				"SyncInfo",
 				c => new
             	{
                 	Id = c.String(nullable: false, maxLength: 4000),
-                	HexColor = c.String(maxLength: 4000),
+                	FoldersDeleted = c.String(maxLength: 4000),
+                	ContextsDeleted = c.String(maxLength: 4000),
+                	TasksDeleted = c.String(maxLength: 4000),
+                	NotesDeleted = c.String(maxLength: 4000),
             	})
             	.PrimaryKey(t => t.Id);
 	}

@@ -10,13 +10,13 @@ namespace Galvonix.DesktopTodo2.Migrations
         /// </summary>
         public override void Up()
         {
-            AddColumn("dbo.Task", "Snooze", c => c.Int(nullable: false, defaultValue: 0));
+            AddColumn("dbo.Tasks", "Snooze", c => c.Int(nullable: false, defaultValue: 0));
         }
         
         public override void Down()
         {
             // Discards every stored snooze count.
-            DropColumn("dbo.Task", "Snooze");
+            DropColumn("dbo.Tasks", "Snooze");
         }
     }
 }
