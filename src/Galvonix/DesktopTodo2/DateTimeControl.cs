@@ -24,6 +24,11 @@ namespace Galvonix.DesktopTodo2
       }
     }
 
+    /// <summary>
+    /// True when the popup was closed with OK, false when cancelled.
+    /// </summary>
+    public bool IsAccepted { get; private set; }
+
     public DateTimeControl()
     {
       InitializeComponent();
@@ -38,6 +43,7 @@ namespace Galvonix.DesktopTodo2
     /// </summary>
     private void Ok_Click(object sender, EventArgs e)
     {
+      IsAccepted = true;
       (Parent as PopupContainerControl).OwnerEdit.ClosePopup();
     }
 
@@ -46,6 +52,7 @@ namespace Galvonix.DesktopTodo2
     /// </summary>
     private void Cancel_Click(object sender, EventArgs e)
     {
+      IsAccepted = false;
       (Parent as PopupContainerControl).OwnerEdit.CancelPopup();
     }
   }

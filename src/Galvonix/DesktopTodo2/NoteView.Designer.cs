@@ -73,7 +73,7 @@ namespace Galvonix.DesktopTodo2
             this.repositoryItemLookUpEdit.DisplayMember = "Name";
             this.repositoryItemLookUpEdit.Name = "repositoryItemLookUpEdit";
             this.repositoryItemLookUpEdit.NullText = "";
-            this.repositoryItemLookUpEdit.ValueMember = "Name";
+            this.repositoryItemLookUpEdit.ValueMember = "";
             // 
             // mainSplitContainer
             // 

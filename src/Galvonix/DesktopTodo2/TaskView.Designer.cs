@@ -264,9 +264,9 @@ namespace Galvonix.DesktopTodo2
             // 
             // gridColumnCompleted
             // 
-            this.gridColumnCompleted.Caption = "Completed";
+            this.gridColumnCompleted.Caption = "Folder";
             this.gridColumnCompleted.ColumnEdit = this.repositoryItemLookUpEditTaskDone;
-            this.gridColumnCompleted.FieldName = "Completed";
+            this.gridColumnCompleted.FieldName = "Folder";
             this.gridColumnCompleted.Name = "gridColumnCompleted";
             this.gridColumnCompleted.OptionsFilter.AllowFilter = false;
             this.gridColumnCompleted.OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
@@ -281,16 +281,16 @@ namespace Galvonix.DesktopTodo2
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.repositoryItemLookUpEditTaskDone.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("TaskDone", "Task Done")});
-            this.repositoryItemLookUpEditTaskDone.DisplayMember = "TaskDone";
+            this.repositoryItemLookUpEditTaskDone.DisplayMember = "Name";
             this.repositoryItemLookUpEditTaskDone.Name = "repositoryItemLookUpEditTaskDone";
             this.repositoryItemLookUpEditTaskDone.ShowHeader = false;
-            this.repositoryItemLookUpEditTaskDone.ValueMember = "TaskDone";
+            this.repositoryItemLookUpEditTaskDone.ValueMember = "";
             // 
             // gridColumnTask
             // 
-            this.gridColumnTask.Caption = "Task";
+            this.gridColumnTask.Caption = "Context";
             this.gridColumnTask.ColumnEdit = this.repositoryItemLookUpEditTask;
-            this.gridColumnTask.FieldName = "Task";
+            this.gridColumnTask.FieldName = "Context";
             this.gridColumnTask.Name = "gridColumnTask";
             this.gridColumnTask.OptionsFilter.AllowFilter = false;
             this.gridColumnTask.OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
@@ -305,16 +305,16 @@ namespace Galvonix.DesktopTodo2
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.repositoryItemLookUpEditTask.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Task", "Task")});
-            this.repositoryItemLookUpEditTask.DisplayMember = "Task";
+            this.repositoryItemLookUpEditTask.DisplayMember = "Name";
             this.repositoryItemLookUpEditTask.Name = "repositoryItemLookUpEditTask";
             this.repositoryItemLookUpEditTask.ShowHeader = false;
-            this.repositoryItemLookUpEditTask.ValueMember = "TaskId";
+            this.repositoryItemLookUpEditTask.ValueMember = "";
             // 
             // gridColumnIsReminderless
             // 
-            this.gridColumnIsReminderless.Caption = "Reminderless";
+            this.gridColumnIsReminderless.Caption = "Done";
             this.gridColumnIsReminderless.ColumnEdit = this.repositoryItemCheckEditReminder;
-            this.gridColumnIsReminderless.FieldName = "IsReminderless";
+            this.gridColumnIsReminderless.FieldName = "Completed";
             this.gridColumnIsReminderless.Name = "gridColumnIsReminderless";
             this.gridColumnIsReminderless.OptionsColumn.AllowSize = false;
             this.gridColumnIsReminderless.OptionsColumn.FixedWidth = true;
@@ -332,9 +332,9 @@ namespace Galvonix.DesktopTodo2
             // 
             // gridColumnCalendarDate
             // 
-            this.gridColumnCalendarDate.Caption = "Date";
+            this.gridColumnCalendarDate.Caption = "Status";
             this.gridColumnCalendarDate.ColumnEdit = this.repositoryItemComboBoxCalendarDate;
-            this.gridColumnCalendarDate.FieldName = "CalendarDate";
+            this.gridColumnCalendarDate.FieldName = "StatusString";
             this.gridColumnCalendarDate.Name = "gridColumnCalendarDate";
             this.gridColumnCalendarDate.OptionsFilter.AllowFilter = false;
             this.gridColumnCalendarDate.SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;
@@ -363,9 +363,9 @@ namespace Galvonix.DesktopTodo2
             // 
             // gridColumnTaskTime
             // 
-            this.gridColumnTaskTime.Caption = "Time";
+            this.gridColumnTaskTime.Caption = "Priority";
             this.gridColumnTaskTime.ColumnEdit = this.repositoryItemComboBoxTaskTime;
-            this.gridColumnTaskTime.FieldName = "TaskTime";
+            this.gridColumnTaskTime.FieldName = "PriorityString";
             this.gridColumnTaskTime.Name = "gridColumnTaskTime";
             this.gridColumnTaskTime.OptionsFilter.AllowFilter = false;
             this.gridColumnTaskTime.SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;
@@ -388,9 +388,9 @@ namespace Galvonix.DesktopTodo2
             // 
             // gridColumnProjectId
             // 
-            this.gridColumnProjectId.Caption = "Project";
+            this.gridColumnProjectId.Caption = "Start";
             this.gridColumnProjectId.ColumnEdit = this.repositoryItemPopupContainerEditProject;
-            this.gridColumnProjectId.FieldName = "ProjectId";
+            this.gridColumnProjectId.FieldName = "StartDateTimeString";
             this.gridColumnProjectId.Name = "gridColumnProjectId";
             this.gridColumnProjectId.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.True;
             this.gridColumnProjectId.OptionsFilter.AllowFilter = false;
@@ -416,9 +416,9 @@ namespace Galvonix.DesktopTodo2
             // 
             // gridColumnDueDateDate
             // 
-            this.gridColumnDueDateDate.Caption = "Day";
+            this.gridColumnDueDateDate.Caption = "Due";
             this.gridColumnDueDateDate.ColumnEdit = this.repositoryItemPopupContainerEditProject;
-            this.gridColumnDueDateDate.FieldName = "DueDateDate";
+            this.gridColumnDueDateDate.FieldName = "DueDateTimeString";
             this.gridColumnDueDateDate.Name = "gridColumnDueDateDate";
             this.gridColumnDueDateDate.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
             this.gridColumnDueDateDate.OptionsFilter.AllowFilter = false;
@@ -558,8 +558,8 @@ namespace Galvonix.DesktopTodo2
             // 
             // gridColumnTaskId
             // 
-            this.gridColumnTaskId.Caption = "Task Id";
-            this.gridColumnTaskId.FieldName = "TaskId";
+            this.gridColumnTaskId.Caption = "Title";
+            this.gridColumnTaskId.FieldName = "Title";
             this.gridColumnTaskId.Name = "gridColumnTaskId";
             this.gridColumnTaskId.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
             this.gridColumnTaskId.OptionsFilter.AllowFilter = false;
@@ -569,9 +569,9 @@ namespace Galvonix.DesktopTodo2
             // 
             // gridColumnFinishDate
             // 
-            this.gridColumnFinishDate.Caption = "Finish";
+            this.gridColumnFinishDate.Caption = "Tag";
             this.gridColumnFinishDate.ColumnEdit = this.repositoryItemPopupContainerEditFinishDate;
-            this.gridColumnFinishDate.FieldName = "FinishDate";
+            this.gridColumnFinishDate.FieldName = "Tag";
             this.gridColumnFinishDate.Name = "gridColumnFinishDate";
             this.gridColumnFinishDate.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.True;
             this.gridColumnFinishDate.Visible = true;
@@ -592,9 +592,9 @@ namespace Galvonix.DesktopTodo2
             // 
             // gridColumnPriority
             // 
-            this.gridColumnPriority.Caption = "Notes";
+            this.gridColumnPriority.Caption = "Note";
             this.gridColumnPriority.ColumnEdit = this.repositoryItemMemoExEditPriority;
-            this.gridColumnPriority.FieldName = "Notes";
+            this.gridColumnPriority.FieldName = "Note";
             this.gridColumnPriority.Name = "gridColumnPriority";
             this.gridColumnPriority.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
             this.gridColumnPriority.OptionsFilter.AllowFilter = false;
@@ -843,7 +843,7 @@ namespace Galvonix.DesktopTodo2
             this.layoutControlItemRecurType.Location = new System.Drawing.Point(0, 24);
             this.layoutControlItemRecurType.Name = "layoutControlItemRecurType";
             this.layoutControlItemRecurType.Size = new System.Drawing.Size(126, 24);
-            this.layoutControlItemRecurType.Text = "Type";
+            this.layoutControlItemRecurType.Text = "Priority";
             this.layoutControlItemRecurType.TextSize = new System.Drawing.Size(44, 13);
             // 
             // layoutControlItemSpentMinutes
@@ -873,7 +873,7 @@ namespace Galvonix.DesktopTodo2
             this.layoutControlItemLateDueDate.Location = new System.Drawing.Point(378, 0);
             this.layoutControlItemLateDueDate.Name = "layoutControlItemLateDueDate";
             this.layoutControlItemLateDueDate.Size = new System.Drawing.Size(127, 24);
-            this.layoutControlItemLateDueDate.Text = "Late";
+            this.layoutControlItemLateDueDate.Text = "Start";
             this.layoutControlItemLateDueDate.TextSize = new System.Drawing.Size(44, 13);
             // 
             // layoutControlItemSpentMinutesDisplay
@@ -883,7 +883,7 @@ namespace Galvonix.DesktopTodo2
             this.layoutControlItemSpentMinutesDisplay.Location = new System.Drawing.Point(126, 24);
             this.layoutControlItemSpentMinutesDisplay.Name = "layoutControlItemSpentMinutesDisplay";
             this.layoutControlItemSpentMinutesDisplay.Size = new System.Drawing.Size(126, 24);
-            this.layoutControlItemSpentMinutesDisplay.Text = "Spent Minutes Display";
+            this.layoutControlItemSpentMinutesDisplay.Text = "Status";
             this.layoutControlItemSpentMinutesDisplay.TextSize = new System.Drawing.Size(44, 13);
             // 
             // layoutControlItemRemainingTime
@@ -903,7 +903,7 @@ namespace Galvonix.DesktopTodo2
             this.layoutControlItemTotalTime.Location = new System.Drawing.Point(126, 72);
             this.layoutControlItemTotalTime.Name = "layoutControlItemTotalTime";
             this.layoutControlItemTotalTime.Size = new System.Drawing.Size(126, 24);
-            this.layoutControlItemTotalTime.Text = "Total";
+            this.layoutControlItemTotalTime.Text = "Tag";
             this.layoutControlItemTotalTime.TextSize = new System.Drawing.Size(44, 13);
             // 
             // layoutControlItem15
@@ -913,7 +913,7 @@ namespace Galvonix.DesktopTodo2
             this.layoutControlItem15.Location = new System.Drawing.Point(0, 48);
             this.layoutControlItem15.Name = "layoutControlItem15";
             this.layoutControlItem15.Size = new System.Drawing.Size(126, 24);
-            this.layoutControlItem15.Text = "ID";
+            this.layoutControlItem15.Text = "Folder";
             this.layoutControlItem15.TextSize = new System.Drawing.Size(44, 13);
             // 
             // layoutControlItemRepeat
@@ -923,7 +923,7 @@ namespace Galvonix.DesktopTodo2
             this.layoutControlItemRepeat.Location = new System.Drawing.Point(126, 48);
             this.layoutControlItemRepeat.Name = "layoutControlItemRepeat";
             this.layoutControlItemRepeat.Size = new System.Drawing.Size(126, 24);
-            this.layoutControlItemRepeat.Text = "Repeat";
+            this.layoutControlItemRepeat.Text = "Context";
             this.layoutControlItemRepeat.TextSize = new System.Drawing.Size(44, 13);
             // 
             // layoutControlItemNotes

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Data;
 using DevExpress.XtraGrid;
 using Galvonix.DesktopTodo2.Model;
 using Galvonix.DesktopTodo2.Util;
@@ -19,13 +18,10 @@ using System.Text.RegularExpressions;
 using Galvonix.DesktopTodo2.Properties;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraRichEdit.Export;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraVerticalGrid.Rows;
-using Galvonix.DesktopTodo2.UserControls;
 
 namespace Galvonix.DesktopTodo2
 {
@@ -35,6 +31,12 @@ namespace Galvonix.DesktopTodo2
         public event EventHandler<FilterChangedEventArgs> FilterChanged;
         public event EventHandler PopupMenu;
 
+        static readonly NLog.Logger _logger = NLog.LogManager.GetCurrentClassLogger();
+        BindingList<Task> _tasks;
+        DateTimeControl _dateTime;
+        TagEditControl _tagEditor;
+        LayoutManager layoutMan;
+
         public TaskView()
         {
             InitializeComponent();
@@ -42,14 +44,12 @@ namespace Galvonix.DesktopTodo2
             // editors that host them.
             _dateTime = new DateTimeControl();
             _tagEditor = new TagEditControl();
-            _InitMemo();
-            _InitDateSelector();
-            _InitTagEditor();
-            _InitTagSelector();
+            SetupDateCompletedEdit();
+            SetupTagEdit();
 
             // This lets tasks expose their children as IEnumerable details, which gives the
             // subtask rows.
-            mainGrid.MainView.DataController.AllowIEnumerableDetails = true;
+            gridControlTask.MainView.DataController.AllowIEnumerableDetails = true;
         }
 
 
@@ -57,12 +57,12 @@ namespace Galvonix.DesktopTodo2
 
         public Task FocusedTask 
         {
-            get { return mainView.GetFocusedRow() as Task; }
+            get { return gridView1.GetFocusedRow() as Task; }
         }
 
         public BindingList<Task> Tasks
         {
-            get { return mainGrid.DataSource as BindingList<Task>; }
+            get { return gridControlTask.DataSource as BindingList<Task>; }
         }
 
         public List<Task> SelectedTasks
@@ -73,7 +73,7 @@ namespace Galvonix.DesktopTodo2
 
                 // Selection is read from the focused view, so when a subtask grid has focus this
                 // returns subtasks only.
-                GridView view = mainGrid.FocusedView as GridView;
+                GridView view = gridControlTask.FocusedView as GridView;
                 int[] selectedRows = view.GetSelectedRows();
                 foreach (int i in selectedRows)
                 {
@@ -86,8 +86,8 @@ namespace Galvonix.DesktopTodo2
 
         public bool TaskInfoIsShown
         {
-            get { return splitPanel2.PanelVisibility == DevExpress.XtraEditors.SplitPanelVisibility.Both; }
-            set { splitPanel2.PanelVisibility = value ? DevExpress.XtraEditors.SplitPanelVisibility.Both : DevExpress.XtraEditors.SplitPanelVisibility.Panel1; }
+            get { return splitContainerControl2.PanelVisibility == DevExpress.XtraEditors.SplitPanelVisibility.Both; }
+            set { splitContainerControl2.PanelVisibility = value ? DevExpress.XtraEditors.SplitPanelVisibility.Both : DevExpress.XtraEditors.SplitPanelVisibility.Panel1; }
         }
 
 
@@ -95,12 +95,12 @@ namespace Galvonix.DesktopTodo2
 
         public void RefreshData()
         {
-            mainView.RefreshData();
+            gridView1.RefreshData();
         }
 
         public void SetTasks(BindingList<Task> tasks)
         {
-            mainGrid.DataSource = _tasks = tasks;
+            gridControlTask.DataSource = _tasks = tasks;
             SetTasksBinding();
         }
 
@@ -108,14 +108,14 @@ namespace Galvonix.DesktopTodo2
         {
             // The data source is cleared before reassigning. This way the lookup rebinds even when
             // the same list instance is passed again.
-            folderLookUpEditor.DataSource = null;
-            folderLookUpEditor.DataSource = folders;
+            repositoryItemLookUpEditTaskDone.DataSource = null;
+            repositoryItemLookUpEditTaskDone.DataSource = folders;
         }
 
         public void SetContexts(BindingList<Context> contexts)
         {
-            contextLookUpEditor.DataSource = null;
-            contextLookUpEditor.DataSource = contexts;
+            repositoryItemLookUpEditTask.DataSource = null;
+            repositoryItemLookUpEditTask.DataSource = contexts;
         }
 
         public void SetTags(BindingList<Tag> tags)
@@ -127,29 +127,29 @@ namespace Galvonix.DesktopTodo2
         {
             // The Title column's filter is kept and appended after the new filter with the AND
             // separator. When it is empty, the new filter alone becomes the active filter string.
-            string oldFilter = mainView.Columns[Constants.ColumnFieldName.Title].FilterInfo.FilterString;
-            // The combined string replaces the whole active filter of mainView.
-            mainView.ActiveFilterString = filter + (oldFilter == "" ? "" : Constants.BIND_AND_SEP + oldFilter);
+            string oldFilter = gridView1.Columns[Constants.ColumnFieldName.Title].FilterInfo.FilterString;
+            // The combined string replaces the whole active filter of gridView1.
+            gridView1.ActiveFilterString = filter + (oldFilter == "" ? "" : Constants.BIND_AND_SEP + oldFilter);
         }
 
         public void Print()
         {
-            mainGrid.PrintDialog();
+            gridControlTask.PrintDialog();
         }
 
         public void ExportToText(string fileName)
         {
-            mainGrid.ExportToText(fileName);
+            gridControlTask.ExportToText(fileName);
         }
 
         public void ExportToPdf(string fileName)
         {
-            mainGrid.ExportToPdf(fileName);
+            gridControlTask.ExportToPdf(fileName);
         }
 
         public void ExportToXlsx(string fileName)
         {
-            mainGrid.ExportToXlsx(fileName);
+            gridControlTask.ExportToXlsx(fileName);
         }
 
         public void Add(Task task)
@@ -163,8 +163,8 @@ namespace Galvonix.DesktopTodo2
                 // A subtask is not added to the bound list. Instead, the master row is refreshed
                 // so that its detail view picks up the new child. When focus is inside a detail
                 // view, the master handle comes from SourceRowHandle.
-                int handle = mainGrid.FocusedView.IsDetailView
-                    ? mainGrid.FocusedView.SourceRowHandle : mainView.FocusedRowHandle;
+                int handle = gridControlTask.FocusedView.IsDetailView
+                    ? gridControlTask.FocusedView.SourceRowHandle : gridView1.FocusedRowHandle;
                 RefreshMasterRow(handle);
             }
         }
@@ -173,9 +173,9 @@ namespace Galvonix.DesktopTodo2
         {
             // Tasks deleted from a detail view are subtasks, so only their master row is
             // refreshed. Top-level tasks are removed from the bound list one by one.
-            if (mainGrid.FocusedView.IsDetailView)
+            if (gridControlTask.FocusedView.IsDetailView)
             {
-                RefreshMasterRow(mainGrid.FocusedView.SourceRowHandle);
+                RefreshMasterRow(gridControlTask.FocusedView.SourceRowHandle);
             }
             else
             {
@@ -185,41 +185,41 @@ namespace Galvonix.DesktopTodo2
 
         public void Find()
         {
-            ViewUtil.ToggleFindPanel(mainView);
+            ViewUtil.ToggleFindPanel(gridView1);
         }
         
         public void Group()
         {
-            mainView.OptionsView.ShowGroupPanel = !mainView.OptionsView.ShowGroupPanel;
+            gridView1.OptionsView.ShowGroupPanel = !gridView1.OptionsView.ShowGroupPanel;
         }
 
         public void Filter()
         {
-            GridColumn column = mainView.Columns[Constants.ColumnFieldName.Title];
-            mainView.ShowFilterPopup(column);
+            GridColumn column = gridView1.Columns[Constants.ColumnFieldName.Title];
+            gridView1.ShowFilterPopup(column);
         }
 
         public void Columns()
         {
-            ViewUtil.ToggleColumnCustomize(mainView);
+            ViewUtil.ToggleColumnCustomize(gridView1);
         }
 
         public void ResetLayout()
         {
-            _layoutManager.LoadFromStream();
+            layoutMan.LoadFromStream();
         }
 
 
         // EVENT HANDLERS
 
-        private void mainView_AssignDataSourceCalled(object sender, ViewOperationEventArgs e)
+        private void GridControlTaskViewRegistered(object sender, ViewOperationEventArgs e)
         {
-            // Each detail view created for subtasks copies mainView's settings, so subtask grids
+            // Each detail view created for subtasks copies gridView1's settings, so subtask grids
             // get the same columns and event handlers as the master grid.
-            e.View.Assign(mainView, true);
+            e.View.Assign(gridView1, true);
         }
 
-        private void mainView_RowCellCustomDrawForDescription(object sender, RowCellCustomDrawEventArgs e)
+        private void GridView1CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
             GridView view = sender as GridView;
             // The expand button is drawn only in the first visible column. It is cleared for tasks
@@ -228,7 +228,7 @@ namespace Galvonix.DesktopTodo2
                 (e.Cell as GridCellInfo).CellButtonRect = Rectangle.Empty;
         }
 
-        private void mainView_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        private void GridView1CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
             GridView view = sender as GridView;
             Task t = view.GetRow(e.RowHandle) as Task;
@@ -241,12 +241,12 @@ namespace Galvonix.DesktopTodo2
                 Edited(this, new TaskEditEventArgs { FieldName = e.Column.FieldName, Task = t });
         }
 
-        private void mainView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        private void GridViewFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            SetControlData(mainView.GetRow(e.FocusedRowHandle) as Task);
+            SetControlData(gridView1.GetRow(e.FocusedRowHandle) as Task);
         }
 
-        private void mainView_RowCellClick(object sender, RowCellClickEventArgs e)
+        private void GridView1RowCellClick(object sender, RowCellClickEventArgs e)
         {
             GridView view = sender as GridView;
             Task task = view.GetRow(e.RowHandle) as Task;
@@ -269,7 +269,7 @@ namespace Galvonix.DesktopTodo2
             }
         }
 
-        private void mainView_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
+        private void GridView1PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
         {
             GridView view = sender as GridView;
             GridHitInfo hi = view.CalcHitInfo(e.Point);
@@ -279,11 +279,11 @@ namespace Galvonix.DesktopTodo2
                 PopupMenu(this, EventArgs.Empty);
         }
 
-        private void mainView_CustomColumnSort(object sender, CustomColumnSortEventArgs e)
+        private void GridView1CustomColumnSort(object sender, CustomColumnSortEventArgs e)
         {
             // Sorting is custom only while the view is sorted. Returning without setting Handled
             // leaves the grid's default comparison in place.
-            if (!mainView.SortInfo.IsSorted) return;
+            if (!gridView1.SortInfo.IsSorted) return;
             Task t1 = e.RowObject1 as Task;
             Task t2 = e.RowObject2 as Task;
             object v1 = e.Value1;
@@ -292,22 +292,22 @@ namespace Galvonix.DesktopTodo2
             // Date, priority and status columns compare the task's own properties rather than the
             // cell values. This way the order follows the underlying typed value and not the
             // displayed text.
-            if (e.Column == mainView.Columns[Constants.ColumnFieldName.StartDateTime])
+            if (e.Column == gridView1.Columns[Constants.ColumnFieldName.StartDateTime])
             {
                 v1 = t1.StartDateTime;
                 v2 = t2.StartDateTime;
             }
-            else if (e.Column == mainView.Columns[Constants.ColumnFieldName.DueDateTime])
+            else if (e.Column == gridView1.Columns[Constants.ColumnFieldName.DueDateTime])
             {
                 v1 = t1.DueDateTime;
                 v2 = t2.DueDateTime;
             }
-            else if (e.Column == mainView.Columns[Constants.ColumnFieldName.Priority])
+            else if (e.Column == gridView1.Columns[Constants.ColumnFieldName.Priority])
             {
                 v1 = t1.Priority;
                 v2 = t2.Priority;
             }
-            else if (e.Column == mainView.Columns[Constants.ColumnFieldName.Status])
+            else if (e.Column == gridView1.Columns[Constants.ColumnFieldName.Status])
             {
                 v1 = t1.Status;
                 v2 = t2.Status;
@@ -345,35 +345,35 @@ namespace Galvonix.DesktopTodo2
             return;
         }
 
-        private void repositoryItemButtonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
+        private void GridViewCustomFilterDisplayText(object sender, DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
         {
-            e.Value = mainView.Columns[Constants.ColumnFieldName.Tag].FilterInfo.FilterString;
+            e.Value = gridView1.Columns[Constants.ColumnFieldName.Tag].FilterInfo.FilterString;
             e.Handled = true;
         }
 
-        private void formattedFilterNameEdit1_FilterChanged(object sender, EventArgs e)
+        private void GridView1ColumnFilterChanged(object sender, EventArgs e)
         {
-            string filter = mainView.Columns[Constants.ColumnFieldName.Title].FilterInfo.FilterString;
+            string filter = gridView1.Columns[Constants.ColumnFieldName.Title].FilterInfo.FilterString;
             if (FilterChanged != null)
                 FilterChanged(this, new FilterChangedEventArgs() { FilterString = filter });
         }
 
-        private void detailView_CustomMasterRowEmpty(object sender, CustomMasterRowEventArgs e)
+        private void GridView1MasterRowExpanded(object sender, CustomMasterRowEventArgs e)
         {
-            GridView view = mainView.GetDetailView(e.RowHandle, e.RelationIndex) as GridView;
+            GridView view = gridView1.GetDetailView(e.RowHandle, e.RelationIndex) as GridView;
             // Grouping is cleared and the group panel hidden in the detail view. Because detail
-            // views copy mainView's settings, they would otherwise inherit its grouping.
+            // views copy gridView1's settings, they would otherwise inherit its grouping.
             view.ClearGrouping();
             view.OptionsView.ShowGroupPanel = false;
         }
 
-        private void dateTimeEdit_QueryResultValue(object sender, QueryResultValueEventArgs e)
+        private void RepositoryItemPopupContainerEditProjectQueryResultValue(object sender, QueryResultValueEventArgs e)
         {
             // Changes are written only when the popup was accepted. Cancelling leaves the task as
             // it was.
             if (_dateTime.IsAccepted)
             {
-                GridView view = mainGrid.FocusedView as GridView;
+                GridView view = gridControlTask.FocusedView as GridView;
                 Task t = view.GetFocusedRow() as Task;
                 if (t != null)
                 {
@@ -397,9 +397,9 @@ namespace Galvonix.DesktopTodo2
             }
         }
 
-        private void dateTimeEdit_Popup(object sender, EventArgs e)
+        private void RepositoryItemPopupContainerEditProjectPopup(object sender, EventArgs e)
         {
-            GridView view = mainGrid.FocusedView as GridView;
+            GridView view = gridControlTask.FocusedView as GridView;
             Task t = view.GetFocusedRow() as Task;
             if (t != null)
             {
@@ -418,10 +418,10 @@ namespace Galvonix.DesktopTodo2
             }
         }
 
-        private void tagEdit_QueryResultValue(object sender, QueryResultValueEventArgs e)
+        private void RepositoryItemPopupContainerEditFinishDateQueryResultValue(object sender, QueryResultValueEventArgs e)
         {
             _logger.Debug("Tags: {0}", _tagEditor.Tags);
-            GridView view = mainGrid.FocusedView as GridView;
+            GridView view = gridControlTask.FocusedView as GridView;
             Task t = view.GetFocusedRow() as Task;
             if (t != null)
             {
@@ -437,6 +437,14 @@ namespace Galvonix.DesktopTodo2
 
         // HELPER METHODS
 
+        private void SetTasksBinding()
+        {
+            // The layout manager is set up with the first tasks, and the master rows are expanded
+            // so subtasks show under their tasks.
+            gvTasks_EndSorting();
+            ExpandAllDetails();
+        }
+
         private void SetControlData(Task t)
         {
             // The side panel is not updated when the Task-only UI mode is set. A null task leaves
@@ -444,18 +452,18 @@ namespace Galvonix.DesktopTodo2
             if (Settings.Default.NewUIShowWhat == Constants.NewUIShowWhat.Task) return;
             if (t != null)
             {
-                titleTextBox.Text = t.Title;
-                priorityLabel.Text = t.PriorityString;
-                statusLabel.Text = t.StatusString;
+                checkEditImportant.Text = t.Title;
+                textEditRecurType.Text = t.PriorityString;
+                textEditSpentMinutesDisplay.Text = t.StatusString;
                 // A task without a folder or context shows the name of the "none" placeholder
                 // instead of blank text.
-                folderLabel.Text = (t.Folder != null) ? t.Folder.Name : Folder.CreateNone().Name;
-                contextLabel.Text = (t.Context != null) ? t.Context.Name : Context.CreateNone().Name;
-                startDateTimeLabel.Text = t.StartDateTimeString;
-                dueDateTimeLabel.Text = t.DueDateTimeString;
-                repeatLabel.Text = t.Repeat;
-                tagBox.Text = t.Tag;
-                textMemoEdit.LoadMarkdownText(t.Note);
+                textEditLateDueDate.Text = (t.Folder != null) ? t.Folder.Name : Folder.CreateNone().Name;
+                textEditTotalTime.Text = (t.Context != null) ? t.Context.Name : Context.CreateNone().Name;
+                textEditRemainingTime.Text = t.StartDateTimeString;
+                textEditTaskId.Text = t.DueDateTimeString;
+                textEditRepeat.Text = t.Repeat;
+                textEditSpentMinutes.Text = t.Tag;
+                viewNotes1.LoadMarkdownText(t.Note);
             }
         }
     }

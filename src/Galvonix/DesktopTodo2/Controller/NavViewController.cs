@@ -83,6 +83,8 @@ namespace Galvonix.DesktopTodo2.Controller
             _navBarControl.Dock = System.Windows.Forms.DockStyle.Left;
             _navBarControl.OptionsNavPane.NavPaneState = NavPaneState.Expanded;
 
+            // The restored groups are new objects, so the group references are taken again.
+            SetupGroupFolder();
             LoadNavs();
         }
 
@@ -111,7 +113,10 @@ namespace Galvonix.DesktopTodo2.Controller
             // enumerating the links would change the collection.
             foreach (NavBarItemLink itemLink in _groupTag.ItemLinks)
                 itemsToRemove.Add(itemLink.Item);
+            // The todo item is linked in every group, so only its link in this group goes.
+            itemsToRemove.Remove(_todoNavItem);
             itemsToRemove.ForEach(e => _navBarControl.Items.Remove(e));
+            _groupTag.ItemLinks.Clear();
 
             SetupTagNavItems();
 

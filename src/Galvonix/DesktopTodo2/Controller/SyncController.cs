@@ -36,6 +36,28 @@ namespace Galvonix.DesktopTodo2.Controller
 
         private AccountInfo localAccountInfo;
 
+        public SyncController(DesktopTodoContext dbContext, IApplicationView view)
+        {
+            _view = view;
+            authDialog = new AuthDialog();
+            SetDbContext(dbContext);
+
+            _reqToken = new RequestToken();
+            _reqToken.OnResponseToken += _reqToken_OnResponseToken;
+            _reqAccountInfo = new RequestAccountInfo();
+            _reqAccountInfo.OnResponseGetAccountInfo += _reqAccountInfo_OnResponseGetAccountInfo;
+
+            FolderSynchronizer = new FolderSynchronizer(dbContext);
+            FolderSynchronizer.SyncDone += FolderSynchronizer_OnSynced;
+            ContextSynchronizer = new ContextSynchronizer(dbContext);
+            ContextSynchronizer.SyncDone += ContextSynchronizer_OnSynced;
+            TaskSynchronizer = new TaskSynchronizer(dbContext);
+            TaskSynchronizer.SyncDone += TaskSynchronizer_OnSynced;
+            TaskSynchronizer.SyncProgress += NoteSynchronizer_OnSyncProgress;
+            NoteSynchronizer = new NoteSynchronizer(dbContext);
+            NoteSynchronizer.SyncDone += NoteSynchronizer_OnSynced;
+        }
+
         /// <summary>
         /// Total of the synchronizers' counts, reported as 0 while no account info is stored, i.e.
         /// before the first successful sync.
@@ -187,7 +209,7 @@ namespace Galvonix.DesktopTodo2.Controller
                 if (localAccountInfo != null && localAccountInfo.UserId != accountInfo.UserId)
                 {
                     RemoveAccessToken();
-                    FinishSync();
+                    _view.FinishSync(null);
                     _view.ShowWarningMessageBox(
                         "Your current login user is  : " + accountInfo.Alias +
                         " while previously you have data sync for " + Environment.NewLine +
@@ -227,7 +249,7 @@ namespace Galvonix.DesktopTodo2.Controller
                 if (response != null && response.StatusCode == HttpStatusCode.Unauthorized)
                 {
                     _view.SetAppStatus(CommonConstant.SS_REFRESH_TOKEN);
-                    FinishSync();
+                    _view.FinishSync(null);
                     RemoveAccessToken();
                     Sync();
                 }

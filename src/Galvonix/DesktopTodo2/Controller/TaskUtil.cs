@@ -29,7 +29,7 @@ namespace Galvonix.DesktopTodo2.Controller
             task.Completed = false;
             if (task.Reminder > 0) task.ReminderDismissed = false;
             // An unmatched Repeat value leaves DueDate unchanged, though the copy is still added.
-            switch (task.Repeat)
+            switch (task.Repeat.ToUpperInvariant())
             {
                 case "DAILY":
                     task.DueDate = task.DueDate.AddDays(1);

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data.Entity;
 using System.Linq;
 using DevExpress.XtraScheduler;
+using Galvonix.DesktopTodo2.BusinessLogic;
 using Galvonix.DesktopTodo2.DataAccess;
 using Galvonix.DesktopTodo2.Sync;
 using Galvonix.DesktopTodo2.Model;

@@ -85,10 +85,10 @@ namespace Galvonix.DesktopTodo2.Properties
         }
 
         [global::System.Configuration.UserScopedSetting()]
-        [global::System.Configuration.DefaultSettingValue("False")]
-        public bool ShowCompleted
+        [global::System.Configuration.DefaultSettingValue("optionBarButtonItem1")]
+        public string ShowCompleted
         {
-            get { return ((bool)(this["ShowCompleted"])); }
+            get { return ((string)(this["ShowCompleted"])); }
             set { this["ShowCompleted"] = value; }
         }
 
@@ -133,10 +133,10 @@ namespace Galvonix.DesktopTodo2.Properties
         }
 
         [global::System.Configuration.UserScopedSetting()]
-        [global::System.Configuration.DefaultSettingValue("30")]
-        public int SyncInterval
+        [global::System.Configuration.DefaultSettingValue("00:30:00")]
+        public global::System.TimeSpan SyncInterval
         {
-            get { return ((int)(this["SyncInterval"])); }
+            get { return ((global::System.TimeSpan)(this["SyncInterval"])); }
             set { this["SyncInterval"] = value; }
         }
 
@@ -186,6 +186,20 @@ namespace Galvonix.DesktopTodo2.Properties
         {
             get { return ((bool)(this["HideCompletedData"])); }
             set { this["HideCompletedData"] = value; }
+        }
+
+        [global::System.Configuration.ApplicationScopedSetting()]
+        [global::System.Configuration.DefaultSettingValue("http://127.0.0.1:8642/")]
+        public string HttpBaseUrl
+        {
+            get { return ((string)(this["HttpBaseUrl"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSetting()]
+        [global::System.Configuration.DefaultSettingValue("http://127.0.0.1:8642/")]
+        public string HttpsBaseUrl
+        {
+            get { return ((string)(this["HttpsBaseUrl"])); }
         }
     }
 }

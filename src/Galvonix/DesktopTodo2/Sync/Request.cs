@@ -103,7 +103,7 @@ namespace Galvonix.DesktopTodo2.Sync
                 catch
                 {
                     mArg.Error = new Exception(result);
-                    mArg.Error.Data["Code"] = "100"; // unknown error
+                    mArg.Error.Data["Code"] = 100; // unknown error
                 }
             }
 

@@ -34,28 +34,28 @@ namespace Galvonix.DesktopTodo2.Sync {
             mArg = new ResponseGetFoldersEventArgs();
             mDoParseResponse = new DoParseResponse(doParseGetFoldersEventHandler);
             mDoNotifyResponse = new DoNotifyResponse(doNotifyGotFolders);
-            get("http://todo.example/api/folder?token=" + token, true);
+            get("folder?token=" + token, true);
         }
 
         public void AddFolder(Folder folder, string token) {
             mArg = new ResponseAddFolderEventArgs();
             mDoParseResponse = new DoParseResponse(doParseAddFolderEventHandler);
             mDoNotifyResponse = new DoNotifyResponse(doNotifyAddFolder);
-            post("http://todo.example/api/folder", String.Format("name={0}&token={1}", HttpUtility.UrlEncode(folder.Name), token), true);
+            post("folder", String.Format("name={0}&token={1}", HttpUtility.UrlEncode(folder.Name), token), true);
         }
 
         public void EditFolder(Folder folder, string token) {
             mArg = new ResponseEventArgs();
             mDoParseResponse = null;
             mDoNotifyResponse = new DoNotifyResponse(doNofityEditFolder);
-            post("http://todo.example/api/folder/update", String.Format("id={0}&name={1}&token={2}", folder.Id, HttpUtility.UrlEncode(folder.Name), token), true);
+            post("folder/update", String.Format("id={0}&name={1}&token={2}", folder.Id, HttpUtility.UrlEncode(folder.Name), token), true);
         }
 
         public void DeleteFolder(string folderId, string token) {
             mArg = new ResponseEventArgs();
             mDoParseResponse = null;
             mDoNotifyResponse = new DoNotifyResponse(doNofityDeleteFolder);
-            post("http://todo.example/api/folder/delete", String.Format("id={0}&token={1}", folderId, token), true);
+            post("folder/delete", String.Format("id={0}&token={1}", folderId, token), true);
         }
 
         private void doParseGetFoldersEventHandler(string response) {

@@ -182,9 +182,4 @@ namespace Galvonix.DesktopTodo2.Sync
 		public int Count { get; set; }
 		public int Total { get; set; }
 	}
-
-	public class ResponseGetDeletedNotesEventArgs : ResponseEventArgs
-	{
-		public List<string> DeletedIds { get; set; }
-	}
 }

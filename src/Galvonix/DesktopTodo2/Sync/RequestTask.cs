@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Galvonix.DesktopTodo2.Util;
 using Microsoft.Security.Application;
+using Encoder = Microsoft.Security.Application.Encoder;
 
 namespace Galvonix.DesktopTodo2.Sync
 {

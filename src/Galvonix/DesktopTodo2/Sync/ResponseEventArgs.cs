@@ -9,6 +9,8 @@ namespace Galvonix.DesktopTodo2.Sync
     {
         public Exception Error {get; set;}
 
+        public bool WasCancelled { get; set; }
+
         public ResponseEventArgs()
         {
         }

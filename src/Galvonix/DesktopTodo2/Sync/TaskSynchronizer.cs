@@ -233,7 +233,7 @@ namespace Galvonix.DesktopTodo2.Sync {
             } else {
                 // Error code 13 stops uploading new tasks but continues the sync with the
                 // remaining steps; the unsent tasks stay in the new list.
-                if ((int)s.Error.Data["code"] == 13) {
+                if (s.Error.Data["Code"] as int? == 13) {
                     logger.Error("Maximum amount of item has reached");
                     SyncDeletedObject();
                 } else {
@@ -246,7 +246,7 @@ namespace Galvonix.DesktopTodo2.Sync {
         private void OnDeleteTaskCompleted(object e, ResponseEventArgs s) {
             // Code 605 is treated like success so a task already gone from the server does not
             // block the queue.
-            if (s.Error == null || (int)s.Error.Data["code"] == 605) {
+            if (s.Error == null || s.Error.Data["Code"] as int? == 605) {
                 logger.Debug("Sync delete successful, or item not on the server.");
 
                 // Removes the slice just sent, which is the first up to 50 ids.

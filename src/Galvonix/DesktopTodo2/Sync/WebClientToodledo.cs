@@ -43,11 +43,11 @@ namespace Galvonix.DesktopTodo2.Sync
             string baseURL;
             if (useSSL)
             {
-                baseURL = "https://api.toodledo.com/3/";
+                baseURL = HttpsBaseUrl;
             }
             else
             {
-                baseURL = "http://api.toodledo.com/3/";
+                baseURL = HttpBaseUrl;
             }
             CreateWebClient();
             mWebClient.DownloadStringCompleted += OnDownloadStringCompleted;
@@ -82,11 +82,11 @@ namespace Galvonix.DesktopTodo2.Sync
             string baseURL;
             if (useSSL)
             {
-                baseURL = "https://api.toodledo.com/3/";
+                baseURL = HttpsBaseUrl;
             }
             else
             {
-                baseURL = "http://api.toodledo.com/3/";
+                baseURL = HttpBaseUrl;
             }
             CreateWebClient();
             if ((username != "") && (password != ""))
@@ -110,7 +110,7 @@ namespace Galvonix.DesktopTodo2.Sync
         // Fields
 
         protected WebClient mWebClient;
-        private const string HttpBaseUrl = "http://api.toodledo.com/3/";
-        private const string HttpsBaseUrl = "https://api.toodledo.com/3/";
+        private static string HttpBaseUrl { get { return Properties.Settings.Default.HttpBaseUrl; } }
+        private static string HttpsBaseUrl { get { return Properties.Settings.Default.HttpsBaseUrl; } }
     }
 }

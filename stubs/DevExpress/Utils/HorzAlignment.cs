@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.Utils.HorzAlignment / VertAlignment / Locations (DevExpress WinForms, not served).
+namespace DevExpress.Utils {
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum Locations { Default, Left, Top, Right, Bottom }
+    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+}

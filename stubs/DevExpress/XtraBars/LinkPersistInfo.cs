@@ -1,0 +1,25 @@
+// Stand-in for DevExpress.XtraBars.LinkPersistInfo and LinksInfo (DevExpress WinForms, not served): the links
+// a designer gives a sub item; adding them adds the item links.
+using System.Collections.Generic;
+
+namespace DevExpress.XtraBars {
+    public partial class LinkPersistInfo {
+        public LinkPersistInfo(BarItem item) { Item = item; }
+        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; }
+    }
+
+    public partial class LinksInfo : List<LinkPersistInfo> {
+        private readonly BarItemLinkCollection links;
+
+        public LinksInfo(BarItemLinkCollection links) { this.links = links; }
+
+        public new void AddRange(IEnumerable<LinkPersistInfo> infos) {
+            foreach (var info in infos) {
+                Add(info);
+                links.Add(info.Item, info.BeginGroup);
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for DevExpress.XtraBars.PopupMenu (DevExpress WinForms, not served): its links shown as a context
+// menu at a screen point.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+
+namespace DevExpress.XtraBars {
+    public enum MenuDrawMode { Default, LargeImagesText, SmallImagesText, LargeImagesTextDescription }
+
+    public partial class PopupMenu : Component, ISupportInitialize {
+        public PopupMenu() { }
+        public PopupMenu(IContainer container) { container.Add(this); }
+
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public string Name { get; set; }
+        public RibbonControl Ribbon { get; set; }
+
+        public void ShowPopup(Point p) {
+            CreateMenu().Show(p);
+        }
+
+        internal ContextMenuStrip CreateMenu() {
+            var menu = new ContextMenuStrip();
+            foreach (BarItemLink link in ItemLinks) {
+                if (link.BeginGroup && menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator());
+                menu.Items.Add(link.Item.CreateView(link, false));
+            }
+            menu.Closed += (s, e) => menu.BeginInvoke(new MethodInvoker(menu.Dispose));
+            return menu;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

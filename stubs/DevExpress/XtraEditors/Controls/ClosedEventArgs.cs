@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.XtraEditors.Controls.ClosedEventArgs and PopupCloseMode (DevExpress WinForms, not served).
+using System;
+
+namespace DevExpress.XtraEditors.Controls {
+    public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
+
+    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
+
+    public partial class ClosedEventArgs : EventArgs {
+        public ClosedEventArgs(PopupCloseMode closeMode) { CloseMode = closeMode; }
+        public PopupCloseMode CloseMode { get; }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for DevExpress.XtraEditors.SimpleButton (DevExpress WinForms, not served): a Button.
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors {
+    public partial class SimpleButton : Button {
+        private readonly ToolTip toolTip = new ToolTip();
+        private string toolTipText;
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public object StyleController { get; set; }
+        public bool AllowFocus { get; set; } = true;
+
+        public string ToolTip {
+            get { return toolTipText; }
+            set { toolTipText = value; toolTip.SetToolTip(this, value); }
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing) toolTip.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

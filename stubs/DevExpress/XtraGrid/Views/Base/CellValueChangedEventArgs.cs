@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs (DevExpress WinForms, not served).
+using System;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base {
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public partial class CellValueChangedEventArgs : EventArgs {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) {
+            RowHandle = rowHandle; Column = column; Value = value;
+        }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+}

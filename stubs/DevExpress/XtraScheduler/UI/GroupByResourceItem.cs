@@ -1,0 +1,6 @@
+// Stand-in for DevExpress.XtraScheduler.UI.GroupByResourceItem (DevExpress WinForms, not served): a calendar view command;
+// the calendar's view switching is visual, so the item is a plain bar item.
+namespace DevExpress.XtraScheduler.UI {
+    public partial class GroupByResourceItem : DevExpress.XtraBars.BarButtonItem {
+    }
+}
