@@ -63,6 +63,10 @@ namespace DesktopTodo2.Tests
 
         public SyncTests()
         {
+            // Under Mono, once System.Web has URL-encoded anything, System.Data no longer sees the data
+            // providers of the app's config, so Entity Framework looks its provider up first.
+            Settings.Default.ProfileDir = Path.Combine(Path.GetTempPath(), "dt2sync" + Guid.NewGuid().ToString("N"));
+            new DesktopTodoContext().Database.Initialize(false);
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
