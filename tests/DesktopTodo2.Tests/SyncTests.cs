@@ -23,11 +23,11 @@ namespace DesktopTodo2.Tests
     {
         private class View : IApplicationView
         {
-            public readonly AutoResetEvent Finished = new AutoResetEvent(false);
+            public readonly SemaphoreSlim Finished = new SemaphoreSlim(0);
             public Exception Error;
             public int Progress;
             public void StartSync() { }
-            public void FinishSync(Exception e) { Error = e; Finished.Set(); }
+            public void FinishSync(Exception e) { Error = e; Finished.Release(); }
             public void SetAppStatus(string caption) { }
             public void UpdateTaskSyncStatus(int percentage) { Progress = Math.Max(Progress, percentage); }
             public void ShowWarningMessageBox(string message, string caption) { }
@@ -56,7 +56,7 @@ namespace DesktopTodo2.Tests
                 // Replies then arrive on pool threads instead of the test runner's own context.
                 SynchronizationContext.SetSynchronizationContext(null);
                 Sync.Sync();
-                Assert.True(View.Finished.WaitOne(30000));
+                Assert.True(View.Finished.Wait(30000));
                 return View.Error;
             }
         }
@@ -187,7 +187,9 @@ namespace DesktopTodo2.Tests
             a.Db.AccountInfo.Add(new AccountInfo { UserId = "1" });
             a.Db.SaveChanges();
             Assert.Null(a.Run());
-            Assert.Empty(a.Db.AccessToken);
+            // The token is dropped on the reply's thread after the view hears the end, so a context
+            // of its own reads the file.
+            Assert.True(SpinWait.SpinUntil(() => { using (var db = new DesktopTodoContext()) return !db.AccessToken.Any(); }, 10000));
         }
 
         [Fact]
