@@ -1,4 +1,3 @@
-using CefSharp;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -12,7 +11,7 @@ using Galvonix.DesktopTodo2.Controller;
 using Galvonix.DesktopTodo2.DataAccess;
 using Galvonix.DesktopTodo2.Model;
 using Galvonix.DesktopTodo2.Properties;
-using Galvonix.DesktopTodo2.TaskViewHistory;
+using Galvonix.DesktopTodo2.Util;
 using NLog;
 using System;
 using System.Collections.Generic;
@@ -35,7 +34,7 @@ namespace desktoptodo2
         /// Uses the first account on record for the title. Without an account the title is just the
         /// program name.
         /// </summary>
-        public string Title { get { var user = AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.AccountInfo.FirstOrDefault(); if (user != null) return user.Email + " - DesktopTodo!"; else return "DesktopTodo!!"; } }
+        public string Title { get { var user = Adb.AccountInfo.FirstOrDefault(); if (user != null) return user.Email + " - DesktopTodo!"; else return "DesktopTodo!!"; } }
 
         public void AddTask(Task task, Task parent)
         {
@@ -44,11 +43,11 @@ namespace desktoptodo2
             if (task != null)
             {
                 task.Parent = parent;
-                tagsAdded = StoreTask(task);
+                tagsAdded = AddTasks(task);
             }
-            else StoreTask();
+            else AddTasks();
             // The autocompleter is rebuilt only when storing the task added new tags.
-            if (tagsAdded.Count > 0) InitCompleter();
+            if (tagsAdded.Count > 0) RefreshTagNav();
             UpdateTaskCountStatusDisplays();
         }
 
@@ -56,26 +55,26 @@ namespace desktoptodo2
         {
             // The old context is disposed before the replacement is created. Every controller
             // below must then receive the new one, or it would keep using the disposed context.
-            if (AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG != null) AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.Dispose();
+            if (Adb != null) Adb.Dispose();
 
-            AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG = new DesktopTodoContext();
-            HCOIPANAKPDILJEJIFAPOJMMMBDKOCJEJBFP.SetDbContext(AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG);
-            ELAGEKODDLGPIFFDCDJABDGKDGDDBCCEMADE.SetDbContext(AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG);
-            IHPIFFHNJIGDACFDJNMLBHCDNJADILMKGMJN.SetDbContext(AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG);
-            CABADPHOFLLPNFFNGLKFNDEOFKOADGEEPIPJ.SetDbContext(AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG);
-            ECPDKLPILOAJEKFOMHBBJBKDFGCEGIPHMNBI.SetDbContext(AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG);
+            Adb = new DesktopTodoContext();
+            navController.SetDbContext(Adb);
+            _synchronizer.SetDbContext(Adb);
+            taskController.SetDbContext(Adb);
+            calendarController.SetDbContext(Adb);
+            noteController.SetDbContext(Adb);
         }
 
         private void DesktopTodo2Form_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The flag is set before any prompt. With No, or when there is nothing to sync, the
             // close goes ahead with the flag still set.
-            JAMHDABEJJMBHMBGDIBAAMJDKIDJJPGKJPCA = true;
+            shouldExitAfterSync = true;
 
             var cancel = false;
             // The prompt appears only when sync-on-exit is enabled and at least one change is
             // still pending.
-            if (Settings.Default.SyncOnExit && ELAGEKODDLGPIFFDCDJABDGKDGDDBCCEMADE.SyncCount > 0)
+            if (Settings.Default.SyncOnExit && _synchronizer.SyncCount > 0)
             {
                 var result = XtraMessageBox.Show("There are changes not synchronized yet. Do you want to sync now?", "Sync On Exit",
                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
@@ -85,14 +84,14 @@ namespace desktoptodo2
                     // The flag set above stays true, so the window can be closed again once the
                     // sync finishes.
                     cancel = true;
-                    ELAGEKODDLGPIFFDCDJABDGKDGDDBCCEMADE.Sync();
+                    _synchronizer.Sync();
                     Enabled = false;
                 }
                 else if (result == DialogResult.Cancel)
                 {
                     cancel = true;
                     // Choosing Cancel clears the closing flag, because the window stays open.
-                    JAMHDABEJJMBHMBGDIBAAMJDKIDJJPGKJPCA = false;
+                    shouldExitAfterSync = false;
                 }
             }
             e.Cancel = cancel;
@@ -103,24 +102,24 @@ namespace desktoptodo2
             // If the critical section is already held, the click is ignored.
             if (Util.BeginCriticalSection(24)) return;
 
-            using (OptionDialog dlg = new OptionDialog(AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG, ELAGEKODDLGPIFFDCDJABDGKDGDDBCCEMADE))
+            using (OptionDialog dlg = new OptionDialog(Adb, _synchronizer))
             {
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
                     // After the options dialog confirms, views are rebuilt from the context's
                     // local entity caches, so they show edits made in the dialog without a new
                     // query.
-                    BPEGFFNGNHLEBDBKIBHOEFDBACGECBGEEPNH.SetFolders(AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.Folders.Local.ToBindingList());
-                    BPEGFFNGNHLEBDBKIBHOEFDBACGECBGEEPNH.SetContexts(AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.Contexts.Local.ToBindingList());
-                    HCOIPANAKPDILJEJIFAPOJMMMBDKOCJEJBFP.ReloadNavs();
-                    CABADPHOFLLPNFFNGLKFNDEOFKOADGEEPIPJ.Load();
+                    taskView.SetFolders(Adb.Folders.Local.ToBindingList());
+                    taskView.SetContexts(Adb.Contexts.Local.ToBindingList());
+                    navController.ReloadNavs();
+                    calendarController.Load();
 
-                    FBMDJJNBNDPCBOABAHFKOHBIFJAKMAKDODBP.OptionsBehavior.ShowRemindersForm = Settings.Default.EnableReminder;
+                    schedulerControl.OptionsBehavior.ShowRemindersForm = Settings.Default.EnableReminder;
 
                     // Convert.ToInt32 throws if the interval is longer than int.MaxValue
                     // milliseconds, which is about 24.8 days.
-                    BJIBKLCGEGGKPEIGCEGIBCFHMABANLDPANAM.Interval = Convert.ToInt32(Settings.Default.SyncInterval.TotalMilliseconds);
-                    BJIBKLCGEGGKPEIGCEGIBCFHMABANLDPANAM.Enabled = Settings.Default.SyncOnInterval;
+                    timer.Interval = Convert.ToInt32(Settings.Default.SyncInterval.TotalMilliseconds);
+                    timer.Enabled = Settings.Default.SyncOnInterval;
                 }
             }
         }
@@ -132,7 +131,7 @@ namespace desktoptodo2
             // example, with a 10 min interval and 7 min elapsed it shows 3 min, and it can go
             // negative.
             TimeSpan syncCounterValue = !Settings.Default.SyncOnInterval ? TimeSpan.Zero :
-                TimeSpan.FromMilliseconds(BJIBKLCGEGGKPEIGCEGIBCFHMABANLDPANAM.Interval) - (DateTime.Now - BGAOCHJNKFBMPAPIBGGHPMAPBJLGDCFKDKDD);
+                TimeSpan.FromMilliseconds(timer.Interval) - (DateTime.Now - lastSyncTime);
             // The version shown is always 1.0.0 followed by the assembly's revision number. Major,
             // minor and build are not taken from the assembly.
             using (var displayDialog = new desktoptodo.AboutDialog("1.0.0." + Assembly.GetExecutingAssembly().GetName().Version.Revision.ToString(),
@@ -149,17 +148,17 @@ namespace desktoptodo2
 
         private void buttonNewTask_ItemClick(object sender, ItemClickEventArgs e)
         {
-            AddTask();
+            NewTask();
         }
 
         private void buttonInsertTask_ItemClick(object sender, ItemClickEventArgs e)
         {
-            AddTask(BPEGFFNGNHLEBDBKIBHOEFDBACGECBGEEPNH.FocusedTask);
+            NewTask(taskView.FocusedTask);
         }
 
         private void buttonDeleteTask_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DeleteTask();
+            DeleteTaskOrNote();
         }
 
         private void buttonDuplicateTask_ItemClick(object sender, ItemClickEventArgs e)
@@ -174,29 +173,29 @@ namespace desktoptodo2
 
         private void buttonFindTask_ItemClick(object sender, ItemClickEventArgs e)
         {
-            (BLJFPBMMBIAMEKKDMBKGEHLBGFIBIGHGPCJC.SelectedTabPage.Tag as DataViewController).Find();
+            (xtraTabControl.SelectedTabPage.Tag as DataViewController).Find();
         }
 
         private void buttonGroupTask_ItemClick(object sender, ItemClickEventArgs e)
         {
-            (BLJFPBMMBIAMEKKDMBKGEHLBGFIBIGHGPCJC.SelectedTabPage.Tag as DataViewController).Group();
+            (xtraTabControl.SelectedTabPage.Tag as DataViewController).Group();
         }
 
         private void buttonShowAllTasks_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Switches to the first tab before filtering so that all tasks are shown there.
-            BLJFPBMMBIAMEKKDMBKGEHLBGFIBIGHGPCJC.SelectedTabPageIndex = 0;
-            IHPIFFHNJIGDACFDJNMLBHCDNJADILMKGMJN.Filter();
+            xtraTabControl.SelectedTabPageIndex = 0;
+            taskController.Filter();
         }
 
         private void buttonOptionColumns_ItemClick(object sender, ItemClickEventArgs e)
         {
-            (BLJFPBMMBIAMEKKDMBKGEHLBGFIBIGHGPCJC.SelectedTabPage.Tag as DataViewController).Columns();
+            (xtraTabControl.SelectedTabPage.Tag as DataViewController).Columns();
         }
 
         private void buttonSyncSyncNow_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ELAGEKODDLGPIFFDCDJABDGKDGDDBCCEMADE.Sync();
+            _synchronizer.Sync();
         }
 
         private void buttonSyncConnect_ItemClick(object sender, ItemClickEventArgs e)
@@ -221,32 +220,32 @@ namespace desktoptodo2
 
         private void buttonShowNavBar_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BPEGFFNGNHLEBDBKIBHOEFDBACGECBGEEPNH.TaskInfoIsShown = HJBOEDLKMLKHAFLBCJMNBPKOPBMNGAKGPFHD.Down;
+            taskView.TaskInfoIsShown = toggleBarButtonItem.Down;
         }
 
         private void buttonOptionToolbarDockLeft_ItemClick(object sender, ItemClickEventArgs e)
         {
-            OPIKJGKBIGLKNOJJBMAEDFMKIBBEEAOGKMAG.Dock = DockStyle.Left;
+            navBarControl.Dock = DockStyle.Left;
         }
 
         private void buttonOptionToolbarDockRight_ItemClick(object sender, ItemClickEventArgs e)
         {
-            OPIKJGKBIGLKNOJJBMAEDFMKIBBEEAOGKMAG.Dock = DockStyle.Right;
+            navBarControl.Dock = DockStyle.Right;
         }
 
         private void buttonOptionReset_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BPEGFFNGNHLEBDBKIBHOEFDBACGECBGEEPNH.ResetLayout();
-            HCOIPANAKPDILJEJIFAPOJMMMBDKOCJEJBFP.ResetLayout();
+            taskView.ResetLayout();
+            navController.ResetLayout();
             // Restoring the toolbar layout reads the stored stream to its end. Rewinding
             // afterwards lets the next reset read it again.
-            CJKGMPEMINFKCJHJIALELNMGAFKFHMPHMMBB.Toolbar.RestoreLayoutFromStream(IBEBKBALDIBPHOGCINEAKEGIBAGECJIBLGOC);
-            IBEBKBALDIBPHOGCINEAKEGIBAGECJIBLGOC.Seek(0, SeekOrigin.Begin);
+            ribbonControl.Toolbar.RestoreLayoutFromStream(toolbarDefaultLayout);
+            toolbarDefaultLayout.Seek(0, SeekOrigin.Begin);
         }
 
         private void buttonPrint_ItemClick(object sender, ItemClickEventArgs e)
         {
-            BPEGFFNGNHLEBDBKIBHOEFDBACGECBGEEPNH.Print();
+            taskView.Print();
         }
 
         private void buttonExport_ItemClick(object sender, ItemClickEventArgs e)
@@ -308,7 +307,7 @@ namespace desktoptodo2
             }
         }
 
-        private void taskView_TaskEdit(object sender, TaskEditEventArgs e)
+        private void taskView_Edited(object sender, TaskEditEventArgs e)
         {
             // Edits are ignored while the critical section is held, so nothing is marked dirty or
             // saved then.
@@ -317,27 +316,27 @@ namespace desktoptodo2
             if (e.Task != null)
             {
                 // Every edit is marked dirty for sync before it is saved.
-                ELAGEKODDLGPIFFDCDJABDGKDGDDBCCEMADE.TaskSynchronizer.RegisterDirty(e.Task);
+                _synchronizer.TaskSynchronizer.RegisterDirty(e.Task);
 
                 if (e.FieldName == Task.Field.DescriptionNote.ToString())
                 {
                     // Only a note edit re-extracts tags. The autocompleter is rebuilt only when
                     // new tags appeared.
-                    var tagsAdded = AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.ExtractTags(e.Task);
-                    AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.SaveChanges();
-                    if (tagsAdded.Count > 0) InitCompleter();
+                    var tagsAdded = Adb.ExtractTags(e.Task);
+                    Adb.SaveChanges();
+                    if (tagsAdded.Count > 0) RefreshTagNav();
                 }
                 else if (e.FieldName == Task.Field.Completed.ToString() && e.Task.Repeat != "" && e.Task.Completed)
                 {
-                    var newTask = TaskUtil.CompleteRepeatedTask(e.Task, AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG);
-                    AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.SaveChanges();
-                    IHPIFFHNJIGDACFDJNMLBHCDNJADILMKGMJN.Add(newTask);
+                    var newTask = TaskUtil.CompleteRepeatedTask(e.Task, Adb);
+                    Adb.SaveChanges();
+                    taskController.Add(newTask);
                 }
-                else AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.SaveChanges();
+                else Adb.SaveChanges();
 
                 // The calendar is refreshed after every save so the appointments match the task
                 // list.
-                FBMDJJNBNDPCBOABAHFKOHBIFJAKMAKDODBP.RefreshData();
+                schedulerControl.RefreshData();
                 UpdateTaskCountStatusDisplays();
             }
         }
@@ -346,29 +345,29 @@ namespace desktoptodo2
         {
             // The calendar uses the same filter string as the task view, so both show the same
             // tasks.
-            FBMDJJNBNDPCBOABAHFKOHBIFJAKMAKDODBP.Storage.Appointments.Filter = e.FilterString;
+            schedulerControl.Storage.Appointments.Filter = e.FilterString;
             // The filter caption is shown only while a filter is active.
-            OAMFCPBMPLHHAKPOCBCNPMDNLDGKHOMANBHE.Visibility = e.FilterString != "" ? BarItemVisibility.Always : BarItemVisibility.Never;
-            OAMFCPBMPLHHAKPOCBCNPMDNLDGKHOMANBHE.Caption = e.FilterString;
+            statusBarStaticItem2.Visibility = e.FilterString != "" ? BarItemVisibility.Always : BarItemVisibility.Never;
+            statusBarStaticItem2.Caption = e.FilterString;
         }
 
-        private void contextMenu_BeforeShow(object sender, System.EventArgs e)
+        private void view_PopupMenu(object sender, System.EventArgs e)
         {
-            PLMJLAMJOOMPIIKADMEMAMPCLECBKKODBHEK.ShowPopup(Control.MousePosition);
+            popupMenu.ShowPopup(Control.MousePosition);
         }
 
-        private void schedulerControl_DoubleClick(object sender, System.EventArgs e)
+        private void schedulerControl_SelectionChanged(object sender, System.EventArgs e)
         {
-            if (FBMDJJNBNDPCBOABAHFKOHBIFJAKMAKDODBP.SelectedAppointments.Count > 0)
+            if (schedulerControl.SelectedAppointments.Count > 0)
             {
-                var apt = FBMDJJNBNDPCBOABAHFKOHBIFJAKMAKDODBP.SelectedAppointments[0];
-                var task = apt.GetSourceObject(AGKHEOIKMODICDMDBENIGEFBGNNEANLODMHN) as Task;
+                var apt = schedulerControl.SelectedAppointments[0];
+                var task = apt.GetSourceObject(schedulerStorage) as Task;
                 if (apt.Reminder != null)
                 {
-                    ENJCICDNNIPANEIOCOOOCPAHJIKEFNAHJGGK.Debug("reminder: alerttime {0}", apt.Reminder.AlertTime);
+                    logger.Debug("reminder: alerttime {0}", apt.Reminder.AlertTime);
                     // Task is not null-checked here. A reminder on an appointment without a Task
                     // source would throw.
-                    ENJCICDNNIPANEIOCOOOCPAHJIKEFNAHJGGK.Debug("reminder: info {0}", task.ReminderInfo);
+                    logger.Debug("reminder: info {0}", task.ReminderInfo);
                 }
             }
         }
@@ -392,9 +391,9 @@ namespace desktoptodo2
             }
         }
 
-        private void schedulerControl_BeforeOpenAppointmentForm(object sender, AppointmentFormEventArgs e)
+        private void schedulerControl_EditAppointmentFormShowing(object sender, AppointmentFormEventArgs e)
         {
-            CABADPHOFLLPNFFNGLKFNDEOFKOADGEEPIPJ.Edit(e.Appointment, AGKHEOIKMODICDMDBENIGEFBGNNEANLODMHN);
+            calendarController.Edit(e.Appointment, schedulerStorage);
             // Marked handled so that the scheduler's own appointment form never opens.
             e.Handled = true;
         }
@@ -402,7 +401,7 @@ namespace desktoptodo2
         private void schedulerStorage_AppointmentChanging(object sender, PersistentObjectCancelEventArgs e)
         {
             var apt = e.Object as Appointment;
-            var task = apt.GetSourceObject(AGKHEOIKMODICDMDBENIGEFBGNNEANLODMHN) as Task;
+            var task = apt.GetSourceObject(schedulerStorage) as Task;
             // Removing every reminder from the appointment is recorded as a dismissal on the task.
             // Apt and task are used without null checks, so the changed object must be an
             // Appointment bound to a Task.
@@ -415,31 +414,31 @@ namespace desktoptodo2
                 // negative value.
                 TimeSpan snooze = apt.Reminder.AlertTime - (task.DueDateTime - TimeSpan.FromMinutes(task.Reminder));
                 task.ReminderSnooze = snooze.Minutes;
-                ENJCICDNNIPANEIOCOOOCPAHJIKEFNAHJGGK.Debug("reminder: snooze {0}", snooze);
+                logger.Debug("reminder: snooze {0}", snooze);
             }
-            ENJCICDNNIPANEIOCOOOCPAHJIKEFNAHJGGK.Debug("reminder: dismissed {0}", task.ReminderDismissed);
+            logger.Debug("reminder: dismissed {0}", task.ReminderDismissed);
             // The snooze or dismissal state is saved immediately, so it persists even if the
             // scheduler change is later cancelled.
-            AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.SaveChanges();
+            Adb.SaveChanges();
         }
 
         private void schedulerStorage_AppointmentDeleting(object sender, PersistentObjectCancelEventArgs e)
         {
-            CABADPHOFLLPNFFNGLKFNDEOFKOADGEEPIPJ.Delete();
+            calendarController.Delete();
         }
 
-        private void tabbedControl_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
+        private void xtraTabControl_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
         {
             // The calendar ribbon page is shown and selected only while the calendar tab is
             // active, and the calendar jumps to today.
-            if (e.Page == OMKBDLKKJHIEBCIJJCPFJBGLJJGJMNCEFJND)
+            if (e.Page == calendarTabPage)
             {
-                GFFAAHDPKIHOIMHIPKKDLPMCFHGPNJGNHGDI.Visible = true;
-                CJKGMPEMINFKCJHJIALELNMGAFKFHMPHMMBB.SelectedPage = MIJIHGNLGIGEHJLOHGCGFBKKEAKCANHMEHOL;
-                FBMDJJNBNDPCBOABAHFKOHBIFJAKMAKDODBP.GoToToday();
+                calendarRibbonPageCategory.Visible = true;
+                ribbonControl.SelectedPage = calendarRibbonPage;
+                schedulerControl.GoToToday();
             }
             else
-                GFFAAHDPKIHOIMHIPKKDLPMCFHGPNJGNHGDI.Visible = false;
+                calendarRibbonPageCategory.Visible = false;
         }
     }
 }

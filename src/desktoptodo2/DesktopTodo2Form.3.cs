@@ -22,7 +22,7 @@ namespace desktoptodo2
 {
     public partial class DesktopTodo2Form : RibbonForm, IApplicationView
     {
-        void itemDueFilter_ItemClick(object sender, ItemClickEventArgs e)
+        void optionBarButtonItem_DownChanged(object sender, ItemClickEventArgs e)
         {
             // ItemClick also fires when a button is released, so only the button that became
             // pressed drives the filter; otherwise the caption and filter would follow the
@@ -36,42 +36,42 @@ namespace desktoptodo2
                     // Every other filter button is set to the inverse of the clicked one, which is
                     // Down here, so the others are released and the buttons behave as a radio
                     // group.
-                    barItemRecentFilter.Down = barItemDueFilter.Down = barItemAllFilter.Down = !barItemFutureFilter.Down;
+                    optionBarButtonItem3.Down = optionBarButtonItem2.Down = optionBarButtonItem4.Down = !optionBarButtonItem1.Down;
                     // A completed-start far in the future means no completed task qualifies,
                     // leaving only open tasks.
                     tasksCompletedStart = DateTimeUtil.FAR_FUTURE;
                     break;
                 case "This Week":
-                    barItemFutureFilter.Down = barItemRecentFilter.Down = barItemAllFilter.Down = !barItemDueFilter.Down;
+                    optionBarButtonItem1.Down = optionBarButtonItem3.Down = optionBarButtonItem4.Down = !optionBarButtonItem2.Down;
                     // Example: clicked on a Wednesday, the start becomes midnight of the previous
                     // Wednesday, so tasks completed in the last seven days plus today qualify.
                     tasksCompletedStart = DateTime.Now.Date.Subtract(TimeSpan.FromDays(7));
                     break;
                 case "Recently Completed":
-                    barItemFutureFilter.Down = barItemDueFilter.Down = barItemAllFilter.Down = !barItemRecentFilter.Down;
+                    optionBarButtonItem1.Down = optionBarButtonItem2.Down = optionBarButtonItem4.Down = !optionBarButtonItem3.Down;
                     // Midnight today, so only tasks completed since the start of the current day
                     // qualify.
                     tasksCompletedStart = DateTime.Now.Date;
                     break;
                 default:
-                    barItemFutureFilter.Down = barItemRecentFilter.Down = barItemDueFilter.Down = !barItemAllFilter.Down;
+                    optionBarButtonItem1.Down = optionBarButtonItem3.Down = optionBarButtonItem2.Down = !optionBarButtonItem4.Down;
                     // The Unix epoch is early enough that every completion date qualifies.
                     tasksCompletedStart = UnixDateTimeHelper.UnixEpoch;
                     break;
             }
 
-            barSubItemDueFilter.Caption = "Filters: " + e.Item.Caption + " [Change]";
+            optionsBarSubItem.Caption = "Filters: " + e.Item.Caption + " [Change]";
             // The filter is rebuilt from every toolbar toggle, not just this one, so the priority,
             // status and include-done settings stay in effect.
             taskController.UpdateFilter(GetTaskSelectionParams());
         }
 
-        void IncludeDoneFilter_ItemClick(object sender, ItemClickEventArgs e)
+        void filterBarCheckItem_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             taskController.UpdateFilter(GetTaskSelectionParams());
         }
 
-        void timer1_Tick(object sender, EventArgs e)
+        void timer_Tick(object sender, EventArgs e)
         {
             MaybeStartSync();
         }
@@ -87,9 +87,9 @@ namespace desktoptodo2
         /// </summary>
         void NewTask(Task parentTask)
         {
-            if (navControl1.SelectedLink != null)
+            if (navBarControl.SelectedLink != null)
             {
-                var navigation = navControl1.SelectedLink.Item.Tag as Navigation;
+                var navigation = navBarControl.SelectedLink.Item.Tag as Navigation;
                 if (navigation == null) return;
                 AddTask(navigation.NewTask(), parentTask);
                 return;
@@ -103,7 +103,7 @@ namespace desktoptodo2
             var newTask = new Task();
             // The task focused in the grid becomes the parent, so a new task is created as a
             // subtask whenever a task has focus.
-            newTask.Parent = taskGridController.FocusedTask;
+            newTask.Parent = taskView.FocusedTask;
 
             return AddTasks(newTask);
         }
@@ -137,9 +137,9 @@ namespace desktoptodo2
 
         void AddNote()
         {
-            if (navControl1.SelectedLink != null)
+            if (navBarControl.SelectedLink != null)
             {
-                var navigation = navControl1.SelectedLink.Item.Tag as Navigation;
+                var navigation = navBarControl.SelectedLink.Item.Tag as Navigation;
                 if (navigation != null)
                     noteController.Add(navigation.NewNote());
             }
@@ -151,17 +151,17 @@ namespace desktoptodo2
         void EditTaskOrNote()
         {
             // Assumes every tab page's Tag is a DataViewController.
-            var result = (tabs.SelectedTabPage.Tag as DataViewController).Edit();
+            var result = (xtraTabControl.SelectedTabPage.Tag as DataViewController).Edit();
             // Navigation is only rebuilt when editing produced new tags, since tags appear as
             // navigation entries.
             if (result.NewTags.Count > 0)
-                ReloadNavs();
+                RefreshTagNav();
             UpdateTaskCountStatusDisplays();
         }
 
         void DeleteTaskOrNote()
         {
-            (tabs.SelectedTabPage.Tag as DataViewController).Delete();
+            (xtraTabControl.SelectedTabPage.Tag as DataViewController).Delete();
             UpdateTaskCountStatusDisplays();
         }
 
@@ -173,7 +173,7 @@ namespace desktoptodo2
                 dlg.ShowDialog();
                 // Folders may have been added, renamed or removed in the dialog, so the grid's
                 // folder list is refreshed from the context's local cache.
-                taskGridController.SetFolders(Adb.Folders.Local.ToBindingList());
+                taskView.SetFolders(Adb.Folders.Local.ToBindingList());
 
                 navController.ReloadNavs();
                 UpdateTaskCountStatusDisplays();
@@ -188,7 +188,7 @@ namespace desktoptodo2
                 dlg.ShowDialog();
                 // Same as for folders: the grid's location list is refreshed after the dialog
                 // closes.
-                taskGridController.SetContexts(Adb.Contexts.Local.ToBindingList());
+                taskView.SetContexts(Adb.Contexts.Local.ToBindingList());
 
                 navController.ReloadNavs();
                 UpdateTaskCountStatusDisplays();
@@ -202,7 +202,7 @@ namespace desktoptodo2
             // Re-clicking the pressed due filter recomputes its date window, which depends on
             // today's date and so goes stale after a reload, for example after resuming from
             // sleep.
-            foreach (BarItemLink link in barSubItemDueFilter.ItemLinks)
+            foreach (BarItemLink link in optionsBarSubItem.ItemLinks)
             {
                 var item = link.Item as BarButtonItem;
                 if (item.Down) item.PerformClick();
@@ -225,26 +225,26 @@ namespace desktoptodo2
 
         void ExportToText()
         {
-            saveFileDialog1.Filter = "Text File(*.txt)|*.txt|All Files(*.*)|*.*";
-            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
+            saveFileDialog.Filter = "Text File(*.txt)|*.txt|All Files(*.*)|*.*";
+            if (saveFileDialog.ShowDialog() != DialogResult.OK) return;
 
-            taskGridController.ExportToText(saveFileDialog1.FileName);
+            taskView.ExportToText(saveFileDialog.FileName);
             // The exported file is opened with whatever program is registered for its extension.
-            Process.Start(saveFileDialog1.FileName);
+            Process.Start(saveFileDialog.FileName);
         }
 
         void ExportToPdf()
         {
-            saveFileDialog1.Filter = "Portable Document Format(*.pdf)|*.pdf|All Files(*.*)|*.*";
-            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
+            saveFileDialog.Filter = "Portable Document Format(*.pdf)|*.pdf|All Files(*.*)|*.*";
+            if (saveFileDialog.ShowDialog() != DialogResult.OK) return;
 
-            taskGridController.ExportToPdf(saveFileDialog1.FileName);
+            taskView.ExportToPdf(saveFileDialog.FileName);
 
             // The PDF already exists at this point, so a failure to open it is reported as
             // information rather than treated as a failed export.
             try
             {
-                Process.Start(saveFileDialog1.FileName);
+                Process.Start(saveFileDialog.FileName);
             }
             catch (Exception ex)
             {
@@ -255,14 +255,14 @@ namespace desktoptodo2
 
         void ExportToXlsx()
         {
-            saveFileDialog1.Filter = "Excel Workbook(*.xlsx)|*.xlsx|All Files(*.*)|*.*";
-            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
+            saveFileDialog.Filter = "Excel Workbook(*.xlsx)|*.xlsx|All Files(*.*)|*.*";
+            if (saveFileDialog.ShowDialog() != DialogResult.OK) return;
 
-            taskGridController.ExportToXlsx(saveFileDialog1.FileName);
+            taskView.ExportToXlsx(saveFileDialog.FileName);
 
             try
             {
-                Process.Start(saveFileDialog1.FileName);
+                Process.Start(saveFileDialog.FileName);
             }
             catch (Exception e)
             {
@@ -298,20 +298,20 @@ namespace desktoptodo2
             taskSelectionParams.CompletedStart = tasksCompletedStart;
             // Without "include done", tasks dated after today are excluded; the cutoff is midnight
             // tomorrow, so everything dated today still shows.
-            taskSelectionParams.MaxDate = barIncludeDoneButtonItem.Checked ? DateTimeUtil.FAR_FUTURE : DateTime.Now.Date.AddDays(1);
+            taskSelectionParams.MaxDate = filterBarCheckItem1.Checked ? DateTimeUtil.FAR_FUTURE : DateTime.Now.Date.AddDays(1);
             // Example: unchecked gives a minimum of 0, hiding negative priorities; checked lowers
             // the floor to -100 so they are included.
-            taskSelectionParams.MinPriority = barItemPriorityFilter.Checked ? -100 : 0;
+            taskSelectionParams.MinPriority = filterBarCheckItem2.Checked ? -100 : 0;
             // Unchecked caps the status at 3, hiding higher statuses; checked raises the cap to
             // 100.
-            taskSelectionParams.MaxStatus = barItemStatusFilter.Checked ? 100 : 3;
+            taskSelectionParams.MaxStatus = filterBarCheckItem3.Checked ? 100 : 3;
 
             return taskSelectionParams;
         }
 
         public void SetAppStatus(string caption)
         {
-            barAppStatusItem.Caption = caption;
+            statusBarStaticItem1.Caption = caption;
         }
 
         public void UpdateTaskSyncStatus(int percentage)
@@ -344,8 +344,8 @@ namespace desktoptodo2
             lastSyncTime = DateTime.Now;
             // Stop then Start restarts the interval, so the next automatic sync is a full interval
             // after this one finishes.
-            syncTimer.Stop();
-            syncTimer.Start();
+            timer.Stop();
+            timer.Start();
 
             if (splashScreenManager.IsSplashFormVisible) splashScreenManager.CloseWaitForm();
 
@@ -369,9 +369,9 @@ namespace desktoptodo2
 
         public void UpdateTaskCountStatusDisplays()
         {
-            updateStatusCountDisplay(DesktopTodoRepository.GetOverdueCount(), "Overdue", barOverdueCountStatusItem);
-            updateStatusCountDisplay(DesktopTodoRepository.GetDueTodayCount(), "Due Today", barDueTodayCountStatusItem);
-            updateStatusCountDisplay(_synchronizer.SyncCount, "Items Pending Sync", barSyncCountStatusItem);
+            updateStatusCountDisplay(DesktopTodoRepository.GetOverdueCount(), "Overdue", statusBarStaticItem5);
+            updateStatusCountDisplay(DesktopTodoRepository.GetDueTodayCount(), "Due Today", statusBarStaticItem4);
+            updateStatusCountDisplay(_synchronizer.SyncCount, "Items Pending Sync", statusBarStaticItem3);
         }
 
         protected override void OnResize(EventArgs e)
@@ -396,7 +396,7 @@ namespace desktoptodo2
 
         protected override void OnClosing(CancelEventArgs e)
         {
-            foreach (BarItemLink item in barSubItemDueFilter.ItemLinks)
+            foreach (BarItemLink item in optionsBarSubItem.ItemLinks)
             {
                 // The name of the first pressed due filter is saved; if none is pressed, the
                 // previous setting is kept.
@@ -416,20 +416,20 @@ namespace desktoptodo2
 
             // The nav panel is made visible before its layout is saved, so a hidden panel is not
             // saved in a collapsed state.
-            navPanel.Visible = true;
+            navBarControl.Visible = true;
 
             navController.SaveLayout();
-            notePopupControl.SaveLayoutToXml(ConfigUtil.GetPath("FormsLayout.xml"));
-            notePopupControl.Toolbar.SaveLayoutToXml(ConfigUtil.GetPath("PopupControlToolbarLayout.xml"));
+            ribbonControl.SaveLayoutToXml(ConfigUtil.GetPath("FormsLayout.xml"));
+            ribbonControl.Toolbar.SaveLayoutToXml(ConfigUtil.GetPath("PopupControlToolbarLayout.xml"));
             navController.SaveActiveNav();
 
             Settings.Default.WindowSize = WindowSize;
             Settings.Default.SkinName = UserLookAndFeel.Default.SkinName;
-            Settings.Default.SelectedTabIndex = tabs.SelectedTabPageIndex;
-            Settings.Default.ShowFutureTask = barIncludeDoneButtonItem.Checked;
-            Settings.Default.ShowNegativePriority = barItemPriorityFilter.Checked;
-            Settings.Default.ShowDeferredTask = barItemStatusFilter.Checked;
-            Settings.Default.ShowTaskInfo = barButtonItemNavTaskInfo.Down;
+            Settings.Default.SelectedTabIndex = xtraTabControl.SelectedTabPageIndex;
+            Settings.Default.ShowFutureTask = filterBarCheckItem1.Checked;
+            Settings.Default.ShowNegativePriority = filterBarCheckItem2.Checked;
+            Settings.Default.ShowDeferredTask = filterBarCheckItem3.Checked;
+            Settings.Default.ShowTaskInfo = toggleBarButtonItem.Down;
             Settings.Default.Save();
         }
 
@@ -441,13 +441,13 @@ namespace desktoptodo2
                     // The sync clock is reset on resume so the time spent asleep does not trigger
                     // an immediate sync.
                     lastSyncTime = DateTime.Now;
-                    syncTimer.Enabled = Settings.Default.SyncOnInterval;
+                    timer.Enabled = Settings.Default.SyncOnInterval;
                     // Reloading re-applies the date-based filters, which may now refer to a
                     // different day.
                     ReloadTasks();
                     break;
                 case PowerModes.Suspend:
-                    syncTimer.Enabled = false;
+                    timer.Enabled = false;
                     break;
                 case PowerModes.StatusChange:
                     break;

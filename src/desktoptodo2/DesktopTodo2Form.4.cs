@@ -13,7 +13,7 @@ namespace desktoptodo2
         /// Process.Start hands the string to the shell, so both URLs and file paths open with their
         /// registered program; any failure is shown as a missing program.
         /// </summary>
-        private void OpenUrl(string e)
+        private void OpenWebSiteAfterWindows7UAC(string e)
         {
             try
             {
@@ -34,7 +34,7 @@ namespace desktoptodo2
             using (SyncConfirmDialog syncConfirmDialog = new SyncConfirmDialog())
             {
                 if (syncConfirmDialog.ShowDialog() == DialogResult.OK)
-                    CMPJBPCHFCCLAEODBIOCEFIFHMAPLDAINLOK.PerformClick();
+                    appMenuBarButtonItem2.PerformClick();
             }
         }
 
@@ -42,8 +42,8 @@ namespace desktoptodo2
         {
             // The navigation pane reloads first, then the tag editor gets a fresh, name-sorted
             // list.
-            HCOIPANAKPDILJEJIFAPOJMMMBDKOCJEJBFP.ReloadTagNav();
-            BPEGFFNGNHLEBDBKIBHOEFDBACGECBGEEPNH.SetTags(new BindingList<Galvonix.DesktopTodo2.Model.Tag>(AHCCNKCLHOJGBLPAEICGIPDJBAJCMGGHHHJG.GetTagsSortedByName()));
+            navController.ReloadTagNav();
+            taskView.SetTags(new BindingList<Galvonix.DesktopTodo2.Model.Tag>(Adb.GetTagsSortedByName()));
         }
     }
 }

@@ -24,13 +24,9 @@ using Newtonsoft.Json.Linq;
 
 using NLog;
 
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Filtering.Helpers;
-using DevExpress.XtraScheduler.Services;
 using DevExpress.XtraRichEdit;
-using CefSharp.WinForms;
-using CefSharp;
 using System.Web;
+using Galvonix.DesktopTodo2.Controller;
 
 namespace desktoptodo2
 {
@@ -1239,5 +1235,129 @@ namespace desktoptodo2
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Microsoft.Win32.SystemEvents.PowerModeChanged -= SystemEvents_PowerModeChanged;
+                if (components != null) components.Dispose();
+                if (Adb != null) Adb.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components = null;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
+        private DevExpress.XtraBars.Ribbon.ApplicationMenu applicationMenu;
+        private DevExpress.XtraBars.BarButtonItem appMenuBarButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem appMenuBarButtonItem2;
+        private DevExpress.XtraBars.BarButtonItem appMenuBarButtonItem3;
+        private DevExpress.XtraBars.BarButtonItem appMenuBarButtonItem4;
+        private DevExpress.XtraBars.BarButtonItem appMenuBarButtonItem5;
+        private DevExpress.XtraBars.BarButtonItem appMenuBarButtonItem6;
+        private DevExpress.XtraBars.BarButtonItem exitBarButtonItem;
+        private DevExpress.XtraBars.BarButtonItem newBarButtonItem2;
+        private DevExpress.XtraBars.BarButtonItem newBarButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem editBarButtonItem;
+        private DevExpress.XtraBars.BarButtonItem deleteBarButtonItem;
+        private DevExpress.XtraBars.BarCheckItem filterBarCheckItem1;
+        private DevExpress.XtraBars.BarCheckItem filterBarCheckItem2;
+        private DevExpress.XtraBars.BarCheckItem filterBarCheckItem3;
+        private DevExpress.XtraBars.BarSubItem optionsBarSubItem;
+        private DevExpress.XtraBars.BarButtonItem optionBarButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem optionBarButtonItem2;
+        private DevExpress.XtraBars.BarButtonItem optionBarButtonItem3;
+        private DevExpress.XtraBars.BarButtonItem optionBarButtonItem4;
+        private DevExpress.XtraBars.RibbonGalleryBarItem ribbonGalleryBarItem;
+        private DevExpress.XtraBars.BarButtonItem toolsBarButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem toolsBarButtonItem2;
+        private DevExpress.XtraBars.BarButtonItem toolsBarButtonItem3;
+        private DevExpress.XtraBars.BarButtonItem toolsBarButtonItem4;
+        private DevExpress.XtraBars.BarButtonItem extraBarButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem extraBarButtonItem2;
+        private DevExpress.XtraBars.BarButtonItem extraBarButtonItem3;
+        private DevExpress.XtraBars.BarButtonItem toggleBarButtonItem;
+        private DevExpress.XtraBars.BarButtonItem extraBarButtonItem4;
+        private DevExpress.XtraBars.BarButtonItem actionBarButtonItem2;
+        private DevExpress.XtraBars.BarButtonItem actionBarButtonItem3;
+        private DevExpress.XtraBars.BarButtonItem actionBarButtonItem4;
+        private DevExpress.XtraBars.BarButtonItem actionBarButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem viewBarButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem viewBarButtonItem2;
+        private DevExpress.XtraBars.BarStaticItem statusBarStaticItem1;
+        private DevExpress.XtraScheduler.UI.SwitchToDayViewItem switchToDayViewItem;
+        private DevExpress.XtraScheduler.UI.SwitchToWorkWeekViewItem switchToWorkWeekViewItem;
+        private DevExpress.XtraScheduler.UI.SwitchToWeekViewItem switchToWeekViewItem;
+        private DevExpress.XtraScheduler.UI.SwitchToMonthViewItem switchToMonthViewItem;
+        private DevExpress.XtraScheduler.UI.SwitchToTimelineViewItem switchToTimelineViewItem;
+        private DevExpress.XtraScheduler.UI.SwitchToGanttViewItem switchToGanttViewItem;
+        private DevExpress.XtraScheduler.UI.SwitchTimeScalesItem switchTimeScalesItem;
+        private DevExpress.XtraScheduler.UI.ChangeScaleWidthItem changeScaleWidthItem;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit repositoryItemSpinEdit;
+        private DevExpress.XtraScheduler.UI.SwitchTimeScalesCaptionItem switchTimeScalesCaptionItem;
+        private DevExpress.XtraScheduler.UI.SwitchCompressWeekendItem switchCompressWeekendItem;
+        private DevExpress.XtraScheduler.UI.SwitchShowWorkTimeOnlyItem switchShowWorkTimeOnlyItem;
+        private DevExpress.XtraScheduler.UI.SwitchCellsAutoHeightItem switchCellsAutoHeightItem;
+        private DevExpress.XtraScheduler.UI.ChangeSnapToCellsUIItem changeSnapToCellsUIItem;
+        private DevExpress.XtraScheduler.UI.NewAppointmentItem newAppointmentItem;
+        private DevExpress.XtraScheduler.UI.NewRecurringAppointmentItem newRecurringAppointmentItem;
+        private DevExpress.XtraScheduler.UI.NavigateViewBackwardItem navigateViewBackwardItem;
+        private DevExpress.XtraScheduler.UI.NavigateViewForwardItem navigateViewForwardItem;
+        private DevExpress.XtraScheduler.UI.GotoTodayItem gotoTodayItem;
+        private DevExpress.XtraScheduler.UI.ViewZoomInItem viewZoomInItem;
+        private DevExpress.XtraScheduler.UI.ViewZoomOutItem viewZoomOutItem;
+        private DevExpress.XtraScheduler.UI.GroupByNoneItem groupByNoneItem;
+        private DevExpress.XtraScheduler.UI.GroupByDateItem groupByDateItem;
+        private DevExpress.XtraScheduler.UI.GroupByResourceItem groupByResourceItem;
+        private DevExpress.XtraBars.BarStaticItem statusBarStaticItem2;
+        private DevExpress.XtraBars.BarStaticItem statusBarStaticItem3;
+        private DevExpress.XtraBars.BarButtonItem newBarButtonItem3;
+        private DevExpress.XtraBars.BarButtonItem refreshBarButtonItem;
+        private DevExpress.XtraBars.BarButtonItem viewBarButtonItem3;
+        private DevExpress.XtraBars.BarStaticItem statusBarStaticItem4;
+        private DevExpress.XtraBars.BarStaticItem statusBarStaticItem5;
+        private DevExpress.XtraBars.Ribbon.RibbonPageCategory calendarRibbonPageCategory;
+        private DevExpress.XtraBars.Ribbon.RibbonPage calendarRibbonPage;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup calendarViewRibbonPageGroup;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup calendarNavigationRibbonPageGroup;
+        private DevExpress.XtraBars.Ribbon.RibbonPage mainRibbonPage;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup taskRibbonPageGroup;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup filterRibbonPageGroup;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup toolsRibbonPageGroup;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup actionsRibbonPageGroup;
+        private DevExpress.XtraBars.Ribbon.RibbonPage viewRibbonPage;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup galleryRibbonPageGroup;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup viewRibbonPageGroup;
+        private DevExpress.XtraBars.Ribbon.RibbonPage extraRibbonPage;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup extraRibbonPageGroup;
+        private DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup repositoryItemRadioGroup1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup repositoryItemRadioGroup2;
+        private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem1;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem2;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem3;
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl;
+        private DevExpress.XtraTab.XtraTabPage taskTabPage;
+        private Galvonix.DesktopTodo2.TaskView taskView;
+        private DevExpress.XtraTab.XtraTabPage calendarTabPage;
+        private DevExpress.XtraScheduler.SchedulerControl schedulerControl;
+        private DevExpress.XtraScheduler.SchedulerStorage schedulerStorage;
+        private DevExpress.XtraTab.XtraTabPage noteTabPage;
+        private Galvonix.DesktopTodo2.NoteView noteView;
+        private DevExpress.XtraNavBar.NavBarControl navBarControl;
+        private DevExpress.XtraNavBar.NavBarGroup navBarGroup1;
+        private DevExpress.XtraNavBar.NavBarGroup navBarGroup2;
+        private DevExpress.XtraNavBar.NavBarGroup navBarGroup3;
+        private DevExpress.XtraNavBar.NavBarGroup navBarGroup4;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog;
+        private DevExpress.XtraSplashScreen.SplashScreenManager splashScreenManager;
+        private DevExpress.XtraScheduler.UI.SchedulerBarController schedulerBarController;
+        private DevExpress.XtraBars.PopupMenu popupMenu;
+        private System.Windows.Forms.Timer timer;
+        private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeel;
     }
 }

@@ -4,9 +4,11 @@ using System.Data.Entity;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Galvonix.DesktopTodo2;
+using Galvonix.DesktopTodo2.Controller;
 using Galvonix.DesktopTodo2.DataAccess;
 using Galvonix.DesktopTodo2.Forms;
 using Galvonix.DesktopTodo2.Model;
@@ -187,22 +189,69 @@ namespace DesktopTodo2.Tests
             }
         }
 
-        [Fact]
-        public void NoteEditsLandOnNoteOnOk()
+        /// <summary>Runs the action on the next dialog of type T to open (its modal loop raises Idle).</summary>
+        static void OnDialog<T>(Action<T> action) where T : Form
         {
-            var home = new Folder { Name = "Home" };
-            var note = new Note { Title = "(no title)" };
-            using (var dialog = new NoteDialog(note, new[] { Folder.CreateNone(), home }))
+            EventHandler idle = null;
+            idle = (s, e) =>
             {
-                dialog.Show();
-                Get<TextEdit>(dialog, "titleTextEdit").Text = "Recipe";
-                Get<MemoEdit>(dialog, "noteTextEdit").Text = "Flour\r\nEggs";
-                Get<LookUpEdit>(dialog, "folderLookUpEdit").EditValue = home.Id;
-                Get<SimpleButton>(dialog, "okButton").PerformClick();
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null) return;
+                Application.Idle -= idle;
+                action(dialog);
+            };
+            Application.Idle += idle;
+        }
+
+        [Fact]
+        public void NoteAddedThroughItsDialogLandsAndIsRegisteredForSync()
+        {
+            using (var db = new DesktopTodoContext())
+            using (var view = new NoteView())
+            {
+                var home = new Folder { Name = "Home" };
+                db.Folders.Add(home);
+                db.SaveChanges();
+                var sync = new NoteSynchronizer(db);
+                var controller = new NoteViewController(view, sync, db);
+                OnDialog<NoteDialog>(d =>
+                {
+                    Get<TextEdit>(d, "titleTextEdit").Text = "Recipe";
+                    Get<MemoEdit>(d, "noteTextEdit").Text = "Flour\r\nEggs";
+                    Get<LookUpEdit>(d, "folderLookUpEdit").EditValue = home.Id;
+                    Get<SimpleButton>(d, "okButton").PerformClick();
+                });
+                controller.Add();
+                var note = db.Notes.Single();
+                Assert.Equal("Recipe", note.Title);
+                Assert.Equal("Flour\r\nEggs", note.Text);
+                Assert.Equal(home.Id, note.FolderId);
+                Assert.Equal(1, sync.NewCount);
             }
-            Assert.Equal("Recipe", note.Title);
-            Assert.Equal("Flour\r\nEggs", note.Text);
-            Assert.Equal(home.Id, note.FolderId);
+        }
+
+        [Fact]
+        public void DateTimePopupOkAcceptsAndCancelDiscards()
+        {
+            using (var form = new Form())
+            {
+                var edit = new PopupContainerEdit();
+                var picker = new DateTimeControl();
+                edit.Properties.PopupControl = new PopupContainerControl();
+                edit.Properties.PopupControl.Controls.Add(picker);
+                edit.QueryResultValue += (s, e) => e.Value = picker.IsAccepted ? (object)picker.Date : e.Value;
+                form.Controls.Add(edit);
+                form.Show();
+                edit.ShowPopup();
+                picker.Date = new DateTime(2030, 2, 3);
+                Get<SimpleButton>(picker, "kOk").PerformClick();
+                Assert.Equal(new DateTime(2030, 2, 3), edit.EditValue);
+                edit.ShowPopup();
+                picker.Date = new DateTime(2031, 1, 1);
+                Get<SimpleButton>(picker, "kCancel").PerformClick();
+                Assert.False(edit.IsPopupOpen);
+                Assert.Equal(new DateTime(2030, 2, 3), edit.EditValue);
+            }
         }
 
         [Fact]

@@ -113,22 +113,46 @@ namespace DesktopTodo2.Tests
                 Assert.Equal("edited", other.Tasks.Single().Title);
         }
 
+        /// <summary>A left click on the grid cell of the row's field, as the mouse gives it.</summary>
+        static void Click(GridView view, int rowHandle, string field)
+        {
+            for (int y = 0; y < view.GridControl.Height; y += 5)
+                for (int x = 0; x < view.GridControl.Width; x += 5)
+                {
+                    var hit = view.CalcHitInfo(new System.Drawing.Point(x, y));
+                    if (hit.RowHandle != rowHandle || hit.Column == null || hit.Column.FieldName != field) continue;
+                    var e = new MouseEventArgs(MouseButtons.Left, 1, x + 2, y + 2, 0);
+                    foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view.GridControl, new object[] { e });
+                    return;
+                }
+        }
+
         [Fact]
         public void InlineDoneToggleAndTagEditRaiseEditedWithTheField()
         {
             var task = new Task { Title = "a" };
             GridView view = LoadTasks(task);
+            var form = new Form { Width = 900, Height = 500 };
+            form.Controls.Add(taskView);
+            taskView.Dock = DockStyle.Fill;
+            form.Show();
             var fields = new System.Collections.Generic.List<string>();
             taskView.Edited += (s, e) => fields.Add(e.FieldName + ":" + e.Task.Title);
 
-            view.FocusedColumn = view.Columns[Constants.ColumnFieldName.Done];
-            view.SetFocusedValue(true);
-            view.FocusedColumn = view.Columns[Constants.ColumnFieldName.Tag];
-            view.SetFocusedValue("home");
+            Click(view, 0, Constants.ColumnFieldName.Done);
+            Click(view, 0, Constants.ColumnFieldName.Tag);
+            Click(view, 0, Constants.ColumnFieldName.Tag);
+            var edit = view.GridControl.Controls.OfType<DevExpress.XtraEditors.PopupContainerEdit>().Single();
+            var tags = edit.Properties.PopupControl.Controls.OfType<TagEditControl>().Single();
+            tags.Tags = "home";
+            tags.Controls.Find("buttonOk", true).OfType<Button>().Single().PerformClick();
 
             Assert.True(task.Completed);
             Assert.Equal("home", task.Tag);
             Assert.Equal(new[] { "Completed:a", "Tag:a" }, fields);
+            form.Controls.Remove(taskView);
+            form.Dispose();
         }
 
         [Fact]

@@ -128,7 +128,7 @@ namespace Galvonix.DesktopTodo2
             // The Title column's filter is kept and appended after the new filter with the AND
             // separator. When it is empty, the new filter alone becomes the active filter string.
             string oldFilter = gridView1.Columns[Constants.ColumnFieldName.Title].FilterInfo.FilterString;
-            // The combined string replaces the whole active filter of gridView1.
+            // The combined string replaces the whole active filter of mainView.
             gridView1.ActiveFilterString = filter + (oldFilter == "" ? "" : Constants.BIND_AND_SEP + oldFilter);
         }
 
@@ -214,7 +214,7 @@ namespace Galvonix.DesktopTodo2
 
         private void GridControlTaskViewRegistered(object sender, ViewOperationEventArgs e)
         {
-            // Each detail view created for subtasks copies gridView1's settings, so subtask grids
+            // Each detail view created for subtasks copies mainView's settings, so subtask grids
             // get the same columns and event handlers as the master grid.
             e.View.Assign(gridView1, true);
         }
@@ -362,7 +362,7 @@ namespace Galvonix.DesktopTodo2
         {
             GridView view = gridView1.GetDetailView(e.RowHandle, e.RelationIndex) as GridView;
             // Grouping is cleared and the group panel hidden in the detail view. Because detail
-            // views copy gridView1's settings, they would otherwise inherit its grouping.
+            // views copy mainView's settings, they would otherwise inherit its grouping.
             view.ClearGrouping();
             view.OptionsView.ShowGroupPanel = false;
         }

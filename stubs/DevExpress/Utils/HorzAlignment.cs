@@ -3,7 +3,5 @@ namespace DevExpress.Utils {
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum Locations { Default, Left, Top, Right, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 }

@@ -29,8 +29,7 @@ namespace DevExpress.XtraBars {
 
         protected internal override void UpdateView(ToolStripItem view) {
             base.UpdateView(view);
-            var button = view as ToolStripButton;
-            if (button != null) button.Checked = Down;
+            ShowPressed(view, Down);
         }
     }
 }

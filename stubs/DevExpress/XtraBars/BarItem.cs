@@ -36,7 +36,6 @@ namespace DevExpress.XtraBars {
         public BarShortcut ItemShortcut { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public object Tag { get; set; }
 
         public event ItemClickEventHandler ItemClick;
 
@@ -54,12 +53,12 @@ namespace DevExpress.XtraBars {
             OnClick(link);
         }
 
-        protected internal virtual ToolStripItem CreateViewCore() {
-            return new ToolStripButton();
+        protected internal virtual ToolStripItem CreateViewCore(bool inMenu) {
+            return inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
         }
 
-        internal ToolStripItem CreateView(BarItemLink link, bool large) {
-            ToolStripItem view = CreateViewCore();
+        internal ToolStripItem CreateView(BarItemLink link, bool large, bool inMenu = false) {
+            ToolStripItem view = CreateViewCore(inMenu);
             view.Tag = link;
             view.Image = large && LargeGlyph != null ? LargeGlyph : Glyph;
             view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
@@ -67,12 +66,21 @@ namespace DevExpress.XtraBars {
                 view.Click += (s, e) => OnUserClick(link);
                 view.BackColor = SystemColors.Window;
                 view.Margin = new Padding(2);
-                view.Size = large ? new Size(40, 40) : new Size(24, 22);
+                view.Size = inMenu ? new Size(120, 22) : large ? new Size(40, 40) : new Size(24, 22);
             }
             views.Add(view);
             view.Disposed += (s, e) => views.Remove(view);
             UpdateView(view);
             return view;
+        }
+
+        /// <summary>Shows a pressed (Down or Checked) state on a button or menu view.</summary>
+        protected static void ShowPressed(ToolStripItem view, bool pressed) {
+            var button = view as ToolStripButton;
+            if (button != null) button.Checked = pressed;
+            var menuItem = view as ToolStripMenuItem;
+            if (menuItem != null) menuItem.Checked = pressed;
+            if (!(view is ToolStripLabel)) view.BackColor = pressed ? SystemColors.ControlDark : SystemColors.Window;
         }
 
         protected void UpdateViews() {

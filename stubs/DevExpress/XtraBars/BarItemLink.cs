@@ -8,7 +8,6 @@ namespace DevExpress.XtraBars {
         public BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
-        public string Caption { get { return Item.Caption; } }
     }
 
     public partial class BarItemLinkCollection : Collection<BarItemLink> {

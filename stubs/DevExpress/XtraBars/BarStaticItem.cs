@@ -6,7 +6,7 @@ namespace DevExpress.XtraBars {
     public partial class BarStaticItem : BarItem {
         public StringAlignment TextAlignment { get; set; }
 
-        protected internal override ToolStripItem CreateViewCore() {
+        protected internal override ToolStripItem CreateViewCore(bool inMenu) {
             return new ToolStripLabel();
         }
     }

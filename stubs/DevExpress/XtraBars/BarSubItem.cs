@@ -11,14 +11,14 @@ namespace DevExpress.XtraBars {
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
 
-        protected internal override ToolStripItem CreateViewCore() {
+        protected internal override ToolStripItem CreateViewCore(bool inMenu) {
             var button = new ToolStripDropDownButton();
             button.DropDownOpening += (s, e) => {
                 foreach (ToolStripItem old in button.DropDownItems) old.Dispose();
                 button.DropDownItems.Clear();
                 foreach (BarItemLink link in ItemLinks) {
                     if (link.BeginGroup && button.DropDownItems.Count > 0) button.DropDownItems.Add(new ToolStripSeparator());
-                    button.DropDownItems.Add(link.Item.CreateView(link, false));
+                    button.DropDownItems.Add(link.Item.CreateView(link, false, true));
                 }
             };
             button.DropDownItems.Add(new ToolStripSeparator());

@@ -5,9 +5,7 @@ using System.Collections.Generic;
 namespace DevExpress.XtraBars {
     public partial class LinkPersistInfo {
         public LinkPersistInfo(BarItem item) { Item = item; }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
     }
 
     public partial class LinksInfo : List<LinkPersistInfo> {
@@ -18,7 +16,7 @@ namespace DevExpress.XtraBars {
         public new void AddRange(IEnumerable<LinkPersistInfo> infos) {
             foreach (var info in infos) {
                 Add(info);
-                links.Add(info.Item, info.BeginGroup);
+                links.Add(info.Item);
             }
         }
     }

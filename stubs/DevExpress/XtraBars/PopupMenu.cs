@@ -24,7 +24,7 @@ namespace DevExpress.XtraBars {
             var menu = new ContextMenuStrip();
             foreach (BarItemLink link in ItemLinks) {
                 if (link.BeginGroup && menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator());
-                menu.Items.Add(link.Item.CreateView(link, false));
+                menu.Items.Add(link.Item.CreateView(link, false, true));
             }
             menu.Closed += (s, e) => menu.BeginInvoke(new MethodInvoker(menu.Dispose));
             return menu;

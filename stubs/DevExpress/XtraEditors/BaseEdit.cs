@@ -30,7 +30,6 @@ namespace DevExpress.XtraEditors {
         public bool IsModified { get; set; }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public event CustomDisplayTextEventHandler CustomDisplayText;
 
         [Bindable(true)]
@@ -38,11 +37,6 @@ namespace DevExpress.XtraEditors {
             get { return editValue; }
             set {
                 if (Equals(editValue, value)) return;
-                if (EditValueChanging != null) {
-                    var e = new ChangingEventArgs(editValue, value);
-                    EditValueChanging(this, e);
-                    if (e.Cancel) { UpdateInner(); return; }
-                }
                 editValue = value;
                 IsModified = true;
                 UpdateInner();
@@ -81,6 +75,10 @@ namespace DevExpress.XtraEditors {
         protected void SetInner(Control control) {
             inner = control;
             control.Dock = DockStyle.Fill;
+            // Mono gives a multi-line text box its first height back once shown; lay out again.
+            control.Resize += (s, e) => {
+                if ((control as TextBoxBase)?.Multiline == true && control.Height != ClientSize.Height) PerformLayout();
+            };
             control.KeyDown += (s, e) => OnKeyDown(e);
             control.KeyPress += (s, e) => OnKeyPress(e);
             control.KeyUp += (s, e) => OnKeyUp(e);
@@ -114,13 +112,5 @@ namespace DevExpress.XtraEditors {
             set { if (inner != null) inner.Text = value; else base.Text = value; }
         }
 
-        public virtual void SelectAll() { (inner as TextBoxBase)?.SelectAll(); }
-
-        public bool DoValidate() {
-            var e = new CancelEventArgs();
-            OnValidating(e);
-            if (!e.Cancel) OnValidated(EventArgs.Empty);
-            return !e.Cancel;
-        }
     }
 }

@@ -20,11 +20,6 @@ namespace DevExpress.XtraEditors {
 
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
 
-        public event ButtonPressedEventHandler ButtonClick {
-            add { Properties.ButtonClick += value; }
-            remove { Properties.ButtonClick -= value; }
-        }
-
         protected internal override void OnPropertiesChanged() {
             base.OnPropertiesChanged();
             if (buttonPanel == null) return;
@@ -51,12 +46,6 @@ namespace DevExpress.XtraEditors {
             }
         }
 
-        protected virtual void OnEditorButtonClick(EditorButton button) {
-            Properties.RaiseButtonClick(this, new ButtonPressedEventArgs(button));
-        }
-
-        public void PerformClick(EditorButton button) {
-            OnEditorButtonClick(button);
-        }
+        protected virtual void OnEditorButtonClick(EditorButton button) { }
     }
 }

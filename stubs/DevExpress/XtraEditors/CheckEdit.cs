@@ -1,5 +1,4 @@
 // Stand-in for DevExpress.XtraEditors.CheckEdit (DevExpress WinForms, not served): a CheckBox whose state is the EditValue.
-using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -19,16 +18,8 @@ namespace DevExpress.XtraEditors {
 
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
 
-        public event EventHandler CheckedChanged { add { Properties.CheckedChanged += value; } remove { Properties.CheckedChanged -= value; } }
-
-        public bool Checked {
+        private bool Checked {
             get { return EditValue is bool && (bool)EditValue; }
-            set { EditValue = value; }
-        }
-
-        protected override void OnEditValueChanged() {
-            base.OnEditValueChanged();
-            Properties.RaiseCheckedChanged(this);
         }
 
         protected override void UpdateInner() {

@@ -27,21 +27,9 @@ namespace DevExpress.XtraEditors {
         private ComboBox Box { get { return (ComboBox)inner; } }
 
         public event EventHandler SelectedValueChanged;
-        public event EventHandler SelectedIndexChanged;
 
         protected virtual void OnSelectedValueChanged(EventArgs e) {
-            SelectedIndexChanged?.Invoke(this, e);
             SelectedValueChanged?.Invoke(this, e);
-        }
-
-        public int SelectedIndex {
-            get { return EditValue == null ? -1 : Properties.Items.IndexOf(EditValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
-        }
-
-        public object SelectedItem {
-            get { return SelectedIndex >= 0 ? EditValue : null; }
-            set { EditValue = value; }
         }
 
         protected internal override void OnPropertiesChanged() {

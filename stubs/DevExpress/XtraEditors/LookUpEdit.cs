@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors {
 
         private ComboBox Box { get { return (ComboBox)inner; } }
 
-        public object GetSelectedDataRow() {
+        private object GetSelectedDataRow() {
             return Properties.GetDataSourceRowByKeyValue(EditValue);
         }
 

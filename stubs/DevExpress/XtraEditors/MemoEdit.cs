@@ -5,7 +5,7 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors {
     public partial class MemoEdit : TextEdit {
         protected override Control CreateInnerControl() {
-            return new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, WordWrap = true };
+            return new TextBox { AutoSize = false, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, WordWrap = true };
         }
 
         protected override RepositoryItem CreateRepositoryItem() {

@@ -21,7 +21,6 @@ namespace DevExpress.XtraEditors {
         public bool IsPopupOpen { get; private set; }
 
         public event EventHandler Popup { add { Properties.Popup += value; } remove { Properties.Popup -= value; } }
-        public event CancelEventHandler QueryPopUp { add { Properties.QueryPopUp += value; } remove { Properties.QueryPopUp -= value; } }
         public event CancelEventHandler QueryCloseUp { add { Properties.QueryCloseUp += value; } remove { Properties.QueryCloseUp -= value; } }
         public event ClosedEventHandler Closed { add { Properties.Closed += value; } remove { Properties.Closed -= value; } }
 
@@ -36,16 +35,11 @@ namespace DevExpress.XtraEditors {
         protected override void OnEditorButtonClick(EditorButton button) {
             if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) {
                 if (IsPopupOpen) ClosePopup(); else ShowPopup();
-            } else {
-                base.OnEditorButtonClick(button);
             }
         }
 
         public virtual void ShowPopup() {
             if (IsPopupOpen || Properties.ReadOnly) return;
-            var query = new CancelEventArgs();
-            Properties.RaiseQueryPopUp(this, query);
-            if (query.Cancel) return;
             Control content = GetPopupContent();
             if (content == null) return;
             Size size = content.Size;
@@ -58,8 +52,8 @@ namespace DevExpress.XtraEditors {
             dropDown.Items.Add(host);
             var shown = dropDown;
             dropDown.Closed += (s, e) => {
-                // Closing by a click outside accepts, as closing by code does.
-                if (dropDown == shown && IsPopupOpen) ClosePopupCore(PopupCloseMode.Normal);
+                // Escape cancels; a click outside accepts, as closing by code does.
+                if (dropDown == shown && IsPopupOpen) ClosePopupCore(e.CloseReason == ToolStripDropDownCloseReason.Keyboard ? PopupCloseMode.Cancel : PopupCloseMode.Normal);
             };
             IsPopupOpen = true;
             dropDown.Show(this, new Point(0, Height));
@@ -85,11 +79,11 @@ namespace DevExpress.XtraEditors {
             ToolStripDropDown closing = dropDown;
             dropDown = null;
             if (mode != PopupCloseMode.Cancel) AcceptPopupValue();
-            // The content is kept (a popup control is reused), only the drop-down goes.
+            // The content is kept (a popup control is reused): the drop-down is closed, not disposed,
+            // as disposing its host would dispose the content.
             if (host != null && host.Control != null && host.Control.Parent != null) host.Control.Parent.Controls.Remove(host.Control);
             host = null;
             closing.Close();
-            closing.Dispose();
             Properties.RaiseClosed(this, new ClosedEventArgs(mode));
         }
 

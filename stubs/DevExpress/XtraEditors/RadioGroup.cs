@@ -18,12 +18,11 @@ namespace DevExpress.XtraEditors {
 
         public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
 
-        public int SelectedIndex {
+        private int SelectedIndex {
             get {
                 for (int i = 0; i < Properties.Items.Count; i++) if (Equals(Properties.Items[i].Value, EditValue)) return i;
                 return -1;
             }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
         }
 
         protected internal override void OnPropertiesChanged() {

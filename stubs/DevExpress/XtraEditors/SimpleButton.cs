@@ -9,7 +9,6 @@ namespace DevExpress.XtraEditors {
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
-        public bool AllowFocus { get; set; } = true;
 
         public string ToolTip {
             get { return toolTipText; }

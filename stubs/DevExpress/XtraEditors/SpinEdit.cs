@@ -18,9 +18,8 @@ namespace DevExpress.XtraEditors {
 
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
 
-        public decimal Value {
+        private decimal Value {
             get { return EditValue == null ? 0 : System.Convert.ToDecimal(EditValue); }
-            set { EditValue = value; }
         }
 
         protected override void UpdateInner() {
@@ -38,8 +37,6 @@ namespace DevExpress.XtraEditors {
             if (box == null) return;
             box.Minimum = Properties.MinValue;
             box.Maximum = Properties.MaxValue;
-            box.Increment = Properties.Increment;
-            box.DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
             box.ReadOnly = Properties.ReadOnly;
             UpdateInner();
         }

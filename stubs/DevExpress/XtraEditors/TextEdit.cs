@@ -41,19 +41,7 @@ namespace DevExpress.XtraEditors {
                 box.ReadOnly = Properties.ReadOnly;
                 if (Properties.MaxLength > 0) box.MaxLength = Properties.MaxLength;
             }
-            var textBox = inner as TextBox;
-            if (textBox != null && Properties.PasswordChar != '\0') textBox.PasswordChar = Properties.PasswordChar;
             base.OnPropertiesChanged();
-        }
-
-        public int SelectionStart {
-            get { return (inner as TextBoxBase)?.SelectionStart ?? 0; }
-            set { if (inner is TextBoxBase box) box.SelectionStart = value; }
-        }
-
-        public int SelectionLength {
-            get { return (inner as TextBoxBase)?.SelectionLength ?? 0; }
-            set { if (inner is TextBoxBase box) box.SelectionLength = value; }
         }
     }
 }

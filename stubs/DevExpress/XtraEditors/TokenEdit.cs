@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors {
     public enum TokenEditMode { Default, Manual, TokenList }
 
     public partial class TokenEditToken {
-        public TokenEditToken() { }
         public TokenEditToken(string description, object value) {
             Description = description;
             Value = value;
@@ -41,11 +40,11 @@ namespace DevExpress.XtraEditors {
                     Validate();
                 }));
             };
-            box.DropDown += (s, e) => {
-                box.Items.Clear();
-                foreach (var token in Properties.Tokens) box.Items.Add(token.Description);
+            box.TextChanged += (s, e) => {
+                if (updating) return;
+                updating = true;
+                try { EditValue = box.Text; } finally { updating = false; }
             };
-            box.TextChanged += (s, e) => { if (!updating) EditValue = box.Text; };
             box.Leave += (s, e) => Validate();
             box.KeyDown += (s, e) => {
                 if (e.KeyCode == Keys.Enter && !Properties.AcceptsReturn) Validate();
@@ -82,6 +81,13 @@ namespace DevExpress.XtraEditors {
             EditValue = string.Join(",", valid);
             UpdateInner();
             return true;
+        }
+
+        /// <summary>Offers the current tokens in the drop-down list.</summary>
+        protected internal override void OnPropertiesChanged() {
+            box.Items.Clear();
+            foreach (var token in Properties.Tokens) box.Items.Add(token.Description);
+            UpdateInner();
         }
 
         protected override void UpdateInner() {

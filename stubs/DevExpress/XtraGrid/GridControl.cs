@@ -34,6 +34,7 @@ namespace DevExpress.XtraGrid {
         private GridView editorView;
         private int editorRow;
         private GridColumn editorColumn;
+        private object editorStartValue;
         private Hit pressedHeader;
 
         public GridControl() {
@@ -150,10 +151,10 @@ namespace DevExpress.XtraGrid {
         }
 
         IEnumerable<KeyValuePair<GridColumn, Rectangle>> CellRects(GridView view, int indent, int y) {
-            int x = indent;
+            int x = indent + Gutter(view);
             var cols = view.VisibleColumns;
             int total = Math.Max(1, cols.Sum(c => c.Width));
-            int avail = Math.Max(total, RowArea.Width - indent);
+            int avail = Math.Max(total, RowArea.Width - x);
             foreach (GridColumn c in cols) {
                 int w = view.OptionsView.ColumnAutoWidth && !c.OptionsColumn.FixedWidth ? c.Width * avail / total : c.Width;
                 yield return new KeyValuePair<GridColumn, Rectangle>(c, new Rectangle(x, y, w, RowHeight));
@@ -161,8 +162,13 @@ namespace DevExpress.XtraGrid {
             }
         }
 
-        static Rectangle ButtonRect(Rectangle cell) {
-            return new Rectangle(cell.X + 3, cell.Y + (RowHeight - ButtonSize) / 2, ButtonSize, ButtonSize);
+        /// <summary>Room left of the cells for the master rows' expand buttons.</summary>
+        static int Gutter(GridView view) {
+            return view.DataController.AllowIEnumerableDetails ? ButtonSize + 6 : 0;
+        }
+
+        static Rectangle ButtonRect(int indent, int y) {
+            return new Rectangle(indent + 3, y + (RowHeight - ButtonSize) / 2, ButtonSize, ButtonSize);
         }
 
         internal Hit HitTest(Point pt) {
@@ -177,12 +183,12 @@ namespace DevExpress.XtraGrid {
             int y = area.Top + (index - scrollBar.Value) * RowHeight;
             if (line.GroupColumn != null) return new Hit { View = line.View, RowHandle = InvalidRowHandle };
             var hit = new Hit { View = line.View, RowHandle = line.RowHandle, InHeader = line.Header };
+            hit.InButton = !line.Header && ButtonRect(line.Indent, y).Contains(pt) && Gutter(line.View) > 0 && !line.View.IsMasterRowEmpty(line.RowHandle);
+            if (hit.InButton) hit.Column = line.View.VisibleColumns.FirstOrDefault();
             foreach (var cell in CellRects(line.View, line.Indent, y)) {
                 if (pt.X >= cell.Value.Left && pt.X < cell.Value.Right) {
                     hit.Column = cell.Key;
                     hit.CellBounds = cell.Value;
-                    hit.InButton = !line.Header && cell.Key == line.View.VisibleColumns.FirstOrDefault() && ButtonRect(cell.Value).Contains(pt)
-                        && !line.View.IsMasterRowEmpty(line.RowHandle);
                 }
             }
             return hit;
@@ -231,7 +237,7 @@ namespace DevExpress.XtraGrid {
                         g.DrawLine(gridPen, r.Left, r.Bottom - 1, r.Right, r.Bottom - 1);
                         string text = line.View.GetRowCellDisplayText(line.RowHandle, cell.Key);
                         var info = new GridCellInfo(line.RowHandle, cell.Key, r);
-                        if (cell.Key == first && line.View.HasRelation(line.View.GetRow(line.RowHandle))) info.CellButtonRect = ButtonRect(r);
+                        if (cell.Key == first && Gutter(line.View) > 0 && line.View.HasRelation(line.View.GetRow(line.RowHandle))) info.CellButtonRect = ButtonRect(line.Indent, y);
                         RowCellCustomDrawEventArgs ce = line.View.RaiseCustomDrawCell(g, r, line.RowHandle, cell.Key, info, text);
                         if (ce.Handled) continue;
                         Rectangle textRect = Rectangle.Inflate(r, -3, 0);
@@ -242,7 +248,6 @@ namespace DevExpress.XtraGrid {
                             g.DrawLine(SystemPens.ControlDarkDark, b.Left + 2, b.Top + b.Height / 2, b.Right - 2, b.Top + b.Height / 2);
                             if (!line.View.GetMasterRowExpanded(line.RowHandle))
                                 g.DrawLine(SystemPens.ControlDarkDark, b.Left + b.Width / 2, b.Top + 2, b.Left + b.Width / 2, b.Bottom - 2);
-                            textRect = new Rectangle(b.Right + 3, r.Top, r.Right - b.Right - 3, r.Height);
                         }
                         object value = line.View.GetRowCellValue(line.RowHandle, cell.Key);
                         if (cell.Key.ColumnEdit is RepositoryItemCheckEdit || (value is bool && cell.Key.ColumnEdit == null))
@@ -378,7 +383,7 @@ namespace DevExpress.XtraGrid {
             var prop = TypeDescriptor.GetProperties(view.GetRow(rowHandle) ?? new object())[column.FieldName ?? ""];
             if (prop == null || (prop.IsReadOnly && !(column.ColumnEdit is RepositoryItemPopupContainerEdit))) return;
             BaseEdit editor = (column.ColumnEdit ?? new RepositoryItemTextEdit()).CreateEditor();
-            editor.EditValue = view.GetRowCellValue(rowHandle, column);
+            editor.EditValue = editorStartValue = view.GetRowCellValue(rowHandle, column);
             editor.IsModified = false;
             editor.Bounds = bounds;
             editorView = view; editorRow = rowHandle; editorColumn = column; activeEditor = editor;
@@ -402,8 +407,10 @@ namespace DevExpress.XtraGrid {
         }
 
         internal void PostEditor() {
-            if (activeEditor == null || !activeEditor.IsModified) return;
+            // Only a value changed from the one the editor opened with goes to the row.
+            if (activeEditor == null || !activeEditor.IsModified || Equals(activeEditor.EditValue, editorStartValue)) return;
             activeEditor.IsModified = false;
+            editorStartValue = activeEditor.EditValue;
             editorView.SetRowCellValue(editorRow, editorColumn, activeEditor.EditValue);
         }
 

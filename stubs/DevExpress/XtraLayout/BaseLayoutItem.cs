@@ -26,10 +26,8 @@ namespace DevExpress.XtraLayout {
         public Size MinSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Utils.Padding Padding { get; set; }
-        public Utils.Padding Spacing { get; set; }
         public Image Image { get; set; }
         public object Tag { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
 
         /// <summary>The group holding this item.</summary>
         public BaseLayoutItem Parent { get; internal set; }

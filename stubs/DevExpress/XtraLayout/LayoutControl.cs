@@ -30,8 +30,6 @@ namespace DevExpress.XtraLayout {
 
         public void BeginInit() { initializing = true; }
         public void EndInit() { initializing = false; UpdateItems(); }
-        public void BeginUpdate() { initializing = true; }
-        public void EndUpdate() { EndInit(); }
 
         /// <summary>Every item under the root, depth first.</summary>
         public IEnumerable<BaseLayoutItem> Items {
@@ -87,7 +85,7 @@ namespace DevExpress.XtraLayout {
             Control c = item.Control;
             Font font = item.AppearanceItemCaption.Options.UseFont && item.AppearanceItemCaption.Font != null ? item.AppearanceItemCaption.Font : Font;
             Size text = TextRenderer.MeasureText(item.Text, font);
-            int width = item.TextSize.Width > 0 ? item.TextSize.Width : text.Width;
+            int width = Math.Max(item.TextSize.Width, text.Width);
             Rectangle r;
             if (item.TextLocation == Locations.Top) r = new Rectangle(c.Left, c.Top - text.Height - 2, c.Width, text.Height);
             else if (item.TextLocation == Locations.Right) r = new Rectangle(c.Right + 3, c.Top + 3, width, text.Height);

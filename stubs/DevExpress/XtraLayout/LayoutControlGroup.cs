@@ -18,12 +18,6 @@ namespace DevExpress.XtraLayout {
         public Image CaptionImage { get; set; }
 
         public override LayoutControl Owner { get { return owner ?? base.Owner; } }
-
-        public LayoutControlItem AddItem(string text, System.Windows.Forms.Control control) {
-            var item = new LayoutControlItem { Text = text, Control = control };
-            Items.Add(item);
-            return item;
-        }
     }
 
     public partial class LayoutItemCollection : Collection<BaseLayoutItem> {

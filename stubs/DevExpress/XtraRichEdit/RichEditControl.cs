@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraRichEdit.RichEditControl (DevExpress WinForms, not served): a RichTextBox that
-// loads plain text, RTF or HTML; HTML headings, bold, italic, code, lists, paragraphs and breaks are shown
-// formatted, in the document's default font.
+// loads plain text, RTF or HTML; HTML is shown as its text with paragraphs, breaks and list bullets, in the
+// document's default font.
 using System;
 using System.Drawing;
 using System.IO;
@@ -44,55 +44,43 @@ namespace DevExpress.XtraRichEdit {
             DocumentLoaded?.Invoke(this, EventArgs.Empty);
         }
 
-        public string HtmlText {
-            get { return html; }
-            set { LoadDocument(new MemoryStream(Encoding.UTF8.GetBytes(value ?? "")), DocumentFormat.Html); }
-        }
+        internal bool HasHtml { get { return html != null; } }
 
-        /// <summary>Shows the loaded HTML again in the current default font.</summary>
+        /// <summary>
+        /// Shows the loaded HTML's text in the document's default font: paragraphs, headings and
+        /// breaks as lines, list items as bullets. Runs are not formatted: Mono's text layout fails
+        /// on lines that mix fonts.
+        /// </summary>
         internal void RenderHtml() {
-            bool readOnly = ReadOnly;
-            ReadOnly = false;
-            Clear();
-            if (html != null) {
-                var props = Document.DefaultCharacterProperties;
-                var baseFont = new Font(props.FontName ?? Font.FontFamily.Name, props.FontSize ?? Font.Size);
-                int bold = 0, italic = 0, code = 0, heading = 0;
-                bool pendingBreak = false;
-                foreach (Match m in Regex.Matches(html, @"<(/?)([a-zA-Z0-9]+)[^>]*>|([^<]+)")) {
-                    if (m.Groups[3].Success) {
-                        string run = WebUtility.HtmlDecode(code > 0 ? m.Groups[3].Value : Regex.Replace(m.Groups[3].Value, @"\s+", " "));
-                        if (run.Trim() == "" && TextLength == 0) continue;
-                        if (pendingBreak && TextLength > 0) AppendText("\n");
-                        pendingBreak = false;
-                        var style = (bold > 0 || heading > 0 ? FontStyle.Bold : FontStyle.Regular) | (italic > 0 ? FontStyle.Italic : FontStyle.Regular);
-                        SelectionStart = TextLength;
-                        SelectionFont = code > 0 ? new Font(FontFamily.GenericMonospace, baseFont.Size) : new Font(baseFont.FontFamily, heading > 0 ? baseFont.Size * (1 + 0.5f / heading) : baseFont.Size, style);
-                        AppendText(run);
-                        continue;
-                    }
-                    bool close = m.Groups[1].Value == "/";
-                    string tag = m.Groups[2].Value.ToLowerInvariant();
-                    int step = close ? -1 : 1;
-                    switch (tag) {
-                        case "b": case "strong": bold += step; break;
-                        case "i": case "em": italic += step; break;
-                        case "code": case "pre": code += step; break;
-                        case "h1": case "h2": case "h3": case "h4": case "h5": case "h6":
-                            heading = close ? 0 : tag[1] - '0';
-                            pendingBreak = true;
-                            break;
-                        case "li":
-                            if (!close) { if (TextLength > 0) AppendText("\n"); AppendText("\u2022 "); pendingBreak = false; }
-                            break;
-                        case "br": AppendText("\n"); break;
-                        case "p": case "div": case "ul": case "ol": case "blockquote": case "tr": case "hr":
-                            pendingBreak = true;
-                            break;
-                    }
+            var text = new StringBuilder();
+            bool pendingBreak = false, pre = false;
+            foreach (Match m in Regex.Matches(html ?? "", @"<(/?)([a-zA-Z0-9]+)[^>]*>|([^<]+)")) {
+                if (m.Groups[3].Success) {
+                    string run = WebUtility.HtmlDecode(pre ? m.Groups[3].Value : Regex.Replace(m.Groups[3].Value, @"\s+", " "));
+                    if (run.Trim() == "" && (text.Length == 0 || pendingBreak)) continue;
+                    if (pendingBreak && text.Length > 0) text.Append("\n\n");
+                    pendingBreak = false;
+                    text.Append(run);
+                    continue;
+                }
+                bool close = m.Groups[1].Value == "/";
+                switch (m.Groups[2].Value.ToLowerInvariant()) {
+                    case "pre": pre = !close; pendingBreak = true; break;
+                    case "li":
+                        if (!close) { if (text.Length > 0) text.Append("\n"); text.Append("\u2022 "); pendingBreak = false; }
+                        break;
+                    case "br": text.Append("\n"); break;
+                    case "p": case "div": case "ul": case "ol": case "blockquote": case "tr": case "hr":
+                    case "h1": case "h2": case "h3": case "h4": case "h5": case "h6":
+                        pendingBreak = true;
+                        break;
                 }
             }
-            SelectionStart = 0;
+            var props = Document.DefaultCharacterProperties;
+            Font = new Font(props.FontName ?? Font.FontFamily.Name, props.FontSize ?? Font.Size);
+            bool readOnly = ReadOnly;
+            ReadOnly = false;
+            Text = text.ToString().TrimEnd();
             ReadOnly = readOnly;
         }
     }
@@ -141,7 +129,7 @@ namespace DevExpress.XtraRichEdit {
         }
 
         void Apply() {
-            if (owner.HtmlText != null) owner.RenderHtml();
+            if (owner.HasHtml) owner.RenderHtml();
             else owner.Font = new Font(fontName ?? owner.Font.FontFamily.Name, fontSize ?? owner.Font.Size);
         }
     }

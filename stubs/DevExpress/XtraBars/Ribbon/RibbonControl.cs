@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraBars.Ribbon.RibbonControl (DevExpress WinForms, not served): the application
-// menu button and quick access toolbar on top, then one tab per visible page showing its groups' item links.
+// menu button and quick access toolbar on top, then one tab per visible page showing its groups' item links;
+// its layout (the toolbar's links) is saved to and restored from XML.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -38,7 +39,6 @@ namespace DevExpress.XtraBars.Ribbon {
         public RibbonControlStyle RibbonStyle { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
         public RibbonQuickAccessToolbar Toolbar { get; }
-        public bool Minimized { get; set; }
 
         public RibbonPage SelectedPage {
             get { return tabs.SelectedTab == null ? null : (RibbonPage)tabs.SelectedTab.Tag; }
@@ -102,13 +102,11 @@ namespace DevExpress.XtraBars.Ribbon {
         }
 
         public void SaveLayoutToXml(string path) {
-            new XElement("Ribbon", new XAttribute("Minimized", Minimized), Toolbar.SaveLayout()).Save(path);
+            new XElement("Ribbon", Toolbar.SaveLayout()).Save(path);
         }
 
         public void RestoreLayoutFromXml(string path) {
-            XElement root = XElement.Load(path);
-            Minimized = (bool)root.Attribute("Minimized");
-            Toolbar.RestoreLayout(root.Element("Toolbar"));
+            Toolbar.RestoreLayout(XElement.Load(path).Element("Toolbar"));
         }
 
         public void BeginInit() {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress.XtraEditors.Controls.EditorButton and its collection (DevExpress WinForms, not served).
-using System;
 using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraEditors.Controls {
@@ -11,20 +10,11 @@ namespace DevExpress.XtraEditors.Controls {
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
         public bool Visible { get; set; } = true;
-        public object Tag { get; set; }
-        public string ToolTip { get; set; }
     }
 
     public partial class EditorButtonCollection : Collection<EditorButton> {
         public void AddRange(EditorButton[] buttons) {
             foreach (var button in buttons) Add(button);
         }
-    }
-
-    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
-
-    public partial class ButtonPressedEventArgs : EventArgs {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; }
     }
 }

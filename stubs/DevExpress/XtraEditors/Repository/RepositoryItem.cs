@@ -15,11 +15,7 @@ namespace DevExpress.XtraEditors.Repository {
         public bool AutoHeight { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public string NullText { get; set; } = "";
-        public object Tag { get; set; }
 
         public bool ReadOnly {
             get { return readOnly; }

@@ -6,12 +6,6 @@ namespace DevExpress.XtraEditors.Repository {
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get; set; }
 
-        public event ButtonPressedEventHandler ButtonClick;
-
-        protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) {
-            ButtonClick?.Invoke(sender, e);
-        }
-
         protected override BaseEdit CreateEditorCore() {
             return new ButtonEdit();
         }
@@ -21,7 +15,6 @@ namespace DevExpress.XtraEditors.Repository {
             var source = item as RepositoryItemButtonEdit;
             if (source == null) return;
             TextEditStyle = source.TextEditStyle;
-            ButtonClick = source.ButtonClick;
         }
     }
 }

@@ -1,13 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit (DevExpress WinForms, not served).
-using System;
-
 namespace DevExpress.XtraEditors.Repository {
     public partial class RepositoryItemCheckEdit : RepositoryItem {
         public string Caption { get; set; } = "";
-
-        public event EventHandler CheckedChanged;
-
-        protected internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }
 
         protected override BaseEdit CreateEditorCore() {
             return new CheckEdit();
@@ -18,7 +12,6 @@ namespace DevExpress.XtraEditors.Repository {
             var source = item as RepositoryItemCheckEdit;
             if (source == null) return;
             Caption = source.Caption;
-            CheckedChanged = source.CheckedChanged;
         }
 
         protected override string FormatValue(object value) {

@@ -7,7 +7,6 @@ namespace DevExpress.XtraEditors.Repository {
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
         public DateTime NullDate { get; set; } = DateTime.MinValue;
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
-        public string DisplayFormatString { get; set; } = "d";
 
         protected override BaseEdit CreateEditorCore() {
             return new DateEdit();
@@ -24,7 +23,7 @@ namespace DevExpress.XtraEditors.Repository {
 
         /// <summary>Null and the NullDate show the NullText.</summary>
         protected override string FormatValue(object value) {
-            if (value is DateTime && (DateTime)value != NullDate) return ((DateTime)value).ToString(DisplayFormatString);
+            if (value is DateTime && (DateTime)value != NullDate) return ((DateTime)value).ToShortDateString();
             return NullText;
         }
     }

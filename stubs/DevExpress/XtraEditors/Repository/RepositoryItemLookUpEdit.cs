@@ -12,8 +12,6 @@ namespace DevExpress.XtraEditors.Repository {
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";
         public bool ShowHeader { get; set; } = true;
-        public bool ShowFooter { get; set; } = true;
-        public int DropDownRows { get; set; } = 7;
 
         public object DataSource {
             get { return dataSource; }

@@ -12,12 +12,10 @@ namespace DevExpress.XtraEditors.Repository {
         public bool ShowPopupCloseButton { get; set; } = true;
 
         public event EventHandler Popup;
-        public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
         public event ClosedEventHandler Closed;
 
         protected internal void RaisePopup(object sender) { Popup?.Invoke(sender, EventArgs.Empty); }
-        protected internal void RaiseQueryPopUp(object sender, CancelEventArgs e) { QueryPopUp?.Invoke(sender, e); }
         protected internal void RaiseQueryCloseUp(object sender, CancelEventArgs e) { QueryCloseUp?.Invoke(sender, e); }
         protected internal void RaiseClosed(object sender, ClosedEventArgs e) { Closed?.Invoke(sender, e); }
 
@@ -27,7 +25,6 @@ namespace DevExpress.XtraEditors.Repository {
             if (source == null) return;
             PopupFormSize = source.PopupFormSize;
             Popup = source.Popup;
-            QueryPopUp = source.QueryPopUp;
             QueryCloseUp = source.QueryCloseUp;
             Closed = source.Closed;
         }

@@ -5,8 +5,6 @@ namespace DevExpress.XtraEditors.Repository {
     public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit {
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; } = 100;
-        public decimal Increment { get; set; } = 1;
-        public bool IsFloatValue { get; set; } = true;
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
 
         protected override BaseEdit CreateEditorCore() {
@@ -19,7 +17,6 @@ namespace DevExpress.XtraEditors.Repository {
             if (source == null) return;
             MinValue = source.MinValue;
             MaxValue = source.MaxValue;
-            Increment = source.Increment;
         }
     }
 }

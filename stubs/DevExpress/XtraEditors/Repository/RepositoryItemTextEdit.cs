@@ -4,8 +4,6 @@ namespace DevExpress.XtraEditors.Repository {
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public int MaxLength { get; set; }
-        public char PasswordChar { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
 
         protected override BaseEdit CreateEditorCore() {
             return new TextEdit();
@@ -17,7 +15,6 @@ namespace DevExpress.XtraEditors.Repository {
             if (source == null) return;
             NullValuePrompt = source.NullValuePrompt;
             MaxLength = source.MaxLength;
-            PasswordChar = source.PasswordChar;
         }
     }
 }

@@ -104,9 +104,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
         }
 
         protected override void OnRowsRefreshed() {
-            var visibleRows = new HashSet<object>(Enumerable.Range(0, DataRowCount).Select(i => GetRow(i)));
+            // Rows filtered out keep their expanded state; rows gone from the data source lose it.
+            var sourceRows = new HashSet<object>(SourceRows);
             foreach (object row in details.Keys.ToList()) {
-                if (!visibleRows.Contains(row)) { details.Remove(row); continue; }
+                if (!sourceRows.Contains(row)) { details.Remove(row); continue; }
                 GridView detail = details[row];
                 IEnumerable children = ChildRows(row);
                 if (children == null || !children.Cast<object>().Any()) details.Remove(row);
