@@ -318,9 +318,9 @@ namespace desktoptodo2
                 // Every edit is marked dirty for sync before it is saved.
                 _synchronizer.TaskSynchronizer.RegisterDirty(e.Task);
 
-                if (e.FieldName == Task.Field.DescriptionNote.ToString())
+                if (e.FieldName == Task.Field.Tag.ToString())
                 {
-                    // Only a note edit re-extracts tags. The autocompleter is rebuilt only when
+                    // Only a tag edit re-extracts tags. The autocompleter is rebuilt only when
                     // new tags appeared.
                     var tagsAdded = Adb.ExtractTags(e.Task);
                     Adb.SaveChanges();

@@ -79,9 +79,11 @@ namespace DevExpress.XtraEditors {
             ToolStripDropDown closing = dropDown;
             dropDown = null;
             if (mode != PopupCloseMode.Cancel) AcceptPopupValue();
-            // The content is kept (a popup control is reused): the drop-down is closed, not disposed,
-            // as disposing its host would dispose the content.
-            if (host != null && host.Control != null && host.Control.Parent != null) host.Control.Parent.Controls.Remove(host.Control);
+            // The content is kept (a popup control is reused): it leaves the drop-down, and its host is
+            // neither disposed nor finalized, as that would dispose the content.
+            if (host.Control.Parent != null) host.Control.Parent.Controls.Remove(host.Control);
+            closing.Items.Remove(host);
+            GC.SuppressFinalize(host);
             host = null;
             closing.Close();
             Properties.RaiseClosed(this, new ClosedEventArgs(mode));

@@ -17,7 +17,7 @@ namespace Galvonix.DesktopTodo2.Model
         /// <summary>
         /// Fields that an edit in the task view names.
         /// </summary>
-        public enum Field { Title, Completed, DescriptionNote, Tag }
+        public enum Field { Completed, Tag }
 
         /// <summary>
         /// Id of the "no parent" entry; a top-level task has no parent id.
