@@ -357,12 +357,15 @@ namespace desktoptodo2
             ShowInfoMessageBox("The data has been archived to " + path, "Archive");
         }
 
+        /// <summary>
+        /// Offers the three exports (text, PDF, XLSX) as a menu at the pointer.
+        /// </summary>
         void Export()
         {
             ShowActionMenu(
-                new ToolStripMenuItem("Text", null, (s, a) => ExportToText()),
-                new ToolStripMenuItem("PDF", null, (s, a) => ExportToPdf()),
-                new ToolStripMenuItem("Excel", null, (s, a) => ExportToXlsx()));
+                new ToolStripMenuItem("Text File", null, (s, a) => ExportToText()),
+                new ToolStripMenuItem("Portable Document Format", null, (s, a) => ExportToPdf()),
+                new ToolStripMenuItem("Excel Workbook", null, (s, a) => ExportToXlsx()));
         }
 
         /// <summary>

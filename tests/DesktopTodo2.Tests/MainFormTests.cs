@@ -65,6 +65,48 @@ namespace DesktopTodo2.Tests
             Application.Idle += idle;
         }
 
+        /// <summary>Answers the next dialogs to open, one step each, in turn.</summary>
+        static void OnDialogs(params Action<Form>[] steps)
+        {
+            Form last = null;
+            int i = 0;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Modal && f != last);
+                if (dialog == null) return;
+                last = dialog;
+                if (++i == steps.Length) Application.Idle -= idle;
+                steps[i - 1](dialog);
+            };
+            Application.Idle += idle;
+        }
+
+        static readonly Action<Form> Ok = d => d.DialogResult = DialogResult.OK;
+
+        /// <summary>Picks the file (and file type) in Mono's file dialog and accepts it.</summary>
+        static Action<Form> PickFile(string path, int filterIndex = 1)
+        {
+            return d =>
+            {
+                var boxes = d.Controls.OfType<ComboBox>().ToList();
+                boxes[0].SelectedIndex = filterIndex - 1;
+                boxes[1].Text = path;
+                ((Button)d.AcceptButton).PerformClick();
+            };
+        }
+
+        static void Click(DesktopTodo2Form form, string item)
+        {
+            Get<BarItem>(form, item).PerformClick();
+        }
+
+        static void Run(DesktopTodo2Form form, string method)
+        {
+            var m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
+            m.Invoke(form, new object[m.GetParameters().Length]);
+        }
+
         static void AddTaskDueToday(DesktopTodo2Form form, string title)
         {
             OnDialog<TaskDialog>(d =>
@@ -164,6 +206,187 @@ namespace DesktopTodo2.Tests
                 Assert.NotNull(asked);
                 Assert.False(form.IsDisposed);
                 Assert.True(form.Visible);
+            }
+        }
+    
+
+        [Fact]
+        public void DuplicateStoresCopiesOfSelectedTasksAndCopyOpensAPrefilledNewTask()
+        {
+            using (var form = Open())
+            {
+                AddTaskDueToday(form, "Twin");
+                Get<GridView>(Get<TaskView>(form, "taskView"), "gridView1").FocusedRowHandle = 0;
+                Click(form, "actionBarButtonItem1");
+                OnDialog<TaskDialog>(d => Get<Button>(d, "okButton").PerformClick());
+                Click(form, "actionBarButtonItem2");
+
+                using (var db = new DesktopTodoContext())
+                    Assert.Equal(3, db.Tasks.Count(t => t.Title == "Twin"));
+                Assert.Equal(3, Get<TaskView>(form, "taskView").Tasks.Count);
+            }
+        }
+
+        [Fact]
+        public void BackupRestoreAndArchiveCopyTheDatabase()
+        {
+            using (var form = Open())
+            {
+                var backup = Path.Combine(Settings.Default.ProfileDir, "backup.db");
+                AddTaskDueToday(form, "Kept");
+                OnDialogs(PickFile(backup));
+                Click(form, "appMenuBarButtonItem4");
+                AddTaskDueToday(form, "Dropped");
+                OnDialogs(PickFile(backup), Ok);
+                Click(form, "appMenuBarButtonItem5");
+
+                using (var db = new DesktopTodoContext())
+                    Assert.Equal("Kept", db.Tasks.Single().Title);
+                Assert.Equal("Kept", Get<TaskView>(form, "taskView").Tasks.Single().Title);
+
+                OnDialogs(Ok);
+                Click(form, "appMenuBarButtonItem6");
+                Assert.Single(Directory.GetFiles(Settings.Default.ProfileDir, "DesktopTodo2-*.db"));
+            }
+        }
+
+        [Fact]
+        public void ImportAddsATaskPerLineAndExportWritesTheChosenType()
+        {
+            using (var form = Open())
+            {
+                var text = Path.Combine(Settings.Default.ProfileDir, "in.txt");
+                File.WriteAllLines(text, new[] { "Milk", " ", "Bread " });
+                OnDialogs(PickFile(text));
+                Click(form, "extraBarButtonItem4");
+                using (var db = new DesktopTodoContext())
+                    Assert.Equal(new[] { "Bread", "Milk" }, db.Tasks.Select(t => t.Title).OrderBy(t => t).ToArray());
+                Assert.Equal(2, Get<TaskView>(form, "taskView").Tasks.Count);
+
+                var pdf = Path.Combine(Settings.Default.ProfileDir, "out.pdf");
+                OnDialogs(PickFile(pdf), d => d.Close());
+                Run(form, "ExportToPdf");
+                Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+            }
+        }
+
+        [Fact]
+        public void DockMovesTheNavigationAndResetRestoresTheDefaultLayouts()
+        {
+            using (var form = Open())
+            {
+                var nav = Get<DevExpress.XtraNavBar.NavBarControl>(form, "navBarControl");
+                var grid = Get<GridView>(Get<TaskView>(form, "taskView"), "gridView1");
+                Run(form, "buttonOptionToolbarDockRight_ItemClick");
+                Assert.Equal(DockStyle.Right, nav.Dock);
+                Run(form, "buttonOptionToolbarDockLeft_ItemClick");
+                Assert.Equal(DockStyle.Left, nav.Dock);
+
+                nav.OptionsNavPane.ExpandedWidth = 222;
+                grid.Columns["Title"].Visible = false;
+                Run(form, "buttonOptionReset_ItemClick");
+                Assert.Equal(140, nav.OptionsNavPane.ExpandedWidth);
+                Assert.True(grid.Columns["Title"].Visible);
+            }
+        }
+
+        [Fact]
+        public void DisconnectRemovesTheAccountAndTheLocalData()
+        {
+            using (var db = new DesktopTodoContext())
+            {
+                db.AccountInfo.Add(new AccountInfo { UserId = "u1", Email = "me@example.org" });
+                db.SaveChanges();
+            }
+            using (var form = Open())
+            {
+                AddTaskDueToday(form, "Local");
+                OnDialogs(Ok);
+                Click(form, "appMenuBarButtonItem3");
+
+                using (var db = new DesktopTodoContext())
+                    Assert.False(db.AccountInfo.Any() || db.Tasks.Any());
+                Assert.Empty(Get<TaskView>(form, "taskView").Tasks);
+                Assert.Equal("DesktopTodo!!", form.Text);
+            }
+        }
+
+        [Fact]
+        public void OptionsOkSavesTheShownSettingsAndTheTimerFollows()
+        {
+            using (var form = Open())
+            {
+                OnDialog<OptionDialog>(d =>
+                {
+                    Get<CheckBox>(d, "checkSyncOnInterval").Checked = true;
+                    Get<NumericUpDown>(d, "spinSyncInterval").Value = 5;
+                    Get<CheckBox>(d, "checkEnableReminder").Checked = false;
+                    ((Button)d.AcceptButton).PerformClick();
+                });
+                Click(form, "appMenuBarButtonItem1");
+
+                Assert.True(Settings.Default.SyncOnInterval);
+                Assert.Equal(TimeSpan.FromMinutes(5), Settings.Default.SyncInterval);
+                var timer = Get<Timer>(form, "timer");
+                Assert.True(timer.Enabled);
+                Assert.Equal(300000, timer.Interval);
+                Assert.False(Get<SchedulerControl>(form, "schedulerControl").OptionsBehavior.ShowRemindersForm);
+            }
+        }
+
+        [Fact]
+        public void SyncStartsOnStartAndOnTimerTickOnlyWhenConnected()
+        {
+            Settings.Default.SyncOnStart = true;
+            Settings.Default["HttpBaseUrl"] = Settings.Default["HttpsBaseUrl"] = "http://127.0.0.1:1/";
+            // Replies come back on the window's thread, as under Application.Run.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // DoEvents holds Idle back, so a timer closes (and counts) the boxes here.
+            int boxes = 0;
+            using (var closer = new Timer { Interval = 100, Enabled = true })
+            {
+                closer.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList().ForEach(f => { boxes++; f.Close(); });
+                using (var form = Open())
+                {
+                    Run(form, "timer_Tick");
+                    Assert.Equal(0, boxes);
+                }
+                using (var db = new DesktopTodoContext())
+                {
+                    db.AccessToken.Add(new AccessToken { Token = "t", RefreshToken = "r" });
+                    db.SaveChanges();
+                }
+                // Each sync started ends in a box telling its (here failing) reply.
+                using (var form = Open())
+                    for (int i = 1; i <= 2; i++)
+                    {
+                        if (i == 2) Run(form, "timer_Tick");
+                        for (var end = DateTime.Now.AddSeconds(20); boxes < i && DateTime.Now < end; ) Application.DoEvents();
+                        Assert.Equal(i, boxes);
+                    }
+            }
+        }
+
+        [Fact]
+        public void FindGroupColumnsAndFilterToggleOnTheGrid()
+        {
+            using (var form = Open())
+            {
+                var grid = Get<GridView>(Get<TaskView>(form, "taskView"), "gridView1");
+                Click(form, "viewBarButtonItem1");
+                Click(form, "viewBarButtonItem2");
+                Click(form, "viewBarButtonItem3");
+                Assert.True(grid.IsFindPanelVisible && grid.OptionsView.ShowGroupPanel && grid.CustomizationForm != null);
+                Click(form, "viewBarButtonItem1");
+                Click(form, "viewBarButtonItem2");
+                Click(form, "viewBarButtonItem3");
+                Assert.False(grid.IsFindPanelVisible || grid.OptionsView.ShowGroupPanel || grid.CustomizationForm != null);
+
+                Get<XtraTabControl>(form, "xtraTabControl").SelectedTabPageIndex = 2;
+                OnDialogs(d => { d.Controls.OfType<TextBox>().Single().Text = "milk"; ((Button)d.AcceptButton).PerformClick(); });
+                Click(form, "toolsBarButtonItem4");
+                Assert.Equal(0, Get<XtraTabControl>(form, "xtraTabControl").SelectedTabPageIndex);
+                Assert.Contains("milk", grid.Columns["Title"].FilterInfo.FilterString);
             }
         }
     }
