@@ -3,7 +3,6 @@ using System.ComponentModel;
 
 namespace DevExpress.LookAndFeel {
     public partial class DefaultLookAndFeel : Component {
-        public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(IContainer container) { container.Add(this); }
         public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
     }

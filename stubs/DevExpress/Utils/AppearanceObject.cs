@@ -1,13 +1,11 @@
 // Stand-in for DevExpress.Utils.AppearanceObject (DevExpress WinForms, not served): the appearance
-// values designers set; a control applies Font/ForeColor/BackColor where it reads them.
+// values designers set; a control applies Font/ForeColor where it reads them.
 using System.Drawing;
 
 namespace DevExpress.Utils {
     public partial class AppearanceObject {
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
-        public Image Image { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
     }

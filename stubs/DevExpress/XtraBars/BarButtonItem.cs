@@ -3,7 +3,7 @@
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars {
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
+    public enum BarButtonStyle { Default, Check }
 
     public partial class BarButtonItem : BarItem {
         private bool down;

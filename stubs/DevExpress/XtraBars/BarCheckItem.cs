@@ -3,7 +3,7 @@
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars {
-    public enum CheckBoxVisibility { None, BeforeText, AfterText }
+    public enum CheckBoxVisibility { None, BeforeText }
 
     public partial class BarCheckItem : BarItem {
         private bool isChecked;

@@ -7,9 +7,9 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never, OnlyInRuntime }
 
-    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemLinkAlignment { Default, Right }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 

@@ -6,10 +6,9 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars {
-    public enum MenuDrawMode { Default, LargeImagesText, SmallImagesText, LargeImagesTextDescription }
+    public enum MenuDrawMode { Default, SmallImagesText }
 
     public partial class PopupMenu : Component, ISupportInitialize {
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container.Add(this); }
 
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();

@@ -26,7 +26,6 @@ namespace DevExpress.XtraEditors {
         public RepositoryItem Properties { get { return properties; } }
 
         public object StyleController { get; set; }
-        public Utils.AppearanceObject Appearance { get { return properties.Appearance; } }
         public bool IsModified { get; set; }
 
         public event EventHandler EditValueChanged;

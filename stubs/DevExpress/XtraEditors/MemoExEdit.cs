@@ -11,8 +11,6 @@ namespace DevExpress.XtraEditors {
             return new RepositoryItemMemoExEdit();
         }
 
-        public new RepositoryItemMemoExEdit Properties { get { return (RepositoryItemMemoExEdit)base.Properties; } }
-
         protected override Control GetPopupContent() {
             memo = new TextBox { AutoSize = false, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, Text = EditValue as string ?? "", Size = new System.Drawing.Size(Width, 120) };
             return memo;

@@ -20,8 +20,6 @@ namespace DevExpress.XtraEditors {
 
         public bool IsPopupOpen { get; private set; }
 
-        public event EventHandler Popup { add { Properties.Popup += value; } remove { Properties.Popup -= value; } }
-        public event CancelEventHandler QueryCloseUp { add { Properties.QueryCloseUp += value; } remove { Properties.QueryCloseUp -= value; } }
         public event ClosedEventHandler Closed { add { Properties.Closed += value; } remove { Properties.Closed -= value; } }
 
         /// <summary>The control the popup shows; null shows none.</summary>
@@ -86,7 +84,7 @@ namespace DevExpress.XtraEditors {
             GC.SuppressFinalize(host);
             host = null;
             closing.Close();
-            Properties.RaiseClosed(this, new ClosedEventArgs(mode));
+            Properties.RaiseClosed(this, new ClosedEventArgs());
         }
 
         protected override void Dispose(bool disposing) {

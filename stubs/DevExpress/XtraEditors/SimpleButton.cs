@@ -1,13 +1,11 @@
 // Stand-in for DevExpress.XtraEditors.SimpleButton (DevExpress WinForms, not served): a Button.
 using System.Windows.Forms;
-using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors {
     public partial class SimpleButton : Button {
         private readonly ToolTip toolTip = new ToolTip();
         private string toolTipText;
 
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
 
         public string ToolTip {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors {
-    public enum TokenEditMode { Default, Manual, TokenList }
+    public enum TokenEditMode { Default, Manual }
 
     public partial class TokenEditToken {
         public TokenEditToken(string description, object value) {

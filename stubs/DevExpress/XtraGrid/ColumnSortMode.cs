@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.XtraGrid.ColumnSortMode (DevExpress WinForms, not served).
 namespace DevExpress.XtraGrid {
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+    public enum ColumnSortMode { Default, DisplayText, Custom }
 }

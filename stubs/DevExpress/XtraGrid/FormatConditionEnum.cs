@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.XtraGrid.FormatConditionEnum (DevExpress WinForms, not served).
 namespace DevExpress.XtraGrid {
-    public enum FormatConditionEnum { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
+    public enum FormatConditionEnum { None, Equal, Expression }
 }

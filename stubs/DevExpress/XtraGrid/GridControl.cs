@@ -236,9 +236,9 @@ namespace DevExpress.XtraGrid {
                         else if (selectedRow && FocusedView == line.View) g.FillRectangle(selectBrush, r);
                         g.DrawLine(gridPen, r.Left, r.Bottom - 1, r.Right, r.Bottom - 1);
                         string text = line.View.GetRowCellDisplayText(line.RowHandle, cell.Key);
-                        var info = new GridCellInfo(line.RowHandle, cell.Key, r);
+                        var info = new GridCellInfo();
                         if (cell.Key == first && Gutter(line.View) > 0 && line.View.HasRelation(line.View.GetRow(line.RowHandle))) info.CellButtonRect = ButtonRect(line.Indent, y);
-                        RowCellCustomDrawEventArgs ce = line.View.RaiseCustomDrawCell(g, r, line.RowHandle, cell.Key, info, text);
+                        RowCellCustomDrawEventArgs ce = line.View.RaiseCustomDrawCell(line.RowHandle, cell.Key, info, text);
                         if (ce.Handled) continue;
                         Rectangle textRect = Rectangle.Inflate(r, -3, 0);
                         if (!info.CellButtonRect.IsEmpty) {
@@ -271,7 +271,7 @@ namespace DevExpress.XtraGrid {
                 if (e.Button == MouseButtons.Left && hit.Column != null)
                     pressedHeader = hit;
                 else if (e.Button == MouseButtons.Right)
-                    hit.View.RaisePopupMenuShowing(new PopupMenuShowingEventArgs(e.Location, hit.View.CalcHitInfo(e.Location)));
+                    hit.View.RaisePopupMenuShowing(new PopupMenuShowingEventArgs(e.Location));
                 return;
             }
             if (hit.InButton) {
@@ -294,7 +294,7 @@ namespace DevExpress.XtraGrid {
             else if (e.Button == MouseButtons.Left || !hit.View.IsRowSelected(hit.RowHandle))
                 hit.View.FocusedRowHandle = hit.RowHandle;
             if (e.Button == MouseButtons.Right) {
-                hit.View.RaisePopupMenuShowing(new PopupMenuShowingEventArgs(e.Location, hit.View.CalcHitInfo(e.Location)));
+                hit.View.RaisePopupMenuShowing(new PopupMenuShowingEventArgs(e.Location));
                 return;
             }
             if (hit.Column == null) return;
@@ -454,7 +454,6 @@ namespace DevExpress.XtraGrid {
         public void ExportToXlsx(string filePath) { BuildExport().WriteXlsx(filePath); }
 
         /// <summary>A printer is a device: the print dialog is a plain stand-in.</summary>
-        public void PrintDialog() { new PrintableComponentLink { Component = this }.PrintDlg(); }
-        public void ShowPrintPreview() { new PrintableComponentLink { Component = this }.ShowPreview(); }
+        public void PrintDialog() { new PrintableComponentLink().PrintDlg(); }
     }
 }

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Base;
 namespace DevExpress.XtraGrid {
     public partial class GridLevelNode {
         public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
 

@@ -9,7 +9,6 @@ namespace DevExpress.XtraGrid {
         public GridColumn Column { get; set; }
         public FormatConditionEnum Condition { get; set; }
         public object Value1 { get; set; }
-        public object Value2 { get; set; }
         public string Expression { get; set; }
         public bool ApplyToRow { get; set; }
     }

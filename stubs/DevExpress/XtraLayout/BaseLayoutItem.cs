@@ -6,11 +6,9 @@ using DevExpress.Utils;
 using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout {
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum SizeConstraintsType { Default, Custom }
 
     public partial class BaseLayoutItem : Component, ISupportInitialize {
-        private LayoutVisibility visibility;
-
         public string Name { get; set; }
         public string Text { get; set; }
         public string CustomizationFormText { get; set; }
@@ -26,23 +24,15 @@ namespace DevExpress.XtraLayout {
         public Size MinSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Utils.Padding Padding { get; set; }
-        public Image Image { get; set; }
-        public object Tag { get; set; }
 
         /// <summary>The group holding this item.</summary>
         public BaseLayoutItem Parent { get; internal set; }
 
-        public LayoutVisibility Visibility {
-            get { return visibility; }
-            set { visibility = value; Owner?.UpdateItems(); }
-        }
-
         public virtual LayoutControl Owner { get { return Parent?.Owner; } }
 
-        /// <summary>Hidden when set so, or when its tab page is not the selected one.</summary>
+        /// <summary>Hidden when its tab page is not the selected one.</summary>
         public bool Visible {
             get {
-                if (visibility == LayoutVisibility.Never || visibility == LayoutVisibility.OnlyInCustomization) return false;
                 var tabs = Parent as TabbedControlGroup;
                 if (tabs != null && tabs.SelectedTabPage != this) return false;
                 return Parent == null || Parent.Visible;

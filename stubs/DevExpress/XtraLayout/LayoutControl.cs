@@ -26,7 +26,6 @@ namespace DevExpress.XtraLayout {
         public LayoutItemCollection HiddenItems { get; } = new LayoutItemCollection(null);
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public bool AllowCustomizationMenu { get; set; } = true;
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public void BeginInit() { initializing = true; }
         public void EndInit() { initializing = false; UpdateItems(); }

@@ -12,15 +12,13 @@ using System.Xml.Linq;
 using DevExpress.XtraNavBar.ViewInfo;
 
 namespace DevExpress.XtraNavBar {
-    public enum NavBarViewKind { Default, ExplorerBar, SideBar, NavigationPane }
+    public enum NavBarViewKind { Default, NavigationPane }
 
-    public enum LinkSelectionModeType { None, OneInGroup, OneInControl }
+    public enum LinkSelectionModeType { None, OneInGroup }
 
     public delegate void LayoutUpgradeEventHandler(object sender, LayoutUpgradeEventArgs e);
 
     public class LayoutUpgradeEventArgs : EventArgs {
-        public LayoutUpgradeEventArgs(string previousVersion) { PreviousVersion = previousVersion; }
-        public string PreviousVersion { get; }
     }
 
     public partial class NavBarControl : Control, ISupportInitialize {
@@ -90,7 +88,7 @@ namespace DevExpress.XtraNavBar {
             NavBarItemLink link = SelectedLink;
             if (link == shownLink) return;
             shownLink = link;
-            SelectedLinkChanged?.Invoke(this, new NavBarSelectedLinkChangedEventArgs(activeGroup, link));
+            SelectedLinkChanged?.Invoke(this, new NavBarSelectedLinkChangedEventArgs(link));
         }
 
         internal void UpdateView() {
@@ -144,7 +142,7 @@ namespace DevExpress.XtraNavBar {
             OptionsNavPane.NavPaneState = (NavPaneState)Enum.Parse(typeof(NavPaneState), (string)root.Attribute("NavPaneState"));
             string version = (string)root.Attribute("Version");
             if (version != (LayoutVersion ?? ""))
-                LayoutUpgrade?.Invoke(this, new LayoutUpgradeEventArgs(version));
+                LayoutUpgrade?.Invoke(this, new LayoutUpgradeEventArgs());
         }
     }
 }

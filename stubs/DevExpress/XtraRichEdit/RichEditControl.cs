@@ -10,8 +10,8 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraRichEdit {
-    public enum RichEditViewType { PrintLayout, Draft, Simple }
-    public enum DocumentFormat { Undefined, PlainText, Rtf, Html }
+    public enum RichEditViewType { PrintLayout, Simple }
+    public enum DocumentFormat { Undefined, Rtf, Html }
 
     public partial class RichEditControl : RichTextBox {
         private string html;

@@ -3,7 +3,7 @@
 using System.Drawing;
 
 namespace DevExpress.XtraScheduler {
-    public enum AppointmentStatusType { Free, Tentative, Busy, OutOfOffice, WorkingElsewhere, Custom }
+    public enum AppointmentStatusType { Free, Custom }
 
     public partial class AppointmentStatus {
         public AppointmentStatus(AppointmentStatusType type, string displayName, string menuCaption)

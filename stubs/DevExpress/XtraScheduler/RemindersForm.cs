@@ -1,4 +1,4 @@
-// Part of the DevExpress.XtraScheduler stand-in (DevExpress WinForms, not served): the window offering the
+// Stand-in for DevExpress.XtraScheduler's reminders window (DevExpress WinForms, not served): it offers the
 // reminders that are due for dismiss or a five-minute snooze.
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@
 using System;
 
 namespace DevExpress.XtraScheduler {
-    public enum UsedAppointmentType { None, Recurring, NonRecurring, All, Custom }
+    public enum UsedAppointmentType { None }
 
     public partial class SchedulerOptionsBehavior {
         public bool ShowRemindersForm { get; set; } = true;

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 
 namespace DevExpress.XtraScheduler {
-    public enum SchedulerViewType { Day, Week, Month, WorkWeek, Timeline, Gantt }
+    public enum SchedulerViewType { Day, Month }
 
     public partial class TimeRuler {
     }
@@ -15,8 +15,6 @@ namespace DevExpress.XtraScheduler {
     public partial class SchedulerViewRepository {
         public SchedulerViewBase DayView { get; } = new SchedulerViewBase();
         public SchedulerViewBase WorkWeekView { get; } = new SchedulerViewBase();
-        public SchedulerViewBase WeekView { get; } = new SchedulerViewBase();
-        public SchedulerViewBase MonthView { get; } = new SchedulerViewBase();
         public SchedulerViewBase TimelineView { get; } = new SchedulerViewBase();
         public SchedulerViewBase GanttView { get; } = new SchedulerViewBase();
     }

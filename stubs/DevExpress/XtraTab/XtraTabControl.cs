@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraTab.XtraTabControl (DevExpress WinForms, not served): a TabControl of
-// XtraTabPages; a change of the selected page raises SelectedPageChanged with the new and previous page.
+// XtraTabPages; a change of the selected page raises SelectedPageChanged with the new page.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -8,8 +8,7 @@ namespace DevExpress.XtraTab {
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
     public class TabPageChangedEventArgs : EventArgs {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
 
@@ -50,9 +49,8 @@ namespace DevExpress.XtraTab {
         private void CheckSelection() {
             XtraTabPage page = SelectedTabPage;
             if (initializing || page == shownPage) return;
-            XtraTabPage prev = shownPage;
             shownPage = page;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, page));
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(page));
         }
     }
 }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 namespace DevExpress.XtraBars.Ribbon {
     public partial class ApplicationMenu : PopupMenu {
-        public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
 
         public MenuDrawMode MenuDrawMode { get; set; }

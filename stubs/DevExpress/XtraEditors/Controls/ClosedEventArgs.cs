@@ -2,12 +2,10 @@
 using System;
 
 namespace DevExpress.XtraEditors.Controls {
-    public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
+    public enum PopupCloseMode { Normal, Cancel }
 
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 
     public partial class ClosedEventArgs : EventArgs {
-        public ClosedEventArgs(PopupCloseMode closeMode) { CloseMode = closeMode; }
-        public PopupCloseMode CloseMode { get; }
     }
 }

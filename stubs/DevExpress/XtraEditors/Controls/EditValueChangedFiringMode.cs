@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.XtraEditors.Controls.EditValueChangedFiringMode (DevExpress WinForms, not served).
 namespace DevExpress.XtraEditors.Controls {
-    public enum EditValueChangedFiringMode { Default, Buffered }
+    public enum EditValueChangedFiringMode { Default }
 }

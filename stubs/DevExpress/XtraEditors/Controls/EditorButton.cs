@@ -2,7 +2,7 @@
 using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraEditors.Controls {
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Undo, Redo, Delete, Ellipsis, Combo, DropDown, SpinUp, SpinDown, SpinRight, SpinLeft, Search, Clear }
+    public enum ButtonPredefines { Glyph, Close, Down, Plus, Minus, Delete, Ellipsis, Combo, DropDown, Clear }
 
     public partial class EditorButton {
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraEditors.Controls {
     public partial class RadioGroupItem {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) {
             Value = value;
             Description = description;

@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.XtraEditors.Controls.TextEditStyles (DevExpress WinForms, not served).
 namespace DevExpress.XtraEditors.Controls {
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum TextEditStyles { Standard }
 }

@@ -14,7 +14,6 @@ namespace DevExpress.XtraEditors.Repository {
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public string NullText { get; set; } = "";
 
         public bool ReadOnly {
@@ -22,14 +21,12 @@ namespace DevExpress.XtraEditors.Repository {
             set { readOnly = value; OnPropertiesChanged(); }
         }
 
-        public event EventHandler EditValueChanged;
         public event CustomDisplayTextEventHandler CustomDisplayText;
 
         /// <summary>Creates a new editor using these settings (grid cells edit through it).</summary>
         public BaseEdit CreateEditor() {
             BaseEdit edit = CreateEditorCore();
             edit.Properties.Assign(this);
-            edit.EditValueChanged += (s, e) => RaiseEditValueChanged(s, e);
             return edit;
         }
 
@@ -57,10 +54,6 @@ namespace DevExpress.XtraEditors.Repository {
 
         protected virtual string FormatValue(object value) {
             return value == null || value == DBNull.Value ? NullText : value.ToString();
-        }
-
-        protected internal virtual void RaiseEditValueChanged(object sender, EventArgs e) {
-            EditValueChanged?.Invoke(sender, e);
         }
 
         protected void OnPropertiesChanged() {

@@ -2,8 +2,6 @@
 // a text editor whose popup holds the whole multi-line text.
 namespace DevExpress.XtraEditors.Repository {
     public partial class RepositoryItemMemoExEdit : RepositoryItemPopupBase {
-        public bool ShowIcon { get; set; } = true;
-
         protected override BaseEdit CreateEditorCore() {
             return new MemoExEdit();
         }

@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.XtraGrid.Columns.FilterPopupMode (DevExpress WinForms, not served).
 namespace DevExpress.XtraGrid.Columns {
-    public enum FilterPopupMode { Default, List, CheckedList, DateSmart, Date }
+    public enum FilterPopupMode { Default, CheckedList }
 }

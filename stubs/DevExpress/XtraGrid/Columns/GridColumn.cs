@@ -26,8 +26,6 @@ namespace DevExpress.XtraGrid.Columns {
         }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public ColumnView View { get; internal set; }
 
         public string GetCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
@@ -91,7 +89,6 @@ namespace DevExpress.XtraGrid.Columns {
         public bool AllowShowHide { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
-        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
     }
 
     public partial class OptionsColumnFilter {

@@ -15,16 +15,8 @@ namespace DevExpress.XtraGrid.Columns {
             get { return this.FirstOrDefault(c => c.FieldName == fieldName); }
         }
 
-        public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
-
         public void AddRange(GridColumn[] columns) {
             foreach (var c in columns) Add(c);
-        }
-
-        public GridColumn AddField(string fieldName) {
-            var c = new GridColumn { FieldName = fieldName, Caption = fieldName, Name = "col" + fieldName };
-            Add(c);
-            return c;
         }
 
         protected override void InsertItem(int index, GridColumn item) {

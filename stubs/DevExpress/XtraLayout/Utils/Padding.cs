@@ -1,7 +1,6 @@
 // Stand-in for DevExpress.XtraLayout.Utils.Padding (DevExpress WinForms, not served).
 namespace DevExpress.XtraLayout.Utils {
     public struct Padding {
-        public Padding(int all) : this(all, all, all, all) { }
         public Padding(int left, int right, int top, int bottom) {
             Left = left; Right = right; Top = top; Bottom = bottom;
         }
@@ -10,6 +9,4 @@ namespace DevExpress.XtraLayout.Utils {
         public int Top { get; set; }
         public int Bottom { get; set; }
     }
-
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
 }

@@ -6,11 +6,10 @@ namespace DevExpress.XtraGrid.Views.Base {
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
     public partial class CellValueChangedEventArgs : EventArgs {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) {
-            RowHandle = rowHandle; Column = column; Value = value;
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column) {
+            RowHandle = rowHandle; Column = column;
         }
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object Value { get; }
     }
 }

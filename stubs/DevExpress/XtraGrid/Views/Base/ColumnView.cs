@@ -97,7 +97,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         int CompareRows(GridColumn c, KeyValuePair<int, object> a, KeyValuePair<int, object> b) {
             object v1 = GetValue(a.Value, c), v2 = GetValue(b.Value, c);
             if (c.SortMode == ColumnSortMode.Custom && CustomColumnSort != null) {
-                var e = new CustomColumnSortEventArgs(c, a.Value, b.Value, v1, v2, a.Key, b.Key, c.SortOrder);
+                var e = new CustomColumnSortEventArgs(c, a.Value, b.Value, v1, v2);
                 CustomColumnSort(this, e);
                 if (e.Handled) return e.Result;
             }
@@ -107,7 +107,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
 
         public int DataRowCount { get { return rows.Count; } }
-        public int RowCount { get { return rows.Count; } }
 
         public object GetRow(int rowHandle) {
             return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
@@ -133,7 +132,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
 
         public object GetRowCellValue(int rowHandle, GridColumn column) { return GetValue(GetRow(rowHandle), column); }
-        public object GetRowCellValue(int rowHandle, string fieldName) { return GetRowCellValue(rowHandle, Columns[fieldName]); }
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) { return GetDisplayText(GetRow(rowHandle), column); }
 
         /// <summary>Writes the value to the row's field and raises CellValueChanged.</summary>
@@ -147,7 +145,7 @@ namespace DevExpress.XtraGrid.Views.Base {
                 value = t.IsEnum ? Enum.ToObject(t, value) : Convert.ChangeType(value, t);
             }
             pd.SetValue(row, value);
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column));
             Invalidate();
         }
 
@@ -183,7 +181,7 @@ namespace DevExpress.XtraGrid.Views.Base {
                 if (handle >= 0) selected.Add(rows[handle]);
             }
             if (raise && (prev != handle || GetRow(handle) != null))
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(handle));
             Invalidate();
         }
 
@@ -200,8 +198,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         public bool IsRowSelected(int rowHandle) { object r = GetRow(rowHandle); return r != null && selected.Contains(r); }
         public void SelectRow(int rowHandle) { object r = GetRow(rowHandle); if (r != null) selected.Add(r); Invalidate(); }
         public void UnselectRow(int rowHandle) { object r = GetRow(rowHandle); if (r != null) selected.Remove(r); Invalidate(); }
-        public void ClearSelection() { selected.Clear(); Invalidate(); }
-        public void SelectAll() { selected.UnionWith(rows); Invalidate(); }
 
         /// <summary>Marks the focused row as changed; rows are the source objects, so nothing is pending.</summary>
         public void SetFocusedRowModified() { }
@@ -211,8 +207,6 @@ namespace DevExpress.XtraGrid.Views.Base {
             GridControl?.PostEditor();
             return true;
         }
-
-        public void CloseEditor() { GridControl?.PostEditor(); }
 
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (--updateCount == 0) RefreshData(); }
@@ -242,21 +236,10 @@ namespace DevExpress.XtraGrid.Views.Base {
             }
         }
 
-        public bool ActiveFilterEnabled { get; set; } = true;
-
         internal void OnFilterChanged() {
             RefreshData();
             ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
         }
-
-        /// <summary>The filter as the filter panel shows it, after CustomFilterDisplayText.</summary>
-        public string GetFilterDisplayText() {
-            var e = new ConvertEditValueEventArgs(ActiveFilterString);
-            CustomFilterDisplayText?.Invoke(this, e);
-            return Convert.ToString(e.Value);
-        }
-
-        public void ClearColumnsFilter() { ActiveFilterString = ""; }
 
         // FIND PANEL
 

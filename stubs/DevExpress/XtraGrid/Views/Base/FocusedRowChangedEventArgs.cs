@@ -5,10 +5,7 @@ namespace DevExpress.XtraGrid.Views.Base {
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public partial class FocusedRowChangedEventArgs : EventArgs {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) {
-            PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle;
-        }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
 }

@@ -1,4 +1,4 @@
 // Stand-in for DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode (DevExpress WinForms, not served).
 namespace DevExpress.XtraGrid.Views.Base {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 }

@@ -16,9 +16,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         public bool ShowGroupedColumns { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowAutoFilterRow { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
     }
 
@@ -30,7 +28,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
 
     public partial class GridOptionsDetail {
         public bool ShowDetailTabs { get; set; } = true;
-        public bool EnableMasterViewMode { get; set; } = true;
     }
 
     public partial class GridOptionsFilter {
@@ -44,7 +41,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
 
     public partial class GridOptionsPrint {
         public bool ExpandAllDetails { get; set; }
-        public bool PrintDetails { get; set; } = true;
     }
 
     public partial class GridOptionsSelection {

@@ -18,8 +18,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
             OptionsView.View = this;
         }
 
-        public GridView(GridControl grid) : this() { GridControl = grid; }
-
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
@@ -138,15 +136,14 @@ namespace DevExpress.XtraGrid.Views.Grid {
             hi.Column = hit.Column;
             hi.InColumnPanel = hit.InHeader;
             hi.RowHandle = hit.InHeader ? GridControl.InvalidRowHandle : hit.RowHandle;
-            hi.InMasterRowButton = hit.InButton;
             return hi;
         }
 
         internal void RaiseRowCellClick(RowCellClickEventArgs e) { RowCellClick?.Invoke(this, e); }
         internal void RaisePopupMenuShowing(PopupMenuShowingEventArgs e) { PopupMenuShowing?.Invoke(this, e); }
 
-        internal RowCellCustomDrawEventArgs RaiseCustomDrawCell(Graphics g, Rectangle bounds, int rowHandle, GridColumn column, GridCellInfo cell, string text) {
-            var e = new RowCellCustomDrawEventArgs(g, bounds, rowHandle, column, cell, text);
+        internal RowCellCustomDrawEventArgs RaiseCustomDrawCell(int rowHandle, GridColumn column, GridCellInfo cell, string text) {
+            var e = new RowCellCustomDrawEventArgs(rowHandle, column, cell, text);
             CustomDrawCell?.Invoke(this, e);
             return e;
         }

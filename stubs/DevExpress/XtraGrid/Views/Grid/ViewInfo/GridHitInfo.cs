@@ -8,9 +8,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo {
         public GridColumn Column { get; internal set; }
         public bool InColumnPanel { get; internal set; }
         public bool InGroupPanel { get; internal set; }
-        public bool InFindPanel { get; internal set; }
-        public bool InMasterRowButton { get; internal set; }
-        public bool InRow { get { return RowHandle != GridControl.InvalidRowHandle; } }
-        public bool InRowCell { get { return InRow && Column != null; } }
     }
 }
