@@ -116,22 +116,29 @@ namespace desktoptodo2
             using (var tcd = new TaskDialog(newTask, Adb.Folders.Local.ToList(), Adb.Contexts.Local.ToList(), Adb))
             {
                 if (tcd.ShowDialog() == DialogResult.OK)
-                {
-                    // The task is added to the context and registered with the synchronizer before
-                    // SaveChanges so both are persisted in one save.
-                    Adb.Tasks.Add(newTask);
-                    tags = Adb.ExtractTags(newTask);
-                    _synchronizer.TaskSynchronizer.RegisterNew(newTask);
-                    Adb.SaveChanges();
-                    // The views are only updated after the save succeeds; if SaveChanges throws,
-                    // the grid and calendar never show the unsaved task.
-                    taskController.Add(newTask);
-                    calendarController.Add(newTask);
-                }
+                    tags = StoreTask(newTask);
             }
 
             // Empty when the dialog is cancelled, so callers can treat a zero count as "nothing
             // new".
+            return tags;
+        }
+
+        /// <summary>
+        /// Stores a new task, registers it for sync and shows it; gives the tags it brought in.
+        /// </summary>
+        List<Tag> StoreTask(Task newTask)
+        {
+            // The task is added to the context and registered with the synchronizer before
+            // SaveChanges so both are persisted in one save.
+            Adb.Tasks.Add(newTask);
+            var tags = Adb.ExtractTags(newTask);
+            _synchronizer.TaskSynchronizer.RegisterNew(newTask);
+            Adb.SaveChanges();
+            // The views are only updated after the save succeeds; if SaveChanges throws,
+            // the grid and calendar never show the unsaved task.
+            taskController.Add(newTask);
+            calendarController.Add(newTask);
             return tags;
         }
 

@@ -304,15 +304,7 @@ namespace desktoptodo2
         void DuplicateTask()
         {
             foreach (var task in taskView.SelectedTasks)
-            {
-                var newTask = task.Clone();
-                Adb.Tasks.Add(newTask);
-                Adb.ExtractTags(newTask);
-                _synchronizer.TaskSynchronizer.RegisterNew(newTask);
-                Adb.SaveChanges();
-                taskController.Add(newTask);
-                calendarController.Add(newTask);
-            }
+                StoreTask(task.Clone());
             UpdateTaskCountStatusDisplays();
         }
 
@@ -377,17 +369,12 @@ namespace desktoptodo2
             {
                 dlg.Filter = "Text File(*.txt)|*.txt|All Files(*.*)|*.*";
                 if (dlg.ShowDialog() != DialogResult.OK) return;
-                var tasks = new List<Task>();
                 foreach (var line in File.ReadAllLines(dlg.FileName).Where(l => l.Trim() != ""))
                 {
                     var task = navController.SelectedNavigation.NewTask();
                     task.Title = line.Trim();
-                    Adb.Tasks.Add(task);
-                    _synchronizer.TaskSynchronizer.RegisterNew(task);
-                    tasks.Add(task);
+                    StoreTask(task);
                 }
-                Adb.SaveChanges();
-                tasks.ForEach(t => { taskController.Add(t); calendarController.Add(t); });
                 UpdateTaskCountStatusDisplays();
             }
         }
