@@ -7,6 +7,12 @@ namespace AppRuntime
         {
             return "";
         }
+
+        // The same lookup under the name the licence provider's reader calls.
+        internal static string PJNNIGDLAOOIPBFBPMLJBPJCOMJADDGLIPKG(int index)
+        {
+            return Get(index);
+        }
     }
 
     internal static class TermsCatalog
