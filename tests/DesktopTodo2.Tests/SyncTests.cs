@@ -193,6 +193,16 @@ namespace DesktopTodo2.Tests
         }
 
         [Fact]
+        public void RefusedRefreshEndsTheSyncWithTheErrorAndDropsTheToken()
+        {
+            var a = new Store(new AccessToken { Token = "old", RefreshToken = "old", CreationTime = DateTime.Now.AddHours(-3) });
+            a.Db.AccountInfo.Add(new AccountInfo { UserId = "1" });
+            a.Db.SaveChanges();
+            Assert.NotNull(a.Run());
+            Assert.True(SpinWait.SpinUntil(() => { using (var db = new DesktopTodoContext()) return !db.AccessToken.Any(); }, 10000));
+        }
+
+        [Fact]
         public void ServerErrorEndsTheSyncWithThatError()
         {
             var a = new Store(SignIn());

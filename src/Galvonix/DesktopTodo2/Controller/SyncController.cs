@@ -186,8 +186,9 @@ namespace Galvonix.DesktopTodo2.Controller
             }
             else
             {
-                // A failed token request discards the token and re-enters Sync, which prompts for
-                // sign-in when no account data is stored.
+                // A failed token request ends the sync on the view with the error, discards the
+                // token and re-enters Sync, which prompts for sign-in when no account data is stored.
+                _view.FinishSync(e.Error);
                 RemoveAccessToken();
                 Sync();
             }
