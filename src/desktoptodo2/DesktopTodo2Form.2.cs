@@ -409,11 +409,10 @@ namespace desktoptodo2
             else
             {
                 // The gap between the scheduler's alert time and the task's original alert time
-                // (due time minus Reminder minutes) is stored as the snooze. Only the Minutes
-                // component is kept, so a 1 h 5 min gap stores 5, and a negative gap stores a
-                // negative value.
+                // (due time minus Reminder minutes) is stored as the snooze, in whole minutes, so a
+                // 1 h 5 min gap stores 65, and a negative gap stores a negative value.
                 TimeSpan snooze = apt.Reminder.AlertTime - (task.DueDateTime - TimeSpan.FromMinutes(task.Reminder));
-                task.ReminderSnooze = snooze.Minutes;
+                task.ReminderSnooze = (int)snooze.TotalMinutes;
                 logger.Debug("reminder: snooze {0}", snooze);
             }
             logger.Debug("reminder: dismissed {0}", task.ReminderDismissed);

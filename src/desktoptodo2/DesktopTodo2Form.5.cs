@@ -53,7 +53,7 @@ namespace desktoptodo2
             Adb = new DesktopTodoContext();
             _synchronizer = new SyncController(Adb, this);
             taskController = new TaskViewController(taskView, schedulerControl, _synchronizer.TaskSynchronizer, Adb);
-            calendarController = new CalendarViewController(schedulerControl, schedulerStorage, _synchronizer.TaskSynchronizer, Adb);
+            calendarController = new CalendarViewController(schedulerControl, schedulerStorage, taskView, _synchronizer.TaskSynchronizer, Adb);
             noteController = new NoteViewController(noteView, _synchronizer.NoteSynchronizer, Adb);
             // Each tab's Tag is its controller; the ribbon's find, group, columns, edit and delete
             // act on the selected tab's one.

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using desktoptodo2;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraScheduler;
+using Galvonix.DesktopTodo2;
 using Galvonix.DesktopTodo2.Controller;
 using Galvonix.DesktopTodo2.DataAccess;
 using Galvonix.DesktopTodo2.Model;
@@ -81,7 +82,7 @@ namespace DesktopTodo2.Tests
             using (var db = new DesktopTodoContext())
             {
                 var storage = new SchedulerStorage();
-                var calendar = new CalendarViewController(new SchedulerControl { Storage = storage }, storage, null, db);
+                var calendar = new CalendarViewController(new SchedulerControl { Storage = storage }, storage, null, null, db);
                 var recorder = new Recorder();
                 var navBar = NewNavBar();
                 new NavViewController(navBar, db, new List<DataViewController> { calendar, recorder });
@@ -136,7 +137,7 @@ namespace DesktopTodo2.Tests
                 db.SaveChanges();
 
                 var storage = new SchedulerStorage();
-                var calendar = new CalendarViewController(new SchedulerControl { Storage = storage }, storage, null, db);
+                var calendar = new CalendarViewController(new SchedulerControl { Storage = storage }, storage, null, null, db);
                 calendar.Load(new Navigation());
                 Assert.Equal(new[] { "call", "mail" }, storage.Appointments.Items.Select(a => a.Subject).OrderBy(s => s));
                 Assert.Equal(DateTime.Today.AddDays(2).AddHours(9), storage.Appointments.Items.Single(a => a.Subject == "mail").Start);
@@ -149,7 +150,7 @@ namespace DesktopTodo2.Tests
         [Fact]
         public void SnoozingOrDismissingReminderIsSavedOnTask()
         {
-            var due = DateTime.Now.AddMinutes(20);
+            var due = DateTime.Now.AddMinutes(-60);
             using (var db = new DesktopTodoContext())
             {
                 db.Tasks.Add(new Task { Title = "remind", DueDate = due.Date, DueTime = due, Reminder = 30 });
@@ -158,10 +159,10 @@ namespace DesktopTodo2.Tests
             using (var form = Open())
             {
                 var storage = Get<SchedulerStorage>(form, "schedulerStorage");
-                // Due in 20 minutes with a 30-minute reminder: the alert was 10 minutes ago.
+                // Due an hour ago with a 30-minute reminder: the alert was 90 minutes ago.
                 storage.Appointments.Items.Single().Reminder.Snooze(TimeSpan.FromMinutes(5));
                 using (var db = new DesktopTodoContext())
-                    Assert.Equal(15, db.Tasks.Single().ReminderSnooze);
+                    Assert.Equal(95, db.Tasks.Single().ReminderSnooze);
 
                 storage.Appointments.Items.Single().Reminder.Dismiss();
                 using (var db = new DesktopTodoContext())
@@ -197,6 +198,7 @@ namespace DesktopTodo2.Tests
                 using (var db = new DesktopTodoContext())
                     Assert.Equal("kept", db.Tasks.Single().Title);
                 Assert.Equal("kept", Get<SchedulerStorage>(form, "schedulerStorage").Appointments.Items.Single().Subject);
+                Assert.Equal("kept", Get<TaskView>(form, "taskView").Tasks.Single().Title);
             }
         }
     }

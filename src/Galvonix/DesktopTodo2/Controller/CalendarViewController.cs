@@ -17,16 +17,18 @@ namespace Galvonix.DesktopTodo2.Controller
     {
         readonly SchedulerControl mCalView;
         readonly SchedulerStorage mStorage;
+        readonly TaskView mTaskView;
         readonly TaskSynchronizer mTaskSync;
 
         Navigation.Navigation mNavigation;
         BindingList<Galvonix.DesktopTodo2.Model.Task> mTasks = new BindingList<Galvonix.DesktopTodo2.Model.Task>();
 
-        public CalendarViewController(SchedulerControl calView, SchedulerStorage storage, TaskSynchronizer taskSync, DesktopTodoContext dbContext)
+        public CalendarViewController(SchedulerControl calView, SchedulerStorage storage, TaskView taskView, TaskSynchronizer taskSync, DesktopTodoContext dbContext)
             : base(dbContext)
         {
             mCalView = calView;
             mStorage = storage;
+            mTaskView = taskView;
             mTaskSync = taskSync;
 
             // The reminder info is the alert time with the snooze added, and empty once the reminder
@@ -87,13 +89,13 @@ namespace Galvonix.DesktopTodo2.Controller
 
         /// <summary>
         /// Deletes the selected appointments' tasks by the task view's rules (asked, with their
-        /// subtasks, registered for sync).
+        /// subtasks, registered for sync), and removes them from the task grid too.
         /// </summary>
         public override void Delete()
         {
             var tasks = SelectedTasks;
             if (TaskDialogUtil.DeleteTasks(tasks, mTaskSync, mDbContext))
-                tasks.ForEach(x => mTasks.Remove(x));
+                tasks.ForEach(x => { mTasks.Remove(x); mTaskView.Tasks.Remove(x); });
         }
 
         EditResult Edit(List<Galvonix.DesktopTodo2.Model.Task> tasks)
