@@ -28,11 +28,10 @@ namespace desktoptodo2
             // pressed drives the filter; otherwise the caption and filter would follow the
             // release.
             if (!((BarButtonItem)e.Item).Down) return;
-            // The switch keys on the displayed caption, so renaming a button's caption sends it to
-            // the default branch and treats it as "All".
-            switch (e.Item.Caption)
+            // The switch keys on the item's name; any other item takes the default branch, "All".
+            switch (e.Item.Name)
             {
-                case "Past Due":
+                case "optionBarButtonItem1": // Past Due
                     // Every other filter button is set to the inverse of the clicked one, which is
                     // Down here, so the others are released and the buttons behave as a radio
                     // group.
@@ -41,13 +40,13 @@ namespace desktoptodo2
                     // leaving only open tasks.
                     tasksCompletedStart = DateTimeUtil.FAR_FUTURE;
                     break;
-                case "This Week":
+                case "optionBarButtonItem2": // This Week
                     optionBarButtonItem1.Down = optionBarButtonItem3.Down = optionBarButtonItem4.Down = !optionBarButtonItem2.Down;
                     // Example: clicked on a Wednesday, the start becomes midnight of the previous
                     // Wednesday, so tasks completed in the last seven days plus today qualify.
                     tasksCompletedStart = DateTime.Now.Date.Subtract(TimeSpan.FromDays(7));
                     break;
-                case "Recently Completed":
+                case "optionBarButtonItem3": // Recently Completed
                     optionBarButtonItem1.Down = optionBarButtonItem2.Down = optionBarButtonItem4.Down = !optionBarButtonItem3.Down;
                     // Midnight today, so only tasks completed since the start of the current day
                     // qualify.

@@ -38,7 +38,8 @@ namespace desktoptodo2
         readonly MemoryStream toolbarDefaultLayout = new MemoryStream();
         DateTime lastSyncTime;
         bool shouldExitAfterSync;
-        DateTime tasksCompletedStart = UnixDateTimeHelper.UnixEpoch;
+        // Past Due's start: the designer presses that filter, and restoring it raises no change.
+        DateTime tasksCompletedStart = DateTimeUtil.FAR_FUTURE;
         Size WindowSize { get; set; }
 
         /// <summary>

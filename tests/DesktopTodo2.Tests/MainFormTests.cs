@@ -137,19 +137,45 @@ namespace DesktopTodo2.Tests
             }
         }
 
+        /// <summary>Opens the sub item's drop-down in the ribbon and clicks the item in it.</summary>
+        static void PickFromDropDown(DesktopTodo2Form form, string subItem, string item)
+        {
+            Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            var button = all(form).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripDropDownButton>())
+                .First(b => ((BarItemLink)b.Tag).Item == Get<BarItem>(form, subItem));
+            button.ShowDropDown();
+            button.DropDownItems.Cast<ToolStripItem>().First(i => (i.Tag as BarItemLink)?.Item == Get<BarItem>(form, item)).PerformClick();
+            button.HideDropDown();
+        }
+
         [Fact]
         public void FilterItemsSetGridFilterAndTitleFilterShowsInStatusBar()
         {
+            using (var db = new DesktopTodoContext())
+            {
+                foreach (int days in new[] { 0, 3, 30 })
+                    db.Tasks.Add(new Task { Title = "done " + days, CompletionDate = DateTime.Now.AddDays(-days) });
+                db.SaveChanges();
+            }
             using (var form = Open())
             {
                 var grid = Get<GridView>(Get<TaskView>(form, "taskView"), "gridView1");
+                Func<string> shown = () => string.Join(",", Enumerable.Range(0, grid.DataRowCount).Select(i => ((Task)grid.GetRow(i)).Title).OrderBy(t => t));
                 Get<BarCheckItem>(form, "filterBarCheckItem2").Checked = false;
                 Assert.Contains("\"Priority\" >= 0", grid.ActiveFilterString);
                 Get<BarCheckItem>(form, "filterBarCheckItem2").Checked = true;
                 Assert.Contains("\"Priority\" >= -100", grid.ActiveFilterString);
 
-                // The due filters act as a radio group under the sub item, whose caption follows.
-                Get<BarButtonItem>(form, "optionBarButtonItem4").Down = true;
+                // The completed-task choices act as a radio group under the sub item, whose caption follows.
+                PickFromDropDown(form, "optionsBarSubItem", "optionBarButtonItem2");
+                Assert.Equal("done 0,done 3", shown());
+                PickFromDropDown(form, "optionsBarSubItem", "optionBarButtonItem3");
+                Assert.Equal("done 0", shown());
+                PickFromDropDown(form, "optionsBarSubItem", "optionBarButtonItem1");
+                Assert.Equal("", shown());
+                PickFromDropDown(form, "optionsBarSubItem", "optionBarButtonItem4");
+                Assert.Equal("done 0,done 3,done 30", shown());
                 Assert.False(Get<BarButtonItem>(form, "optionBarButtonItem1").Down);
                 Assert.StartsWith("Filters: ", Get<BarSubItem>(form, "optionsBarSubItem").Caption);
 

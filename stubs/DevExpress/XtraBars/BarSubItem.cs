@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraBars.BarSubItem (DevExpress WinForms, not served): an item whose links drop down
 // under it.
+using System.Collections;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars {
@@ -14,7 +15,7 @@ namespace DevExpress.XtraBars {
         protected internal override ToolStripItem CreateViewCore(bool inMenu) {
             var button = new ToolStripDropDownButton();
             button.DropDownOpening += (s, e) => {
-                foreach (ToolStripItem old in button.DropDownItems) old.Dispose();
+                foreach (ToolStripItem old in new ArrayList(button.DropDownItems)) old.Dispose();
                 button.DropDownItems.Clear();
                 foreach (BarItemLink link in ItemLinks) {
                     if (link.BeginGroup && button.DropDownItems.Count > 0) button.DropDownItems.Add(new ToolStripSeparator());
