@@ -22,13 +22,14 @@ namespace Galvonix.DesktopTodo2.Util
         }
 
         /// <summary>
-        /// The per-user data folder of the product and profile; it is created when missing.
+        /// The per-user data folder of the product and profile, ending with a separator; it is created
+        /// when missing.
         /// </summary>
         public static string GetDataPath(string productName, string profileDir)
         {
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), productName, profileDir);
             Directory.CreateDirectory(path);
-            return path;
+            return path + Path.DirectorySeparatorChar;
         }
 
         /// <summary>

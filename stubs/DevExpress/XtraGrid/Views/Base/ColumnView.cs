@@ -95,14 +95,15 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
 
         int CompareRows(GridColumn c, KeyValuePair<int, object> a, KeyValuePair<int, object> b) {
+            // A grouped column orders by display text, so each group shows once with all its rows.
+            if (c.GroupIndex >= 0 || c.SortMode == ColumnSortMode.DisplayText)
+                return string.Compare(GetDisplayText(a.Value, c), GetDisplayText(b.Value, c), StringComparison.CurrentCultureIgnoreCase);
             object v1 = GetValue(a.Value, c), v2 = GetValue(b.Value, c);
             if (c.SortMode == ColumnSortMode.Custom && CustomColumnSort != null) {
                 var e = new CustomColumnSortEventArgs(c, a.Value, b.Value, v1, v2);
                 CustomColumnSort(this, e);
                 if (e.Handled) return e.Result;
             }
-            if (c.SortMode == ColumnSortMode.DisplayText)
-                return string.Compare(GetDisplayText(a.Value, c), GetDisplayText(b.Value, c), StringComparison.CurrentCultureIgnoreCase);
             return FilterCriteria.Compare(v1 is IComparable || v1 == null ? v1 : Convert.ToString(v1), v2 is IComparable || v2 == null ? v2 : Convert.ToString(v2));
         }
 
