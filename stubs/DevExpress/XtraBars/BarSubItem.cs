@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraBars.BarSubItem (DevExpress WinForms, not served): an item whose links drop down
 // under it.
-using System.Collections;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars {
     public partial class BarSubItem : BarItem {
@@ -14,14 +14,7 @@ namespace DevExpress.XtraBars {
 
         protected internal override ToolStripItem CreateViewCore(bool inMenu) {
             var button = new ToolStripDropDownButton();
-            button.DropDownOpening += (s, e) => {
-                foreach (ToolStripItem old in new ArrayList(button.DropDownItems)) old.Dispose();
-                button.DropDownItems.Clear();
-                foreach (BarItemLink link in ItemLinks) {
-                    if (link.BeginGroup && button.DropDownItems.Count > 0) button.DropDownItems.Add(new ToolStripSeparator());
-                    button.DropDownItems.Add(link.Item.CreateView(link, false, true));
-                }
-            };
+            button.DropDownOpening += (s, e) => RibbonControl.Fill(button.DropDownItems, ItemLinks, false, true);
             button.DropDownItems.Add(new ToolStripSeparator());
             return button;
         }

@@ -21,10 +21,7 @@ namespace DevExpress.XtraBars {
 
         internal ContextMenuStrip CreateMenu() {
             var menu = new ContextMenuStrip();
-            foreach (BarItemLink link in ItemLinks) {
-                if (link.BeginGroup && menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator());
-                menu.Items.Add(link.Item.CreateView(link, false, true));
-            }
+            RibbonControl.Fill(menu.Items, ItemLinks, false, true);
             menu.Closed += (s, e) => menu.BeginInvoke(new MethodInvoker(menu.Dispose));
             return menu;
         }

@@ -54,13 +54,13 @@ namespace DevExpress.XtraBars.Ribbon {
             return null;
         }
 
-        /// <summary>Shows the links as tool strip items, a separator before each group start.</summary>
-        internal static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, bool large) {
+        /// <summary>Shows the links as tool strip (or menu) items, a separator before each group start.</summary>
+        internal static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, bool large, bool inMenu = false) {
             foreach (ToolStripItem old in new List<ToolStripItem>(EnumerateItems(target))) old.Dispose();
             target.Clear();
             foreach (BarItemLink link in links) {
                 if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
-                target.Add(link.Item.CreateView(link, large && link.Item.RibbonStyle == RibbonItemStyles.Large));
+                target.Add(link.Item.CreateView(link, large && link.Item.RibbonStyle == RibbonItemStyles.Large, inMenu));
             }
         }
 
