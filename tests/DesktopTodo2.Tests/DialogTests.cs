@@ -189,20 +189,6 @@ namespace DesktopTodo2.Tests
             }
         }
 
-        /// <summary>Runs the action on the next dialog of type T to open (its modal loop raises Idle).</summary>
-        static void OnDialog<T>(Action<T> action) where T : Form
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null) return;
-                Application.Idle -= idle;
-                action(dialog);
-            };
-            Application.Idle += idle;
-        }
-
         [Fact]
         public void NoteAddedThroughItsDialogLandsAndIsRegisteredForSync()
         {
@@ -214,7 +200,7 @@ namespace DesktopTodo2.Tests
                 db.SaveChanges();
                 var sync = new NoteSynchronizer(db);
                 var controller = new NoteViewController(view, sync, db);
-                OnDialog<NoteDialog>(d =>
+                MainFormTests.OnDialog<NoteDialog>(d =>
                 {
                     Get<TextEdit>(d, "titleTextEdit").Text = "Recipe";
                     Get<MemoEdit>(d, "noteTextEdit").Text = "Flour\r\nEggs";

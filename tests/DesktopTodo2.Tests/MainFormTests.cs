@@ -52,7 +52,7 @@ namespace DesktopTodo2.Tests
         }
 
         /// <summary>Runs the action on the next dialog of type T to open (its modal loop raises Idle).</summary>
-        static void OnDialog<T>(Action<T> action) where T : Form
+        internal static void OnDialog<T>(Action<T> action) where T : Form
         {
             EventHandler idle = null;
             idle = (s, e) =>
