@@ -4,6 +4,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
+using desktoptodo2;
 using Galvonix.DesktopTodo2.Controller;
 using Galvonix.DesktopTodo2.DataAccess;
 using Galvonix.DesktopTodo2.Model;
@@ -26,11 +28,12 @@ namespace DesktopTodo2.Tests
             public readonly SemaphoreSlim Finished = new SemaphoreSlim(0);
             public Exception Error;
             public int Progress;
+            public string Warning;
             public void StartSync() { }
-            public void FinishSync(Exception e) { Error = e; Finished.Release(); }
+            public void FinishSync(Exception e) { Error = Error ?? e; Finished.Release(); }
             public void SetAppStatus(string caption) { }
             public void UpdateTaskSyncStatus(int percentage) { Progress = Math.Max(Progress, percentage); }
-            public void ShowWarningMessageBox(string message, string caption) { }
+            public void ShowWarningMessageBox(string message, string caption) { Warning = message; }
         }
 
         private class Store
@@ -49,14 +52,16 @@ namespace DesktopTodo2.Tests
             }
 
             /// <summary>
-            /// Syncs and waits for the view to hear the end; gives the error it was told.
+            /// Syncs and waits for the view to hear the end; gives the first error it was told.
             /// </summary>
             public Exception Run()
             {
-                // Replies then arrive on pool threads instead of the test runner's own context.
-                SynchronizationContext.SetSynchronizationContext(null);
+                // Replies come back on this thread, as on the window's thread under Application.Run.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                View.Error = null;
                 Sync.Sync();
-                Assert.True(View.Finished.Wait(30000));
+                for (var end = DateTime.Now.AddSeconds(30); !View.Finished.Wait(0); Application.DoEvents())
+                    Assert.True(DateTime.Now < end);
                 return View.Error;
             }
         }
@@ -180,26 +185,74 @@ namespace DesktopTodo2.Tests
             Assert.NotEqual(token.Token, a.Db.AccessToken.Single().Token);
         }
 
-        [Fact]
-        public void UnauthorizedDropsTheToken()
+        /// <summary>
+        /// Syncs a store holding the account and the token; the token is refused, so the sync ends,
+        /// drops it and asks to sign in again (answered with Cancel).
+        /// </summary>
+        static Exception RunWithRefusedToken(AccessToken token)
         {
-            var a = new Store(new AccessToken { Token = "unknown", RefreshToken = "unknown" });
+            var a = new Store(token);
             a.Db.AccountInfo.Add(new AccountInfo { UserId = "1" });
             a.Db.SaveChanges();
-            Assert.Null(a.Run());
-            // The token is dropped on the reply's thread after the view hears the end, so a context
-            // of its own reads the file.
-            Assert.True(SpinWait.SpinUntil(() => { using (var db = new DesktopTodoContext()) return !db.AccessToken.Any(); }, 10000));
+            bool asked = false;
+            ViewTests.OnNextDialog(d => { asked = d is AuthDialog; d.DialogResult = DialogResult.Cancel; });
+            Exception error = a.Run();
+            Assert.True(asked);
+            Assert.False(a.Db.AccessToken.Any());
+            Assert.Equal("1", a.Db.AccountInfo.Single().UserId);
+            return error;
         }
 
         [Fact]
-        public void RefusedRefreshEndsTheSyncWithTheErrorAndDropsTheToken()
+        public void UnauthorizedDropsTheTokenAndAsksToSignInAgain()
         {
-            var a = new Store(new AccessToken { Token = "old", RefreshToken = "old", CreationTime = DateTime.Now.AddHours(-3) });
-            a.Db.AccountInfo.Add(new AccountInfo { UserId = "1" });
+            Assert.Null(RunWithRefusedToken(new AccessToken { Token = "unknown", RefreshToken = "unknown" }));
+        }
+
+        [Fact]
+        public void RefusedRefreshEndsTheSyncWithTheErrorDropsTheTokenAndAsksToSignInAgain()
+        {
+            Assert.NotNull(RunWithRefusedToken(new AccessToken { Token = "old", RefreshToken = "old", CreationTime = DateTime.Now.AddHours(-3) }));
+        }
+
+        [Fact]
+        public void AnotherUserStopsTheSyncAndKeepsTheStoredAccount()
+        {
+            var a = new Store(SignIn());
+            a.Db.AccountInfo.Add(new AccountInfo { UserId = "2", Alias = "other" });
             a.Db.SaveChanges();
-            Assert.NotNull(a.Run());
-            Assert.True(SpinWait.SpinUntil(() => { using (var db = new DesktopTodoContext()) return !db.AccessToken.Any(); }, 10000));
+            Assert.Null(a.Run());
+            Assert.Contains("other", a.View.Warning);
+            Assert.False(a.Db.AccessToken.Any());
+            Assert.Equal("2", a.Db.AccountInfo.Single().UserId);
+        }
+
+        [Fact]
+        public void LaterPagesKeepTheFirstSyncsChoiceToLeaveCompletedTasks()
+        {
+            Settings.Default.RetrieveCompleted = false;
+            var a = new Store(SignIn());
+            for (int i = 0; i <= 201; i++)
+            {
+                var task = new Task { Title = "t" + i, Completed = i == 201 };
+                a.Db.Tasks.Add(task);
+                a.Sync.TaskSynchronizer.RegisterNew(task);
+            }
+            a.Db.SaveChanges();
+            Assert.Null(a.Run());
+            var b = new Store(SignIn());
+            Assert.Null(b.Run());
+            Assert.Equal(201, b.Db.Tasks.Count());
+            Assert.False(b.Db.Tasks.Any(t => t.Title == "t201"));
+        }
+
+        [Fact]
+        public void RemovingTheSyncDropsPendingDeletes()
+        {
+            var a = new Store(SignIn());
+            a.Sync.TaskSynchronizer.RegisterDelete(new Task { Id = "42" });
+            a.Sync.RemoveSync();
+            Assert.Equal(0, a.Sync.TaskSynchronizer.DeletedCount);
         }
 
         [Fact]

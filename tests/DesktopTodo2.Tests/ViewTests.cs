@@ -58,7 +58,7 @@ namespace DesktopTodo2.Tests
         }
 
         /// <summary>Answers the next modal form (a dialog or message box) once it shows.</summary>
-        static void OnNextDialog(Action<Form> answer)
+        internal static void OnNextDialog(Action<Form> answer)
         {
             var open = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 50 };

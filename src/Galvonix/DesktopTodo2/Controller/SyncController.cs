@@ -121,27 +121,30 @@ namespace Galvonix.DesktopTodo2.Controller
                         _reqToken.RefreshToken(accessToken.RefreshToken);
                     }
                 }
-                else if(localAccountInfo == null)
+                else
                 {
                     // Signing in with no stored account wipes local data first, so records never
                     // synced are not merged into a server account; cancelling leaves everything
-                    // unchanged and no sign-in happens.
-                    if (XtraMessageBox.Show("All your local data will lost. "
-                        + Environment.NewLine +
-                        "Do you wwant to continue?",
-                        "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
+                    // unchanged and no sign-in happens. With a stored account (its token dropped)
+                    // the user only signs in again; the account info reply checks the user.
+                    if (localAccountInfo == null)
                     {
-                        dbContext.ClearData();
+                        if (XtraMessageBox.Show("All your local data will lost. "
+                            + Environment.NewLine +
+                            "Do you wwant to continue?",
+                            "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
+                        {
+                            dbContext.ClearData();
 
-                        ResetSyncInfo(dbContext.SyncInfo.FirstOrDefault());
+                            ResetSyncInfo(dbContext.SyncInfo.FirstOrDefault());
+                        }
+                        else                    
+                            return;
+
+                        // Ends the busy state before the modal sign-in dialog; StartSync is called
+                        // again only when a non-blank code was entered.
+                        _view.FinishSync(null);
                     }
-                    else                    
-                        return;
-                    
-
-                    // Ends the busy state before the modal sign-in dialog; StartSync is called
-                    // again only when a non-blank code was entered.
-                    _view.FinishSync(null);
 
                     authDialog.ShowDialog();
 
@@ -187,7 +190,7 @@ namespace Galvonix.DesktopTodo2.Controller
             else
             {
                 // A failed token request ends the sync on the view with the error, discards the
-                // token and re-enters Sync, which prompts for sign-in when no account data is stored.
+                // token and re-enters Sync, which prompts for sign-in again.
                 _view.FinishSync(e.Error);
                 RemoveAccessToken();
                 Sync();

@@ -45,8 +45,8 @@ namespace Galvonix.DesktopTodo2.Model
 
         public AccountInfo()
         {
-            // Json.NET builds instances through this constructor, so a reply without
-            // "lastedit_folder" leaves the epoch value rather than the DateTime default.
+            // Json.NET builds instances through this constructor, so a reply without one of the
+            // timestamps leaves the epoch value rather than the DateTime default.
             ResetTimeStamps();
         }
 
@@ -61,12 +61,18 @@ namespace Galvonix.DesktopTodo2.Model
             Email = info.Email;
             TimeZone = info.TimeZone;
             LastEditFolder = info.LastEditFolder;
+            LastEditContext = info.LastEditContext;
+            LastEditTask = info.LastEditTask;
+            LastDeleteTask = info.LastDeleteTask;
+            LastEditNote = info.LastEditNote;
+            LastDeleteNote = info.LastDeleteNote;
         }
 
         /// <summary>
-        /// Sets the folder timestamp to the Unix epoch, which the converter maps back to zero
-        /// seconds in JSON.
+        /// Sets every timestamp to the Unix epoch, which the converter maps back to zero seconds
+        /// in JSON.
         /// </summary>
-        public void ResetTimeStamps() => LastEditFolder = UnixDateTimeHelper.UnixEpoch;
+        public void ResetTimeStamps() => LastEditFolder = LastEditContext = LastEditTask = LastDeleteTask =
+            LastEditNote = LastDeleteNote = UnixDateTimeHelper.UnixEpoch;
     }
 }

@@ -82,7 +82,7 @@ namespace Galvonix.DesktopTodo2.Sync
     {
       if (mNewObjects.Count > 0)
       {
-        logger.Debug("Sending new context to server. Count: ", mNewObjects.Count);
+        logger.Debug("Sending new context to server. Count: {0}", mNewObjects.Count);
         // Only the head item is sent; the callback removes it and sends the next, so requests go
         // one at a time in order.
         mServiceRequest.AddContext(mNewObjects[0], mToken);
@@ -98,7 +98,7 @@ namespace Galvonix.DesktopTodo2.Sync
     {
       if (mDeletedIds.Count > 0)
       {
-        logger.Debug("Deleting context on server. Count: ", mDeletedIds.Count);
+        logger.Debug("Deleting context on server. Count: {0}", mDeletedIds.Count);
         mServiceRequest.DeleteContext(mDeletedIds[0], mToken);
       } //if
       else
@@ -128,7 +128,7 @@ namespace Galvonix.DesktopTodo2.Sync
     {
       if (mDirtyObjects.Count > 0)
       {
-        logger.Debug("Sending edited context to server. Count: ", mDirtyObjects.Count);
+        logger.Debug("Sending edited context to server. Count: {0}", mDirtyObjects.Count);
         mServiceRequest.EditContext(mDirtyObjects[0], mToken);
       } //if
       else
@@ -150,7 +150,7 @@ namespace Galvonix.DesktopTodo2.Sync
 
       if (e.Error == null)
       {
-        logger.Debug("Got contexts from server. Count: ", e.Contexts.Count);
+        logger.Debug("Got contexts from server. Count: {0}", e.Contexts.Count);
 
         //Add new objects to local database
         foreach (Context context_ in e.Contexts)
@@ -232,6 +232,9 @@ namespace Galvonix.DesktopTodo2.Sync
     /// <param name="e">EventArgs</param>
     private void onContextDeleted(object sender, ResponseEventArgs e)
     {
+      if (e.WasCancelled)
+        return;
+
       if (e.Error == null)
       {
         logger.Debug("Context deleted from server.");
@@ -254,6 +257,9 @@ namespace Galvonix.DesktopTodo2.Sync
     /// <param name="e">EventArgs</param>
     private void onContextEdited(object sender, ResponseEventArgs e)
     {
+      if (e.WasCancelled)
+        return;
+
       if (e.Error == null)
       {
         logger.Debug("Context edited on server.");

@@ -82,7 +82,7 @@ namespace Galvonix.DesktopTodo2.Sync
     {
       if (mNewObjects.Count > 0)
       {
-        logger.Debug("Sending new folder to server. Count: ", mNewObjects.Count);
+        logger.Debug("Sending new folder to server. Count: {0}", mNewObjects.Count);
         // Only the head item is sent; the callback removes it and sends the next, so requests go
         // one at a time in order.
         mServiceRequest.AddFolder(mNewObjects[0], mToken);
@@ -98,7 +98,7 @@ namespace Galvonix.DesktopTodo2.Sync
     {
       if (mDeletedIds.Count > 0)
       {
-        logger.Debug("Deleting folder on server. Count: ", mDeletedIds.Count);
+        logger.Debug("Deleting folder on server. Count: {0}", mDeletedIds.Count);
         mServiceRequest.DeleteFolder(mDeletedIds[0], mToken);
       } //if
       else
@@ -128,7 +128,7 @@ namespace Galvonix.DesktopTodo2.Sync
     {
       if (mDirtyObjects.Count > 0)
       {
-        logger.Debug("Sending edited folder to server. Count: ", mDirtyObjects.Count);
+        logger.Debug("Sending edited folder to server. Count: {0}", mDirtyObjects.Count);
         mServiceRequest.EditFolder(mDirtyObjects[0], mToken);
       } //if
       else
@@ -150,7 +150,7 @@ namespace Galvonix.DesktopTodo2.Sync
 
       if (e.Error == null)
       {
-        logger.Debug("Got folders from server. Count: ", e.Folders.Count);
+        logger.Debug("Got folders from server. Count: {0}", e.Folders.Count);
         
         //Add new objects to local database
         foreach (Folder folder_ in e.Folders)
@@ -231,6 +231,9 @@ namespace Galvonix.DesktopTodo2.Sync
     /// <param name="e">EventArgs</param>
     private void onFolderDeleted(object sender, ResponseEventArgs e)
     {
+      if (e.WasCancelled)
+        return;
+
       if (e.Error == null)
       {
         logger.Debug("Folder deleted from server.");
@@ -252,6 +255,9 @@ namespace Galvonix.DesktopTodo2.Sync
     /// <param name="e">EventArgs</param>
     private void onFolderEdited(object sender, ResponseEventArgs e)
     {
+      if (e.WasCancelled)
+        return;
+
       if (e.Error == null)
       {
         logger.Debug("Folder edited on server.");

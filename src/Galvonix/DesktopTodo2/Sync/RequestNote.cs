@@ -52,7 +52,7 @@ namespace Galvonix.DesktopTodo2.Sync
 			mArg = new ResponseGetNotesEventArgs();
 			mDoParseResponse = DoParseGetNotesResponse;
 			mDoNotifyResponse = DoNotifyGetNotesResponse;
-			get(API.apisecure_getnotes + "&token=" + token + "&lastedit=" + UnixDateTimeHelper.ToUnixTime(lastEdit) + "&start=" + start);
+			get(API.apisecure_getnotes + "&token=" + token + "&lastedit=" + UnixDateTimeHelper.ToUnixTime(lastEdit) + "&start=" + start, true);
 		}
 
 		public event EventHandler<ResponseGetDeletedNotesEventArgs> GotDeletedNotes;
@@ -61,7 +61,7 @@ namespace Galvonix.DesktopTodo2.Sync
 			mArg = new ResponseGetDeletedNotesEventArgs();
 			mDoParseResponse = DoParseGetDeletedNotesResponse;
 			mDoNotifyResponse = DoNotifyGetDeletedNotesResponse;
-			get(API.apisecure_getdeletednotes + "&token=" + token + "&lastdelete=" + UnixDateTimeHelper.ToUnixTime(lastDelete));
+			get(API.apisecure_getdeletednotes + "&token=" + token + "&lastdelete=" + UnixDateTimeHelper.ToUnixTime(lastDelete), true);
 		}
 		public event EventHandler<ResponseGetNotesEventArgs> NotesAdded;
 		public void AddNote(List<Note> notes, string token)

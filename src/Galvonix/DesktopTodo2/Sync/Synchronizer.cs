@@ -212,10 +212,9 @@ namespace Galvonix.DesktopTodo2.Sync
     /// <param name="deletedIdString">The deleted id string.</param>
     public void LoadDeletedIds(string deletedIdString)
     {
-      // An empty string leaves the current list as it is instead of producing one empty id; a null
-      // string would throw in Split.
-      if(deletedIdString != "")
-        mDeletedIds = deletedIdString.Split(',').ToList();
+      // An empty string gives an empty list instead of one empty id, so ids pending before a wipe
+      // are not kept; a null string would throw in Split.
+      mDeletedIds = deletedIdString != "" ? deletedIdString.Split(',').ToList() : new List<string>();
     } //LoadDeletedIds
     
     /// <summary>

@@ -158,7 +158,7 @@ namespace Galvonix.DesktopTodo2.Sync {
                 // Paging: the next request starts at the number already processed. With Total 130
                 // and 50 per page, offsets 0, 50 and 100 are requested.
                 if (mProcessedItemCount < s.Total) {
-                    mTaskReq.GetTasks(mLastEdit, mToken, mProcessedItemCount, true);
+                    mTaskReq.GetTasks(mLastEdit, mToken, mProcessedItemCount, mRetrieveCompleted);
                     return;
                 }
 

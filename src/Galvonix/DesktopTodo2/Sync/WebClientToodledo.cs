@@ -80,7 +80,8 @@ namespace Galvonix.DesktopTodo2.Sync
         public void Post(string command, string data, bool useSSL, string username, string password)
         {
             string baseURL;
-            if (useSSL)
+            // Basic credentials are only ever sent to the HTTPS base URL.
+            if (useSSL || ((username != "") && (password != "")))
             {
                 baseURL = HttpsBaseUrl;
             }
