@@ -276,8 +276,6 @@ namespace desktoptodo2
                 {
                     p.StartInfo.FileName = Application.StartupPath + "\\EN_-_TaskView_Control.pdf";
                     p.Start();
-                    // The click blocks until the viewer process exits.
-                    p.WaitForExit();
                 }
             }
             else

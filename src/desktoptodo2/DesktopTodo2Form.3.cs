@@ -235,8 +235,17 @@ namespace desktoptodo2
             if (saveFileDialog.ShowDialog() != DialogResult.OK) return;
 
             taskView.ExportToText(saveFileDialog.FileName);
-            // The exported file is opened with whatever program is registered for its extension.
-            Process.Start(saveFileDialog.FileName);
+            // The exported file is opened with whatever program is registered for its extension;
+            // as for PDF, a failure to open it is reported as information.
+            try
+            {
+                Process.Start(saveFileDialog.FileName);
+            }
+            catch (Exception ex)
+            {
+                ShowInfoMessageBox("File Text has been created successfully but couldn't be opened. " +
+                    Environment.NewLine + ex.Message, "Text Creation Failed");
+            }
         }
 
         void ExportToPdf()

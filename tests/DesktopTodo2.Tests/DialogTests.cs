@@ -78,7 +78,7 @@ namespace DesktopTodo2.Tests
         }
 
         [Fact]
-        public void CancelRestoresCompletionAndKeepsFields()
+        public void CancelOrTheCloseBoxRestoresCompletionAndKeepsFields()
         {
             using (var db = new DesktopTodoContext())
             {
@@ -92,6 +92,30 @@ namespace DesktopTodo2.Tests
                 }
                 Assert.Equal("Old", task.Title);
                 Assert.False(task.Completed);
+
+                using (var dialog = OpenTaskDialog(task, db))
+                {
+                    Get<CheckEdit>(dialog, "checkDone").EditValue = true;
+                    dialog.Close();
+                }
+                Assert.False(task.Completed);
+            }
+        }
+
+        [Fact]
+        public void TypedReminderThatIsNoNumberKeepsTheTaskReminder()
+        {
+            using (var db = new DesktopTodoContext())
+            {
+                var task = new Task { Title = "Call", Reminder = 30 };
+                using (var dialog = OpenTaskDialog(task, db))
+                {
+                    Get<TextEdit>(dialog, "titleTextEdit").Text = "Call Ann";
+                    Get<ComboBoxEdit>(dialog, "reminderComboBoxEdit").Text = "soon";
+                    Get<SimpleButton>(dialog, "okButton").PerformClick();
+                }
+                Assert.Equal("Call Ann", task.Title);
+                Assert.Equal(30, task.Reminder);
             }
         }
 

@@ -100,6 +100,23 @@ namespace DesktopTodo2.Tests
         }
 
         [Fact]
+        public void ReloadingTheTagsKeepsTheTodoLinkInEveryGroup()
+        {
+            using (var db = new DesktopTodoContext())
+            {
+                var navBar = NewNavBar();
+                var nav = new NavViewController(navBar, db, new List<DataViewController>());
+                var task = new Task { Title = "t", Tag = "work" };
+                db.Tasks.Add(task);
+                db.ExtractTags(task);
+                db.SaveChanges();
+                nav.ReloadTagNav();
+                Assert.Equal(new[] { "Todo", "None", "work" }, Captions(navBar.Groups[2]));
+                Assert.All(navBar.Groups.Cast<NavBarGroup>(), g => Assert.Equal("Todo", Captions(g)[0]));
+            }
+        }
+
+        [Fact]
         public void SavedLayoutAndActiveLinkComeBackAndResetRestoresDefault()
         {
             using (var db = new DesktopTodoContext())

@@ -91,6 +91,19 @@ namespace DesktopTodo2.Tests
         }
 
         [Fact]
+        public void FocusInsideASubtaskGridShowsThatSubtaskInTheSidePanel()
+        {
+            var parent = new Task { Title = "parent" };
+            var child = new Task { Title = "child", Parent = parent, ParentId = parent.Id };
+            GridView view = LoadTasks(parent, child, new Task { Title = "other" });
+            int parentRow = (view.GetRow(0) as Task).Title == "parent" ? 0 : 1;
+            var detail = view.GetDetailView(parentRow, 0) as GridView;
+            detail.FocusedRowHandle = -1;
+            detail.FocusedRowHandle = 0;
+            Assert.Equal("child", taskView.Controls.Find("checkEditImportant", true).Single().Text);
+        }
+
+        [Fact]
         public void EditAndDeleteOfTasksReachDatabaseAndSyncQueue()
         {
             GridView view = LoadTasks(new Task { Title = "a" }, new Task { Title = "b" });
@@ -225,6 +238,23 @@ namespace DesktopTodo2.Tests
             Assert.Equal(0, noteSync.NewCount);
             using (var other = new DesktopTodoContext())
                 Assert.Empty(other.Notes);
+            noteView.Dispose();
+        }
+
+        [Fact]
+        public void NoteEditedInTheGridIsSavedAndQueuedForSync()
+        {
+            db.Notes.Add(new Note { Id = "7", Title = "synced" });
+            db.SaveChanges();
+            var noteView = new NoteView();
+            var noteSync = new NoteSynchronizer(db);
+            new NoteViewController(noteView, noteSync, db).Load(new Galvonix.DesktopTodo2.Navigation.Navigation());
+
+            MainView(noteView).SetRowCellValue(0, "Title", "edited");
+
+            Assert.Equal(1, noteSync.DirtyCount);
+            using (var other = new DesktopTodoContext())
+                Assert.Equal("edited", other.Notes.Single().Title);
             noteView.Dispose();
         }
     }

@@ -36,7 +36,7 @@ namespace Galvonix.DesktopTodo2 {
 
         private void on_ValidateToken(object sender, TokenEditValidateTokenEventArgs e) {
             e.IsValid = Util.Util.isAlphaNumeric(e.Description);
-            logger.Debug("Token valid: ", e.Description);
+            logger.Debug("Token valid: {0}", e.Description);
         }
     }
 }

@@ -184,8 +184,10 @@ namespace Galvonix.DesktopTodo2 {
             task.DueTime = this.dueTimeEdit.Time;
             task.Repeat = this.repeatComboBoxEdit.EditValue as String;
             // The reminder list holds whole minutes from 0 to 1440, shown as text. A typed value
-            // that is not an integer throws here.
-            task.Reminder = int.Parse(this.reminderComboBoxEdit.Text);
+            // that is not an integer keeps the task's reminder.
+            int reminder;
+            if (int.TryParse(this.reminderComboBoxEdit.Text, out reminder))
+                task.Reminder = reminder;
             // Only a task that was open when the dialog loaded (completion date still at the Unix
             // epoch) and is now completed is rolled forward. A recurring task that was already
             // complete is left alone, so pressing OK again never advances it twice.
@@ -202,6 +204,16 @@ namespace Galvonix.DesktopTodo2 {
         private void btCancel_Click(object sender, EventArgs e) {
             task.CompletionDate = completionDate;
             this.Close();
+        }
+
+        /// <summary>
+        /// Closing the dialog any other way than OK, such as with the window's close box, puts the
+        /// loaded completion date back as Cancel does.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e) {
+            base.OnFormClosed(e);
+            if (DialogResult != DialogResult.OK)
+                task.CompletionDate = completionDate;
         }
 
         /// <summary>

@@ -243,7 +243,7 @@ namespace Galvonix.DesktopTodo2
 
         private void GridViewFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            SetControlData(gridView1.GetRow(e.FocusedRowHandle) as Task);
+            SetControlData((sender as GridView).GetRow(e.FocusedRowHandle) as Task);
         }
 
         private void GridView1RowCellClick(object sender, RowCellClickEventArgs e)
@@ -257,11 +257,12 @@ namespace Galvonix.DesktopTodo2
                 {
                     try
                     {
-                        // GetFocusedValue may not be a bool, for example when the cell holds null.
-                        // The failed cast is only logged, and the value stays unchanged.
+                        // GetFocusedValue may not be a bool, for example when the cell holds null
+                        // (unboxing it throws NullReferenceException). The failed cast is only
+                        // logged, and the value stays unchanged.
                         view.SetFocusedValue(!(bool)view.GetFocusedValue());
                     }
-                    catch (InvalidCastException ie)
+                    catch (Exception ie) when (ie is InvalidCastException || ie is NullReferenceException)
                     {
                         _logger.Debug(ie.Message);
                     }

@@ -113,7 +113,8 @@ namespace Galvonix.DesktopTodo2.Controller
 
         void mContactView_Edited(object sender, EventArgs e)
         {
-            // In-place edits from the view are saved here without being registered for sync.
+            // In-place edits from the view are registered for sync and saved, as dialog edits are.
+            mNoteSync.RegisterDirty(mContactView.FocusedNote);
             this.mDbContext.SaveChanges();
         }
     }
