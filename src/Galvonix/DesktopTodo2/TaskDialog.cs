@@ -79,7 +79,7 @@ namespace Galvonix.DesktopTodo2 {
             this.context = dbContext;
             this.task = task;
             this.folderLookUpEdit.Properties.DataSource = folders;
-            this.folderLookUpEdit.EditValue = Folder.INDEX;
+            this.folderLookUpEdit.EditValue = Folder.NONE;
             this.contextLookUpEdit.Properties.DataSource = contexts;
             this.contextLookUpEdit.EditValue = Context.NONE;
             loadComboBoxData();
@@ -587,7 +587,7 @@ namespace Galvonix.DesktopTodo2 {
             // 
             // folderLookUpEdit
             // 
-            this.folderLookUpEdit.EditValue = Folder.INDEX;
+            this.folderLookUpEdit.EditValue = Folder.NONE;
             this.folderLookUpEdit.Location = new System.Drawing.Point(82, 84);
             this.folderLookUpEdit.Name = "folderLookUpEdit";
             this.folderLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {

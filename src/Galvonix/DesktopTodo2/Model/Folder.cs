@@ -12,7 +12,7 @@ namespace Galvonix.DesktopTodo2.Model
         /// <summary>
         /// Id of the "none" folder that new tasks and notes start in.
         /// </summary>
-        public const string INDEX = ID_NONE;
+        public const string NONE = ID_NONE;
 
         public static Folder CreateNone()
         {

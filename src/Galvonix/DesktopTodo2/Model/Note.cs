@@ -10,7 +10,7 @@ namespace Galvonix.DesktopTodo2.Model
     {
         public Note()
         {
-            FolderId = Folder.INDEX;
+            FolderId = Folder.NONE;
         }
 
         [JsonProperty("title")]

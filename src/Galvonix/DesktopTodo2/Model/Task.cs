@@ -41,7 +41,7 @@ namespace Galvonix.DesktopTodo2.Model
             Tag = "";
             Note = "";
             Repeat = "";
-            FolderId = Folder.INDEX;
+            FolderId = Folder.NONE;
             ContextId = Context.NONE;
             StartDate = StartTime = DueDate = DueTime = CompletionDate = UnixDateTimeHelper.UnixEpoch;
         }
