@@ -47,29 +47,24 @@ namespace Galvonix.DesktopTodo2.DataAccess
         public List<Folder> GetFoldersSortedByName()
         {
             Folders.Load();
-            var folders = Folders.Local;
-            return folders.OrderBy(e => e.Name).ToList();
+            return Folders.Local.OrderBy(e => e.Name).ToList();
         }
 
         public List<Context> GetContextsSortedByName()
         {
             Contexts.Load();
-            var contexts = Contexts.Local;
-            return contexts.OrderBy(e => e.Name).ToList(); ;
+            return Contexts.Local.OrderBy(e => e.Name).ToList();
         }
 
         public List<Tag> GetTagsSortedByName()
         {
             Tags.Load();
-            var tags = Tags.Local;
-            return tags.OrderBy(e => e.Name).ToList(); ;
+            return Tags.Local.OrderBy(e => e.Name).ToList();
         }
         
         public List<Task> GetActiveTasks()
         {
-            var tasks = Tasks;
-            var tasksActive = tasks.Where(t => t.CompletionDate == UnixDateTimeHelper.UnixEpoch);
-            return tasksActive.ToList();
+            return Tasks.Where(t => t.CompletionDate == UnixDateTimeHelper.UnixEpoch).ToList();
         }
 
         public void DeleteFolder(Folder folder)

@@ -37,10 +37,9 @@ namespace Galvonix.DesktopTodo2.Model
     public bool ShouldSerializeId()
     {
       //If Id is GUID (user created with desktop todo), don't serialize it. Otherwise do.
-      bool result = Util.Util.IsGUID(Id);
       // GUID ids are local only and left out of the JSON, so the server assigns one;
       // server-assigned ids are sent.
-      return !result;
+      return !Util.Util.IsGUID(Id);
     } //ShouldSerializeId
 
     private string mId;
