@@ -102,13 +102,13 @@ namespace Galvonix.DesktopTodo2.DataAccess
 
         public List<Tag> ExtractTags(Task task)
         {
-            var ct = task.SplitTags();
+            var tagNames = task.SplitTags();
             List<Tag> newTags = new List<Tag>();
             // Tags are loaded into Local so the name check also sees tags added earlier in this
             // pass but not yet saved, which keeps a name shared by many tasks from being added
             // twice.
             Tags.Load();
-            foreach (var tag in ct)
+            foreach (var tag in tagNames)
             {
                 // Name matching is exact, so tags that differ only in case are stored separately.
                 if (!Tags.Local.Any(x => x.Name == tag))

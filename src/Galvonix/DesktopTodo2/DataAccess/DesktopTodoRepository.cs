@@ -26,7 +26,7 @@ namespace Galvonix.DesktopTodo2.DataAccess
         {
             using (var context = new DesktopTodoContext())
             {
-                return context.Contexts.OrderBy(context2 => context2.Name).ToList();
+                return context.Contexts.OrderBy(c => c.Name).ToList();
             }
         }
 
