@@ -13,15 +13,15 @@ namespace desktoptodo2
         /// Process.Start hands the string to the shell, so both URLs and file paths open with their
         /// registered program; any failure is shown as a missing program.
         /// </summary>
-        private void OpenWebSiteAfterWindows7UAC(string e)
+        private void OpenWebSiteAfterWindows7UAC(string url)
         {
             try
             {
-                Process.Start(e);
+                Process.Start(url);
             }
             catch (Exception)
             {
-                ShowErrorMessageBox($"You tried to open {e} but there is no program installed on your system to open that type of file.", $"No Program Found for {e}");
+                ShowErrorMessageBox($"You tried to open {url} but there is no program installed on your system to open that type of file.", $"No Program Found for {url}");
             }
         }
 
