@@ -415,7 +415,7 @@ namespace desktoptodo2
             {
                 // The name of the first pressed due filter is saved; if none is pressed, the
                 // previous setting is kept.
-                if (((BarButtonItem)(item.Item as BarButtonItem)).Down)
+                if ((item.Item as BarButtonItem).Down)
                 {
                     Settings.Default.ShowCompleted = item.Item.Name;
                     break;
