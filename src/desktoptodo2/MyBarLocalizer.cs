@@ -6,8 +6,7 @@ namespace desktoptodo2 {
         public override string GetLocalizedString(BarString id) {
             if (id == BarString.ReorderAndRename) {
                 string str = base.GetLocalizedString(id);
-                string nstr = str.Replace("&", "").Replace("...", "");
-                return nstr;
+                return str.Replace("&", "").Replace("...", "");
             }
 
             return base.GetLocalizedString(id);
