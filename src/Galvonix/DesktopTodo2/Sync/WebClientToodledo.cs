@@ -8,26 +8,26 @@ namespace Galvonix.DesktopTodo2.Sync
     {
         // Methods
 
-        private void OnDownloadStringCompleted(object e, DownloadStringCompletedEventArgs s)
+        private void OnDownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
         {
-            WebClientResponseEventArgs x;
-            if (s.Error == null)
+            WebClientResponseEventArgs args;
+            if (e.Error == null)
             {
                 WebClientResponseEventArgs args3 = new WebClientResponseEventArgs();
-                args3.Error = s.Error;
-                args3.Result = s.Result;
-                x = args3;
+                args3.Error = e.Error;
+                args3.Result = e.Result;
+                args = args3;
             }
             else
             {
                 WebClientResponseEventArgs args2 = new WebClientResponseEventArgs();
-                args2.Error = s.Error;
-                args2.Result = s.Error.Message;
-                x = args2;
+                args2.Error = e.Error;
+                args2.Result = e.Error.Message;
+                args = args2;
             }
             if (ResponseGet != null)
             {
-                ResponseGet(e, x);
+                ResponseGet(sender, args);
             }
         }
 
@@ -54,13 +54,13 @@ namespace Galvonix.DesktopTodo2.Sync
             mWebClient.DownloadStringAsync(new Uri(baseURL + command));
         }
 
-        private void OnUploadStringCompleted(object e, UploadStringCompletedEventArgs s)
+        private void OnUploadStringCompleted(object sender, UploadStringCompletedEventArgs e)
         {
             WebClientResponseEventArgs args = new WebClientResponseEventArgs();
-            args.Error = s.Error;
-            if (s.Error == null)
+            args.Error = e.Error;
+            if (e.Error == null)
             {
-                args.Result = s.Result;
+                args.Result = e.Result;
             }
             else
             {
@@ -68,7 +68,7 @@ namespace Galvonix.DesktopTodo2.Sync
             }
             if (ResponsePost != null)
             {
-                ResponsePost(e, args);
+                ResponsePost(sender, args);
             }
         }
 
@@ -92,8 +92,8 @@ namespace Galvonix.DesktopTodo2.Sync
             CreateWebClient();
             if ((username != "") && (password != ""))
             {
-                string str2 = Convert.ToBase64String(Encoding.ASCII.GetBytes(username + ":" + password));
-                mWebClient.Headers[HttpRequestHeader.Authorization] = "Basic " + str2;
+                string credentials = Convert.ToBase64String(Encoding.ASCII.GetBytes(username + ":" + password));
+                mWebClient.Headers[HttpRequestHeader.Authorization] = "Basic " + credentials;
             }
             mWebClient.UploadStringCompleted += OnUploadStringCompleted;
             mWebClient.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
