@@ -13,17 +13,15 @@ namespace Galvonix.DesktopTodo2.Sync
             WebClientResponseEventArgs args;
             if (e.Error == null)
             {
-                WebClientResponseEventArgs args3 = new WebClientResponseEventArgs();
-                args3.Error = e.Error;
-                args3.Result = e.Result;
-                args = args3;
+                args = new WebClientResponseEventArgs();
+                args.Error = e.Error;
+                args.Result = e.Result;
             }
             else
             {
-                WebClientResponseEventArgs args2 = new WebClientResponseEventArgs();
-                args2.Error = e.Error;
-                args2.Result = e.Error.Message;
-                args = args2;
+                args = new WebClientResponseEventArgs();
+                args.Error = e.Error;
+                args.Result = e.Error.Message;
             }
             if (ResponseGet != null)
             {
