@@ -123,13 +123,13 @@ namespace Galvonix.DesktopTodo2.Sync {
         }
 
         #region EventHandler
-        private void OnGotTasks(object e, ResponseGetTasksEventArgs s) {
-            if (s.Error == null) {
-                logger.Debug("Received {0} tasks.", s.Tasks.Count);
+        private void OnGotTasks(object sender, ResponseGetTasksEventArgs e) {
+            if (e.Error == null) {
+                logger.Debug("Received {0} tasks.", e.Tasks.Count);
 
                 // Server tasks with a parent are held back until all pages are received, because
                 // the parent may arrive on a later page.
-                foreach (var serverTask in s.Tasks) {
+                foreach (var serverTask in e.Tasks) {
                     var dbTask = mDbContext.Tasks.Find(serverTask.Id);
 
                     if (dbTask == null) {
@@ -151,13 +151,13 @@ namespace Galvonix.DesktopTodo2.Sync {
 
                 mDbContext.SaveChanges();
 
-                mProcessedItemCount += s.Count;
+                mProcessedItemCount += e.Count;
                 if (SyncProgress != null) {
-                    SyncProgress(this, new SyncProgressEventArgs { Count = mProcessedItemCount, Total = s.Total });
+                    SyncProgress(this, new SyncProgressEventArgs { Count = mProcessedItemCount, Total = e.Total });
                 }
                 // Paging: the next request starts at the number already processed. With Total 130
                 // and 50 per page, offsets 0, 50 and 100 are requested.
-                if (mProcessedItemCount < s.Total) {
+                if (mProcessedItemCount < e.Total) {
                     mTaskReq.GetTasks(mLastEdit, mToken, mProcessedItemCount, mRetrieveCompleted);
                     return;
                 }
@@ -174,15 +174,15 @@ namespace Galvonix.DesktopTodo2.Sync {
 
                 SyncDeletedServerObject();
             } else {
-                FinishSync(s.Error);
+                FinishSync(e.Error);
             }
         }
 
-        private void OnGotDeletedTasks(object e, ResponseGetDeletedTasksEventArgs s) {
-            if (s.Error == null) {
-                logger.Debug("Received {0} deleted tasks.", s.DeletedIds.Count);
+        private void OnGotDeletedTasks(object sender, ResponseGetDeletedTasksEventArgs e) {
+            if (e.Error == null) {
+                logger.Debug("Received {0} deleted tasks.", e.DeletedIds.Count);
 
-                foreach (string taskId in s.DeletedIds) {
+                foreach (string taskId in e.DeletedIds) {
                     var dbTask = mDbContext.Tasks.Find(taskId);
                     if (dbTask != null)
                         mDbContext.Tasks.Remove(dbTask);
@@ -192,15 +192,15 @@ namespace Galvonix.DesktopTodo2.Sync {
 
                 SyncDirtyObject();
             } else {
-                FinishSync(s.Error);
+                FinishSync(e.Error);
             }
         }
 
-        private void OnCreateTaskCompleted(object e, ResponseGetTasksEventArgs s) {
-            if (s.Error == null) {
-                logger.Debug("{0} created tasks.", s.Tasks.Count);
+        private void OnCreateTaskCompleted(object sender, ResponseGetTasksEventArgs e) {
+            if (e.Error == null) {
+                logger.Debug("{0} created tasks.", e.Tasks.Count);
 
-                var createdTasks = s.Tasks;
+                var createdTasks = e.Tasks;
                 int count = createdTasks.Count;
                 // Created tasks are matched by position: the server is expected to return them in
                 // the order sent. Both lists lose their head each pass, so index 0 always holds
@@ -233,20 +233,20 @@ namespace Galvonix.DesktopTodo2.Sync {
             } else {
                 // Error code 13 stops uploading new tasks but continues the sync with the
                 // remaining steps; the unsent tasks stay in the new list.
-                if (s.Error.Data["Code"] as int? == 13) {
+                if (e.Error.Data["Code"] as int? == 13) {
                     logger.Error("Maximum amount of item has reached");
                     SyncDeletedObject();
                 } else {
-                    logger.Error<Exception>("OnCreateTaskCompleted Error", s.Error);
-                    FinishSync(s.Error);
+                    logger.Error<Exception>("OnCreateTaskCompleted Error", e.Error);
+                    FinishSync(e.Error);
                 }
             }
         }
         
-        private void OnDeleteTaskCompleted(object e, ResponseEventArgs s) {
+        private void OnDeleteTaskCompleted(object sender, ResponseEventArgs e) {
             // Code 605 is treated like success so a task already gone from the server does not
             // block the queue.
-            if (s.Error == null || s.Error.Data["Code"] as int? == 605) {
+            if (e.Error == null || e.Error.Data["Code"] as int? == 605) {
                 logger.Debug("Sync delete successful, or item not on the server.");
 
                 // Removes the slice just sent, which is the first up to 50 ids.
@@ -255,18 +255,18 @@ namespace Galvonix.DesktopTodo2.Sync {
 
                 SyncDeletedObject();
             } else {
-                FinishSync(s.Error);
+                FinishSync(e.Error);
             }
         }
 
-        private void OnEditTaskCompleted(object e, ResponseEventArgs s) {
-            if (s.Error == null) {
+        private void OnEditTaskCompleted(object sender, ResponseEventArgs e) {
+            if (e.Error == null) {
                 logger.Debug("Edit successful");
 
                 mDirtyObjects.RemoveRange(0, mDirtyObjects.Count < MAX_SYNC_COUNT ? mDirtyObjects.Count : MAX_SYNC_COUNT);
                 SyncDirtyObject();
             } else {
-                FinishSync(s.Error);
+                FinishSync(e.Error);
             }
         }
         #endregion
