@@ -46,11 +46,11 @@ namespace Galvonix.DesktopTodo2.Sync {
         /// callers drop those from the front after the server confirms, so the next call sends
         /// 50-99, then 100-119.
         /// </summary>
-        public static List<T> GetMaxSynchableItems<T>(List<T> taskLists) {
-            if (taskLists.Count <= MAX_SYNC_COUNT) {
-                return taskLists;
+        public static List<T> GetMaxSynchableItems<T>(List<T> items) {
+            if (items.Count <= MAX_SYNC_COUNT) {
+                return items;
             } else {
-                return taskLists.GetRange(0, MAX_SYNC_COUNT);
+                return items.GetRange(0, MAX_SYNC_COUNT);
             }
         }
 
@@ -206,22 +206,22 @@ namespace Galvonix.DesktopTodo2.Sync {
                 // the order sent. Both lists lose their head each pass, so index 0 always holds
                 // the next pair.
                 for (int i = 0; i < count; i++) {
-                    Task dirtyTask = mNewObjects[0];
+                    Task newTask = mNewObjects[0];
                     var serverTask = createdTasks[0];
 
                     // Local children point to the local id, which is replaced by the server id
                     // here before the local row is removed.
-                    if (dirtyTask.Children != null && dirtyTask.Children.Count > 0)
-                        dirtyTask.Children.ToList().ForEach(x => x.ParentId = serverTask.Id);
+                    if (newTask.Children != null && newTask.Children.Count > 0)
+                        newTask.Children.ToList().ForEach(x => x.ParentId = serverTask.Id);
 
                     // Local fields are copied onto the server copy, which then replaces the local
                     // row under the server id.
-                    serverTask.Update(dirtyTask);
+                    serverTask.Update(newTask);
 
-                    mDbContext.Tasks.Remove(dirtyTask);
+                    mDbContext.Tasks.Remove(newTask);
                     mDbContext.Tasks.Add(serverTask);
 
-                    mNewObjects.Remove(dirtyTask);
+                    mNewObjects.Remove(newTask);
                     createdTasks.Remove(serverTask);
                 }
 
