@@ -95,7 +95,7 @@ namespace Galvonix.DesktopTodo2.Sync
         {
             // Error 705 counts as success, so the batch still leaves the queue and the chain does
             // not stall on it.
-            if (e.Error == null || e.Error.Data["Code"] as int? == 705)
+            if (e.Error == null || e.Error.Data["Code"] as int? == RequestNote.ERROR_INVALID_NOTE)
             {
                 Logger.Debug("Delete successful.");
                 // Deletes are sent in batches of at most 50. With 120 pending, the removals are

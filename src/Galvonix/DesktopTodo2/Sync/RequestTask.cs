@@ -79,7 +79,7 @@ namespace Galvonix.DesktopTodo2.Sync
             {
                 // Only the first 50 ids go into one request; the rest are never sent by this call,
                 // so the caller must call again with the remaining ids to delete them all.
-                if (i >= 50) break;
+                if (i >= TaskSynchronizer.MAX_SYNC_COUNT) break;
                 string item = taskIds[i];
                 if (sb.Length > 0) sb.Append(",");
                 // Each id is written into the JSON as it stands, without quotes or escaping, so it

@@ -246,7 +246,7 @@ namespace Galvonix.DesktopTodo2.Sync {
         private void OnDeleteTaskCompleted(object sender, ResponseEventArgs e) {
             // Code 605 is treated like success so a task already gone from the server does not
             // block the queue.
-            if (e.Error == null || e.Error.Data["Code"] as int? == 605) {
+            if (e.Error == null || e.Error.Data["Code"] as int? == RequestTask.ERROR_INVALID_TASK) {
                 logger.Debug("Sync delete successful, or item not on the server.");
 
                 // Removes the slice just sent, which is the first up to 50 ids.
