@@ -70,18 +70,18 @@ namespace Galvonix.DesktopTodo2.Sync
             if (e.Error == null)
             {
                 Logger.Debug("Got {0} added notes from server. Updating client.", e.Notes.Count);
-                var newids = e.Notes;
-                int newidscount = newids.Count;
-                for (int i = 0; i < newidscount; ++i)
+                var createdNotes = e.Notes;
+                int count = createdNotes.Count;
+                for (int i = 0; i < count; ++i)
                 {
                     // Index 0 is read on every pass because both lists drop their head at the end
                     // of the pass. StartAdd is called again to send the rest.
                     var newNote = mNewObjects[0];
-                    var serverNote = newids[0];
+                    var serverNote = createdNotes[0];
                     mDbContext.Notes.Remove(newNote);
                     mDbContext.Notes.Add(serverNote);
                     mNewObjects.Remove(newNote);
-                    newids.Remove(serverNote);
+                    createdNotes.Remove(serverNote);
                 }
                 StartAdd();
             }
@@ -147,9 +147,9 @@ namespace Galvonix.DesktopTodo2.Sync
             if (e.Error == null)
             {
                 Logger.Debug("Skipping {0} deleted notes from server. Letting client uploads get through first.", e.DeletedIds.Count);
-                foreach (var did in e.DeletedIds)
+                foreach (var deletedId in e.DeletedIds)
                 {
-                    var noteToDelete = mDbContext.Notes.Find(did);
+                    var noteToDelete = mDbContext.Notes.Find(deletedId);
                     if (noteToDelete != null)
                         mDbContext.Notes.Remove(noteToDelete);
                 }
