@@ -117,7 +117,7 @@ namespace Galvonix.DesktopTodo2.Sync
 
 		public const int ERROR_INVALID_NOTE = 705;
 
-		void DoParseGetNotesResponse(string e)
+		void DoParseGetNotesResponse(string responseString)
 		{
 			// Checked again at parse time, because the setting can change while the request is in
 			// flight.
@@ -129,30 +129,30 @@ namespace Galvonix.DesktopTodo2.Sync
 			r.Notes = new List<Note>();
 			// Element 0 carries count and total; the notes follow from index 1. A missing or
 			// non-numeric count or total makes int.Parse throw.
-			JArray a = JArray.Parse(e);
+			JArray response = JArray.Parse(responseString);
 
-			r.Count = int.Parse(a[0]["count"].ToString());
-			r.Total = int.Parse(a[0]["total"].ToString());
+			r.Count = int.Parse(response[0]["count"].ToString());
+			r.Total = int.Parse(response[0]["total"].ToString());
 
-			for (int i = 1; i < a.Count; i++)
+			for (int i = 1; i < response.Count; i++)
 			{
-				Note note = JsonConvert.DeserializeObject<Note>(a[i].ToString());
+				Note note = JsonConvert.DeserializeObject<Note>(response[i].ToString());
 				r.Notes.Add(note);
 			}
 		}
 
 		void DoNotifyGetNotesResponse() { if (GotNotes != null) GotNotes(this, mArg as ResponseGetNotesEventArgs); }
 
-		void DoParseGetDeletedNotesResponse(string e)
+		void DoParseGetDeletedNotesResponse(string responseString)
 		{
-			JArray a = JArray.Parse(e);
+			JArray response = JArray.Parse(responseString);
 
 			List<string> deletedIds = new List<string>();
 			// With only the header element, DeletedIds is an empty list, never null.
-			if (a.Count > 1)
+			if (response.Count > 1)
 			{
-				for (int i = 1; i < a.Count; i++)
-					deletedIds.Add((string)a[i]["id"]);
+				for (int i = 1; i < response.Count; i++)
+					deletedIds.Add((string)response[i]["id"]);
 			}
 
 			ResponseGetDeletedNotesEventArgs r = mArg as ResponseGetDeletedNotesEventArgs;
@@ -161,12 +161,12 @@ namespace Galvonix.DesktopTodo2.Sync
 		
 		void DoNotifyGetDeletedNotesResponse() { if (GotDeletedNotes != null) GotDeletedNotes(this, mArg as ResponseGetDeletedNotesEventArgs); }
 		
-		void DoParseGetNotesAddedResponse(string e)
+		void DoParseGetNotesAddedResponse(string responseString)
 		{
 			ResponseGetNotesEventArgs r = mArg as ResponseGetNotesEventArgs;
 			// The add response is a plain list of notes with no header element, unlike the get
 			// response.
-			r.Notes = JsonConvert.DeserializeObject<List<Note>>(e);
+			r.Notes = JsonConvert.DeserializeObject<List<Note>>(responseString);
 		}
 		
 		void DoNotifyGetNotesAddedResponse() { if (NotesAdded != null) NotesAdded(this, mArg as ResponseGetNotesEventArgs); }
