@@ -47,14 +47,14 @@ namespace Galvonix.DesktopTodo2.Sync {
         public void EditFolder(Folder folder, string token) {
             mArg = new ResponseEventArgs();
             mDoParseResponse = null;
-            mDoNotifyResponse = new DoNotifyResponse(doNofityEditFolder);
+            mDoNotifyResponse = new DoNotifyResponse(doNotifyEditFolder);
             post("folder/update", String.Format("id={0}&name={1}&token={2}", folder.Id, HttpUtility.UrlEncode(folder.Name), token), true);
         }
 
         public void DeleteFolder(string folderId, string token) {
             mArg = new ResponseEventArgs();
             mDoParseResponse = null;
-            mDoNotifyResponse = new DoNotifyResponse(doNofityDeleteFolder);
+            mDoNotifyResponse = new DoNotifyResponse(doNotifyDeleteFolder);
             post("folder/delete", String.Format("id={0}&token={1}", folderId, token), true);
         }
 
@@ -77,11 +77,11 @@ namespace Galvonix.DesktopTodo2.Sync {
             if (FolderAdded != null) FolderAdded(this, mArg as ResponseAddFolderEventArgs);
         }
 
-        private void doNofityEditFolder() {
+        private void doNotifyEditFolder() {
             if (FolderEdited != null) FolderEdited(this, mArg);
         }
 
-        private void doNofityDeleteFolder() {
+        private void doNotifyDeleteFolder() {
             if (FolderDeleted != null) FolderDeleted(this, mArg);
         }
     }
