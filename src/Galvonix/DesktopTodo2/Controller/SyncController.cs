@@ -53,7 +53,7 @@ namespace Galvonix.DesktopTodo2.Controller
             ContextSynchronizer.SyncDone += ContextSynchronizer_OnSynced;
             TaskSynchronizer = new TaskSynchronizer(dbContext);
             TaskSynchronizer.SyncDone += TaskSynchronizer_OnSynced;
-            TaskSynchronizer.SyncProgress += NoteSynchronizer_OnSyncProgress;
+            TaskSynchronizer.SyncProgress += TaskSynchronizer_OnSyncProgress;
             NoteSynchronizer = new NoteSynchronizer(dbContext);
             NoteSynchronizer.SyncDone += NoteSynchronizer_OnSynced;
         }
@@ -343,7 +343,7 @@ namespace Galvonix.DesktopTodo2.Controller
             FinishSync(e.Error);
         }
 
-        void NoteSynchronizer_OnSyncProgress(object sender, SyncProgressEventArgs e)
+        void TaskSynchronizer_OnSyncProgress(object sender, SyncProgressEventArgs e)
         {
             // Percentage from the counts, e.g. 30 of 120 gives 25; skipped when Total is 0 to
             // avoid division by zero.
