@@ -235,7 +235,7 @@ namespace Galvonix.DesktopTodo2.Controller
                 // Runs the chain folders, contexts, tasks, notes only when a server timestamp is
                 // newer than the stored one or something local is pending; otherwise the sync ends
                 // without touching stored account info.
-                if (isSyncServerTask() || isSyncCloudTask())
+                if (ServerHasChanges() || HasLocalChanges())
                 {
                     SyncFolders();
                 }
@@ -397,7 +397,7 @@ namespace Galvonix.DesktopTodo2.Controller
             dbContext.SaveChanges();
         }
 
-        private bool isSyncServerTask()
+        private bool ServerHasChanges()
         {
             return accountInfo.LastEditFolder > localAccountInfo.LastEditFolder ||
                    accountInfo.LastEditContext > localAccountInfo.LastEditContext ||
@@ -407,7 +407,7 @@ namespace Galvonix.DesktopTodo2.Controller
                    accountInfo.LastDeleteNote > localAccountInfo.LastDeleteNote;
         }
 
-        private bool isSyncCloudTask()
+        private bool HasLocalChanges()
         {
             return FolderSynchronizer.HasLocalChanges ||
                    ContextSynchronizer.HasLocalChanges ||
