@@ -67,10 +67,10 @@ namespace Galvonix.DesktopTodo2.Controller
             get
             {
 
-                int count = this.FolderSynchronizer.SynCount +
-                            this.ContextSynchronizer.SynCount +
-                            this.TaskSynchronizer.SynCount +
-                            this.NoteSynchronizer.SynCount;
+                int count = this.FolderSynchronizer.SyncCount +
+                            this.ContextSynchronizer.SyncCount +
+                            this.TaskSynchronizer.SyncCount +
+                            this.NoteSynchronizer.SyncCount;
                 var acc= dbContext.AccountInfo.FirstOrDefault();
                 return acc == null ? 0 : count;
             }

@@ -89,7 +89,7 @@ namespace Galvonix.DesktopTodo2.Sync
     /// <value>
     /// The sync count.
     /// </value>
-    public int SynCount { get { return NewCount + DeletedCount + DirtyCount; } }
+    public int SyncCount { get { return NewCount + DeletedCount + DirtyCount; } }
     
     /// <summary>
     /// Database context
