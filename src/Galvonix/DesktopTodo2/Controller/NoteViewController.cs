@@ -15,7 +15,7 @@ namespace Galvonix.DesktopTodo2.Controller
 {
     public class NoteViewController : DataViewController
     {
-        NoteView mContactView;
+        NoteView mNoteView;
         NoteSynchronizer mNoteSync;
         Navigation.Navigation mNavigation;
 
@@ -25,13 +25,13 @@ namespace Galvonix.DesktopTodo2.Controller
         /// </summary>
         public NoteViewController(NoteView noteView, NoteSynchronizer noteSync, DesktopTodoContext dbContext) : base(dbContext)
         {
-            mContactView = noteView;
+            mNoteView = noteView;
             WireEvents();
 
             mNoteSync = noteSync;
             // Folders are loaded once here; dialogs read only the local cache afterwards.
             mDbContext.Folders.Load();
-            mContactView.SetFolders(mDbContext.Folders.Local.ToBindingList());
+            mNoteView.SetFolders(mDbContext.Folders.Local.ToBindingList());
         }
 
         public void Add()
@@ -59,17 +59,17 @@ namespace Galvonix.DesktopTodo2.Controller
 
         public override EditResult Edit()
         {
-            if (mContactView.FocusedNote != null)
+            if (mNoteView.FocusedNote != null)
             {
-                using (var noteDialog = new NoteDialog(mContactView.FocusedNote, mDbContext.Folders.Local.ToList()))
+                using (var noteDialog = new NoteDialog(mNoteView.FocusedNote, mDbContext.Folders.Local.ToList()))
                 {
                     if (noteDialog.ShowDialog() == DialogResult.OK)
                     {
                         // Marked dirty only on OK; edits made in the dialog and then cancelled are
                         // not registered.
-                        mNoteSync.RegisterDirty(mContactView.FocusedNote);
+                        mNoteSync.RegisterDirty(mNoteView.FocusedNote);
                         mDbContext.SaveChanges();
-                        mContactView.ReloadFocusedNote();
+                        mNoteView.ReloadFocusedNote();
                     }
                 }
             }
@@ -79,20 +79,20 @@ namespace Galvonix.DesktopTodo2.Controller
 
         public override void Delete()
         {
-            if (mContactView.FocusedNote != null)
+            if (mNoteView.FocusedNote != null)
             {
                 // Removed from the context and queued for delete before saving; the view row is
                 // dropped only after the save succeeds.
-                mDbContext.Notes.Remove(mContactView.FocusedNote);
-                mNoteSync.RegisterDelete(mContactView.FocusedNote);
+                mDbContext.Notes.Remove(mNoteView.FocusedNote);
+                mNoteSync.RegisterDelete(mNoteView.FocusedNote);
                 mDbContext.SaveChanges();
-                mContactView.Delete(mContactView.FocusedNote);
+                mNoteView.Delete(mNoteView.FocusedNote);
             }
         }
 
-        public override void Find() {mContactView.Find();}
-        public override void Group() { mContactView.Group(); }
-        public override void Filter() { mContactView.Filter(); }
+        public override void Find() {mNoteView.Find();}
+        public override void Group() { mNoteView.Group(); }
+        public override void Filter() { mNoteView.Filter(); }
         public override void Load(Navigation.Navigation nav)
         {
             mNavigation = nav;
@@ -103,18 +103,18 @@ namespace Galvonix.DesktopTodo2.Controller
         {
             // Until a navigation has been supplied, Load does nothing.
             if(mNavigation!=null)
-                mContactView.SetNotes(new BindingList<Note>(mNavigation.GetNotes(mDbContext)));
+                mNoteView.SetNotes(new BindingList<Note>(mNavigation.GetNotes(mDbContext)));
         }
 
         private void WireEvents()
         {
-            mContactView.Edited += mContactView_Edited;
+            mNoteView.Edited += mNoteView_Edited;
         }
 
-        void mContactView_Edited(object sender, EventArgs e)
+        void mNoteView_Edited(object sender, EventArgs e)
         {
             // In-place edits from the view are registered for sync and saved, as dialog edits are.
-            mNoteSync.RegisterDirty(mContactView.FocusedNote);
+            mNoteSync.RegisterDirty(mNoteView.FocusedNote);
             this.mDbContext.SaveChanges();
         }
     }
