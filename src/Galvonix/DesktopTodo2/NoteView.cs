@@ -52,15 +52,15 @@ namespace Galvonix.DesktopTodo2 {
         /// <summary>
         /// display the selected notes text
         /// </summary>
-        /// <param name="e"></param>
-        private void ReloadSelectedNote(Galvonix.DesktopTodo2.Model.Note e) {
+        /// <param name="note"></param>
+        private void ReloadSelectedNote(Galvonix.DesktopTodo2.Model.Note note) {
             // A null note changes nothing, so an empty grid keeps the last displayed values.
-            if (e != null) {
-                this.l_tit_Title.Text = e.Title;
-                this.markdownViewControl.LoadMarkdownText(e.TextString);
+            if (note != null) {
+                this.l_tit_Title.Text = note.Title;
+                this.markdownViewControl.LoadMarkdownText(note.TextString);
                 // A note without a folder keeps the previous folder text in the box; it is not
                 // cleared.
-                if (e.Folder != null) this.txtFolder.Text = e.Folder.Name;
+                if (note.Folder != null) this.txtFolder.Text = note.Folder.Name;
             }
         }
 

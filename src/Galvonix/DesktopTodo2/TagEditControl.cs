@@ -49,7 +49,7 @@ namespace Galvonix.DesktopTodo2
         /// Works only while this control sits directly inside a PopupContainerControl; OK closes
         /// the owning editor's popup so the edited tags are kept.
         /// </summary>
-        private void buttonOk_Click(object e, EventArgs s)
+        private void buttonOk_Click(object sender, EventArgs e)
         {
             (Parent as PopupContainerControl).OwnerEdit.ClosePopup();
         }
@@ -58,7 +58,7 @@ namespace Galvonix.DesktopTodo2
         /// Cancel closes the same popup but discards the change, so the owning editor keeps its
         /// previous value.
         /// </summary>
-        private void buttonCancel_Click(object e, EventArgs s)
+        private void buttonCancel_Click(object sender, EventArgs e)
         {
             (Parent as PopupContainerControl).OwnerEdit.CancelPopup();
         }

@@ -82,14 +82,14 @@ namespace Galvonix.DesktopTodo2 {
       }
     }
 
-    private void RefreshMasterRow(int e) {
+    private void RefreshMasterRow(int rowHandle) {
       // Collapsing before expanding makes the detail row rebuild its content.
-      gridView1.SetMasterRowExpanded(e, false);
-      gridView1.SetMasterRowExpanded(e, true);
+      gridView1.SetMasterRowExpanded(rowHandle, false);
+      gridView1.SetMasterRowExpanded(rowHandle, true);
     }
 
-    private void RemoveTask(Task e) {
-      _tasks.Remove(e);
+    private void RemoveTask(Task task) {
+      _tasks.Remove(task);
     }
   }
 }

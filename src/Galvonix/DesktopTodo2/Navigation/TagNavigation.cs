@@ -14,9 +14,9 @@ namespace Galvonix.DesktopTodo2.Navigation
     {
         private Tag TagModel;
 
-        public TagNavigation(Tag e)
+        public TagNavigation(Tag tag)
         {
-            TagModel = e;
+            TagModel = tag;
         }
 
         public override List<Task> GetTasks(DesktopTodoContext dbContext)
