@@ -46,7 +46,7 @@ namespace Galvonix.DesktopTodo2 {
     }
 
 
-    private void SetupDateCompletedEdit() {
+    private void SetupDateTimeEdit() {
       _dateTime.Dock = DockStyle.Fill;
       repositoryItemPopupContainerEditProject.PopupControl = new PopupContainerControl();
       repositoryItemPopupContainerEditProject.PopupControl.Controls.Add(_dateTime);
@@ -58,9 +58,9 @@ namespace Galvonix.DesktopTodo2 {
       repositoryItemPopupContainerEditFinishDate.PopupControl.Controls.Add(_tagEditor);
     }
 
-    private void gvTasks_EndSorting() {
+    private void SetupLayoutManager() {
       if (layoutMan == null) {
-        // The layout manager is built only once, on the first sort, so later sorts do not reload
+        // The layout manager is built only once, on the first call, so later calls do not reload
         // the layout.
         layoutMan = new LayoutManager(ConfigUtil.AppDataPath + @"lay.xml", gridView1);
         layoutMan.SaveToStream();

@@ -40,11 +40,11 @@ namespace Galvonix.DesktopTodo2
         public TaskView()
         {
             InitializeComponent();
-            // The popup controls are created before the _Init methods, since those set up the
+            // The popup controls are created before the Setup methods, since those set up the
             // editors that host them.
             _dateTime = new DateTimeControl();
             _tagEditor = new TagEditControl();
-            SetupDateCompletedEdit();
+            SetupDateTimeEdit();
             SetupTagEdit();
 
             // This lets tasks expose their children as IEnumerable details, which gives the
@@ -442,7 +442,7 @@ namespace Galvonix.DesktopTodo2
         {
             // The layout manager is set up with the first tasks, and the master rows are expanded
             // so subtasks show under their tasks.
-            gvTasks_EndSorting();
+            SetupLayoutManager();
             ExpandAllDetails();
         }
 
