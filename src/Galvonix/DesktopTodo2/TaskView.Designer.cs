@@ -27,9 +27,9 @@ namespace Galvonix.DesktopTodo2
             this.formatConditionRootTask = new DevExpress.XtraGrid.StyleFormatCondition();
             this.formatConditionFocusedImportant = new DevExpress.XtraGrid.StyleFormatCondition();
             this.gridColumnCompleted = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemLookUpEditTaskDone = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemLookUpEditFolder = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.gridColumnTask = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemLookUpEditTask = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemLookUpEditContext = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.gridColumnIsReminderless = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemCheckEditReminder = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridColumnCalendarDate = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -37,7 +37,7 @@ namespace Galvonix.DesktopTodo2
             this.gridColumnTaskTime = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemComboBoxTaskTime = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.gridColumnProjectId = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemPopupContainerEditProject = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
+            this.repositoryItemPopupContainerEditDateTime = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
             this.gridColumnDueDateDate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnDueDateWeekName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemLookUpEditDueDateWeekName = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
@@ -46,7 +46,7 @@ namespace Galvonix.DesktopTodo2
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumnTaskId = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnFinishDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.repositoryItemPopupContainerEditFinishDate = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
+            this.repositoryItemPopupContainerEditTag = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
             this.gridColumnPriority = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemMemoExEditPriority = new DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit();
             this.gridColumnDueDateDateTime = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -80,18 +80,18 @@ namespace Galvonix.DesktopTodo2
             this.layoutControlItemNotes = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItemProgressIndicator = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItemListView = new DevExpress.XtraLayout.LayoutControlItem();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditTaskDone)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditTask)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditFolder)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditContext)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEditReminder)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBoxCalendarDate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBoxTaskTime)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerEditProject)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerEditDateTime)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditDueDateWeekName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).BeginInit();
             this.splitContainerControl2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlTask)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerEditFinishDate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerEditTag)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMemoExEditPriority)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEditDueDateDateTime)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEditDueDateDateTime.CalendarTimeProperties)).BeginInit();
@@ -265,7 +265,7 @@ namespace Galvonix.DesktopTodo2
             // gridColumnCompleted
             // 
             this.gridColumnCompleted.Caption = "Folder";
-            this.gridColumnCompleted.ColumnEdit = this.repositoryItemLookUpEditTaskDone;
+            this.gridColumnCompleted.ColumnEdit = this.repositoryItemLookUpEditFolder;
             this.gridColumnCompleted.FieldName = "Folder";
             this.gridColumnCompleted.Name = "gridColumnCompleted";
             this.gridColumnCompleted.OptionsFilter.AllowFilter = false;
@@ -274,22 +274,22 @@ namespace Galvonix.DesktopTodo2
             this.gridColumnCompleted.VisibleIndex = 2;
             this.gridColumnCompleted.Width = 59;
             // 
-            // repositoryItemLookUpEditTaskDone
+            // repositoryItemLookUpEditFolder
             // 
-            this.repositoryItemLookUpEditTaskDone.AutoHeight = false;
-            this.repositoryItemLookUpEditTaskDone.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemLookUpEditFolder.AutoHeight = false;
+            this.repositoryItemLookUpEditFolder.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.repositoryItemLookUpEditTaskDone.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.repositoryItemLookUpEditFolder.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("TaskDone", "Task Done")});
-            this.repositoryItemLookUpEditTaskDone.DisplayMember = "Name";
-            this.repositoryItemLookUpEditTaskDone.Name = "repositoryItemLookUpEditTaskDone";
-            this.repositoryItemLookUpEditTaskDone.ShowHeader = false;
-            this.repositoryItemLookUpEditTaskDone.ValueMember = "";
+            this.repositoryItemLookUpEditFolder.DisplayMember = "Name";
+            this.repositoryItemLookUpEditFolder.Name = "repositoryItemLookUpEditTaskDone";
+            this.repositoryItemLookUpEditFolder.ShowHeader = false;
+            this.repositoryItemLookUpEditFolder.ValueMember = "";
             // 
             // gridColumnTask
             // 
             this.gridColumnTask.Caption = "Context";
-            this.gridColumnTask.ColumnEdit = this.repositoryItemLookUpEditTask;
+            this.gridColumnTask.ColumnEdit = this.repositoryItemLookUpEditContext;
             this.gridColumnTask.FieldName = "Context";
             this.gridColumnTask.Name = "gridColumnTask";
             this.gridColumnTask.OptionsFilter.AllowFilter = false;
@@ -298,17 +298,17 @@ namespace Galvonix.DesktopTodo2
             this.gridColumnTask.VisibleIndex = 3;
             this.gridColumnTask.Width = 48;
             // 
-            // repositoryItemLookUpEditTask
+            // repositoryItemLookUpEditContext
             // 
-            this.repositoryItemLookUpEditTask.AutoHeight = false;
-            this.repositoryItemLookUpEditTask.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemLookUpEditContext.AutoHeight = false;
+            this.repositoryItemLookUpEditContext.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.repositoryItemLookUpEditTask.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.repositoryItemLookUpEditContext.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Task", "Task")});
-            this.repositoryItemLookUpEditTask.DisplayMember = "Name";
-            this.repositoryItemLookUpEditTask.Name = "repositoryItemLookUpEditTask";
-            this.repositoryItemLookUpEditTask.ShowHeader = false;
-            this.repositoryItemLookUpEditTask.ValueMember = "";
+            this.repositoryItemLookUpEditContext.DisplayMember = "Name";
+            this.repositoryItemLookUpEditContext.Name = "repositoryItemLookUpEditTask";
+            this.repositoryItemLookUpEditContext.ShowHeader = false;
+            this.repositoryItemLookUpEditContext.ValueMember = "";
             // 
             // gridColumnIsReminderless
             // 
@@ -389,7 +389,7 @@ namespace Galvonix.DesktopTodo2
             // gridColumnProjectId
             // 
             this.gridColumnProjectId.Caption = "Start";
-            this.gridColumnProjectId.ColumnEdit = this.repositoryItemPopupContainerEditProject;
+            this.gridColumnProjectId.ColumnEdit = this.repositoryItemPopupContainerEditDateTime;
             this.gridColumnProjectId.FieldName = "StartDateTimeString";
             this.gridColumnProjectId.Name = "gridColumnProjectId";
             this.gridColumnProjectId.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.True;
@@ -400,24 +400,24 @@ namespace Galvonix.DesktopTodo2
             this.gridColumnProjectId.VisibleIndex = 5;
             this.gridColumnProjectId.Width = 58;
             // 
-            // repositoryItemPopupContainerEditProject
+            // repositoryItemPopupContainerEditDateTime
             // 
-            this.repositoryItemPopupContainerEditProject.AutoHeight = false;
-            this.repositoryItemPopupContainerEditProject.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemPopupContainerEditDateTime.AutoHeight = false;
+            this.repositoryItemPopupContainerEditDateTime.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.repositoryItemPopupContainerEditProject.Name = "repositoryItemPopupContainerEditProject";
-            this.repositoryItemPopupContainerEditProject.PopupFormSize = new System.Drawing.Size(300, 100);
-            this.repositoryItemPopupContainerEditProject.PopupSizeable = false;
-            this.repositoryItemPopupContainerEditProject.ShowPopupCloseButton = false;
-            this.repositoryItemPopupContainerEditProject.QueryResultValue += new DevExpress.XtraEditors.Controls.QueryResultValueEventHandler(this.RepositoryItemPopupContainerEditProjectQueryResultValue);
-            this.repositoryItemPopupContainerEditProject.QueryCloseUp += new System.ComponentModel.CancelEventHandler(this.RepositoryItemPopupContainerEditProjectQueryCloseUp);
-            this.repositoryItemPopupContainerEditProject.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.RepositoryItemPopupContainerEditProjectClosed);
-            this.repositoryItemPopupContainerEditProject.Popup += new System.EventHandler(this.RepositoryItemPopupContainerEditProjectPopup);
+            this.repositoryItemPopupContainerEditDateTime.Name = "repositoryItemPopupContainerEditProject";
+            this.repositoryItemPopupContainerEditDateTime.PopupFormSize = new System.Drawing.Size(300, 100);
+            this.repositoryItemPopupContainerEditDateTime.PopupSizeable = false;
+            this.repositoryItemPopupContainerEditDateTime.ShowPopupCloseButton = false;
+            this.repositoryItemPopupContainerEditDateTime.QueryResultValue += new DevExpress.XtraEditors.Controls.QueryResultValueEventHandler(this.RepositoryItemPopupContainerEditDateTimeQueryResultValue);
+            this.repositoryItemPopupContainerEditDateTime.QueryCloseUp += new System.ComponentModel.CancelEventHandler(this.RepositoryItemPopupContainerEditQueryCloseUp);
+            this.repositoryItemPopupContainerEditDateTime.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.RepositoryItemPopupContainerEditClosed);
+            this.repositoryItemPopupContainerEditDateTime.Popup += new System.EventHandler(this.RepositoryItemPopupContainerEditDateTimePopup);
             // 
             // gridColumnDueDateDate
             // 
             this.gridColumnDueDateDate.Caption = "Due";
-            this.gridColumnDueDateDate.ColumnEdit = this.repositoryItemPopupContainerEditProject;
+            this.gridColumnDueDateDate.ColumnEdit = this.repositoryItemPopupContainerEditDateTime;
             this.gridColumnDueDateDate.FieldName = "DueDateTimeString";
             this.gridColumnDueDateDate.Name = "gridColumnDueDateDate";
             this.gridColumnDueDateDate.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
@@ -478,16 +478,16 @@ namespace Galvonix.DesktopTodo2
             this.gridControlTask.Name = "gridControlTask";
             this.gridControlTask.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemCheckEditReminder,
-            this.repositoryItemLookUpEditTaskDone,
-            this.repositoryItemLookUpEditTask,
+            this.repositoryItemLookUpEditFolder,
+            this.repositoryItemLookUpEditContext,
             this.repositoryItemMemoExEditPriority,
             this.repositoryItemDateEditDueDateDateTime,
             this.repositoryItemComboBoxReminder,
-            this.repositoryItemPopupContainerEditProject,
+            this.repositoryItemPopupContainerEditDateTime,
             this.repositoryItemComboBoxCalendarDate,
             this.repositoryItemComboBoxTaskTime,
             this.repositoryItemLookUpEditDueDateWeekName,
-            this.repositoryItemPopupContainerEditFinishDate});
+            this.repositoryItemPopupContainerEditTag});
             this.gridControlTask.Size = new System.Drawing.Size(542, 253);
             this.gridControlTask.TabIndex = 2;
             this.gridControlTask.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -570,7 +570,7 @@ namespace Galvonix.DesktopTodo2
             // gridColumnFinishDate
             // 
             this.gridColumnFinishDate.Caption = "Tag";
-            this.gridColumnFinishDate.ColumnEdit = this.repositoryItemPopupContainerEditFinishDate;
+            this.gridColumnFinishDate.ColumnEdit = this.repositoryItemPopupContainerEditTag;
             this.gridColumnFinishDate.FieldName = "Tag";
             this.gridColumnFinishDate.Name = "gridColumnFinishDate";
             this.gridColumnFinishDate.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.True;
@@ -578,17 +578,17 @@ namespace Galvonix.DesktopTodo2
             this.gridColumnFinishDate.VisibleIndex = 4;
             this.gridColumnFinishDate.Width = 38;
             // 
-            // repositoryItemPopupContainerEditFinishDate
+            // repositoryItemPopupContainerEditTag
             // 
-            this.repositoryItemPopupContainerEditFinishDate.AutoHeight = false;
-            this.repositoryItemPopupContainerEditFinishDate.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.repositoryItemPopupContainerEditTag.AutoHeight = false;
+            this.repositoryItemPopupContainerEditTag.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.repositoryItemPopupContainerEditFinishDate.Name = "repositoryItemPopupContainerEditFinishDate";
-            this.repositoryItemPopupContainerEditFinishDate.PopupFormSize = new System.Drawing.Size(0, 80);
-            this.repositoryItemPopupContainerEditFinishDate.QueryResultValue += new DevExpress.XtraEditors.Controls.QueryResultValueEventHandler(this.RepositoryItemPopupContainerEditFinishDateQueryResultValue);
-            this.repositoryItemPopupContainerEditFinishDate.QueryCloseUp += new System.ComponentModel.CancelEventHandler(this.RepositoryItemPopupContainerEditProjectQueryCloseUp);
-            this.repositoryItemPopupContainerEditFinishDate.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.RepositoryItemPopupContainerEditProjectClosed);
-            this.repositoryItemPopupContainerEditFinishDate.Popup += new System.EventHandler(this.RepositoryItemPopupContainerEditFinishDatePopup);
+            this.repositoryItemPopupContainerEditTag.Name = "repositoryItemPopupContainerEditFinishDate";
+            this.repositoryItemPopupContainerEditTag.PopupFormSize = new System.Drawing.Size(0, 80);
+            this.repositoryItemPopupContainerEditTag.QueryResultValue += new DevExpress.XtraEditors.Controls.QueryResultValueEventHandler(this.RepositoryItemPopupContainerEditTagQueryResultValue);
+            this.repositoryItemPopupContainerEditTag.QueryCloseUp += new System.ComponentModel.CancelEventHandler(this.RepositoryItemPopupContainerEditQueryCloseUp);
+            this.repositoryItemPopupContainerEditTag.Closed += new DevExpress.XtraEditors.Controls.ClosedEventHandler(this.RepositoryItemPopupContainerEditClosed);
+            this.repositoryItemPopupContainerEditTag.Popup += new System.EventHandler(this.RepositoryItemPopupContainerEditTagPopup);
             // 
             // gridColumnPriority
             // 
@@ -971,18 +971,18 @@ namespace Galvonix.DesktopTodo2
             this.Controls.Add(this.splitContainerControl2);
             this.Name = "TaskView";
             this.Size = new System.Drawing.Size(542, 379);
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditTaskDone)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditTask)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditFolder)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditContext)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEditReminder)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBoxCalendarDate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBoxTaskTime)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerEditProject)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerEditDateTime)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditDueDateWeekName)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl2)).EndInit();
             this.splitContainerControl2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridControlTask)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerEditFinishDate)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerEditTag)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemMemoExEditPriority)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEditDueDateDateTime.CalendarTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemDateEditDueDateDateTime)).EndInit();
@@ -1034,7 +1034,7 @@ namespace Galvonix.DesktopTodo2
         private DevExpress.XtraGrid.StyleFormatCondition formatConditionRootTask;
         private DevExpress.XtraGrid.StyleFormatCondition formatConditionFocusedImportant;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnTask;
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditTask;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditContext;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnIsReminderless;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEditReminder;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnCalendarDate;
@@ -1042,7 +1042,7 @@ namespace Galvonix.DesktopTodo2
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnTaskTime;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBoxTaskTime;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnProjectId;
-        private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEditProject;
+        private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEditDateTime;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnDueDateDate;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnDueDateWeekName;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemLookUpEditDueDateWeekName;
@@ -1051,7 +1051,7 @@ namespace Galvonix.DesktopTodo2
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnTaskId;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnFinishDate;
-        private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEditFinishDate;
+        private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEditTag;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnPriority;
         private DevExpress.XtraEditors.Repository.RepositoryItemMemoExEdit repositoryItemMemoExEditPriority;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnDueDateDateTime;
@@ -1063,7 +1063,7 @@ namespace Galvonix.DesktopTodo2
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
         private DevExpress.XtraEditors.LabelControl checkEditImportant;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnCompleted;
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditTaskDone;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditFolder;
         private DevExpress.XtraEditors.TextEdit textEditRecurType;
         private DevExpress.XtraEditors.TextEdit textEditTaskId;
         private DevExpress.XtraEditors.TextEdit textEditSpentMinutesDisplay;

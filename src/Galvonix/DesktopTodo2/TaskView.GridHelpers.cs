@@ -16,7 +16,7 @@ namespace Galvonix.DesktopTodo2 {
     /// Keeps the tag editor in step with the focused row; runs on the grid's focused view, which
     /// may be a detail view, and skips rows that are not a Task.
     /// </summary>
-    private void RepositoryItemPopupContainerEditFinishDatePopup(object o, EventArgs e) {
+    private void RepositoryItemPopupContainerEditTagPopup(object o, EventArgs e) {
       GridView gridView = gridControlTask.FocusedView as GridView;
       var task = gridView.GetFocusedRow() as Task;
       if (task != null) {
@@ -25,7 +25,7 @@ namespace Galvonix.DesktopTodo2 {
       }
     }
 
-    private void RepositoryItemPopupContainerEditProjectQueryCloseUp(object sender, CancelEventArgs e) {
+    private void RepositoryItemPopupContainerEditQueryCloseUp(object sender, CancelEventArgs e) {
       // Another handler has already rejected the row, so it must not be flagged as modified.
       if (e.Cancel) return;
 
@@ -33,7 +33,7 @@ namespace Galvonix.DesktopTodo2 {
       gridView.SetFocusedRowModified();
     }
 
-    private void RepositoryItemPopupContainerEditProjectClosed(object sender, ClosedEventArgs e) {
+    private void RepositoryItemPopupContainerEditClosed(object sender, ClosedEventArgs e) {
       GridView gridView = gridControlTask.FocusedView as GridView;
       // Commits the picked date to the row as soon as the popup closes, instead of waiting for the
       // row to lose focus.
@@ -48,14 +48,14 @@ namespace Galvonix.DesktopTodo2 {
 
     private void SetupDateTimeEdit() {
       _dateTime.Dock = DockStyle.Fill;
-      repositoryItemPopupContainerEditProject.PopupControl = new PopupContainerControl();
-      repositoryItemPopupContainerEditProject.PopupControl.Controls.Add(_dateTime);
+      repositoryItemPopupContainerEditDateTime.PopupControl = new PopupContainerControl();
+      repositoryItemPopupContainerEditDateTime.PopupControl.Controls.Add(_dateTime);
     }
 
     private void SetupTagEdit() {
       _tagEditor.Dock = DockStyle.Fill;
-      repositoryItemPopupContainerEditFinishDate.PopupControl = new PopupContainerControl();
-      repositoryItemPopupContainerEditFinishDate.PopupControl.Controls.Add(_tagEditor);
+      repositoryItemPopupContainerEditTag.PopupControl = new PopupContainerControl();
+      repositoryItemPopupContainerEditTag.PopupControl.Controls.Add(_tagEditor);
     }
 
     private void SetupLayoutManager() {

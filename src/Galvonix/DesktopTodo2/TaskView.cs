@@ -108,14 +108,14 @@ namespace Galvonix.DesktopTodo2
         {
             // The data source is cleared before reassigning. This way the lookup rebinds even when
             // the same list instance is passed again.
-            repositoryItemLookUpEditTaskDone.DataSource = null;
-            repositoryItemLookUpEditTaskDone.DataSource = folders;
+            repositoryItemLookUpEditFolder.DataSource = null;
+            repositoryItemLookUpEditFolder.DataSource = folders;
         }
 
         public void SetContexts(BindingList<Context> contexts)
         {
-            repositoryItemLookUpEditTask.DataSource = null;
-            repositoryItemLookUpEditTask.DataSource = contexts;
+            repositoryItemLookUpEditContext.DataSource = null;
+            repositoryItemLookUpEditContext.DataSource = contexts;
         }
 
         public void SetTags(BindingList<Tag> tags)
@@ -368,7 +368,7 @@ namespace Galvonix.DesktopTodo2
             view.OptionsView.ShowGroupPanel = false;
         }
 
-        private void RepositoryItemPopupContainerEditProjectQueryResultValue(object sender, QueryResultValueEventArgs e)
+        private void RepositoryItemPopupContainerEditDateTimeQueryResultValue(object sender, QueryResultValueEventArgs e)
         {
             // Changes are written only when the popup was accepted. Cancelling leaves the task as
             // it was.
@@ -398,7 +398,7 @@ namespace Galvonix.DesktopTodo2
             }
         }
 
-        private void RepositoryItemPopupContainerEditProjectPopup(object sender, EventArgs e)
+        private void RepositoryItemPopupContainerEditDateTimePopup(object sender, EventArgs e)
         {
             GridView view = gridControlTask.FocusedView as GridView;
             Task t = view.GetFocusedRow() as Task;
@@ -419,7 +419,7 @@ namespace Galvonix.DesktopTodo2
             }
         }
 
-        private void RepositoryItemPopupContainerEditFinishDateQueryResultValue(object sender, QueryResultValueEventArgs e)
+        private void RepositoryItemPopupContainerEditTagQueryResultValue(object sender, QueryResultValueEventArgs e)
         {
             _logger.Debug("Tags: {0}", _tagEditor.Tags);
             GridView view = gridControlTask.FocusedView as GridView;
