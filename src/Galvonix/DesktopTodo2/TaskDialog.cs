@@ -158,7 +158,7 @@ namespace Galvonix.DesktopTodo2 {
         /// While the tag editor has focus, Enter must not press OK. Leaving the editor makes OK the
         /// accept button again.
         /// </summary>
-        private void tagEditor1_Enter(object sender, EventArgs e) {
+        private void tagEdit1_Enter(object sender, EventArgs e) {
             AcceptButton = null;
         }
 
@@ -373,7 +373,7 @@ namespace Galvonix.DesktopTodo2 {
             this.tagEdit1.Size = new System.Drawing.Size(284, 20);
             this.tagEdit1.TabIndex = 31;
             this.tagEdit1.Tags = "";
-            this.tagEdit1.Enter += new System.EventHandler(this.tagEditor1_Enter);
+            this.tagEdit1.Enter += new System.EventHandler(this.tagEdit1_Enter);
             this.tagEdit1.Leave += new System.EventHandler(this.tagEdit1_Leave);
             // 
             // markdownReferenceLinkControl1
