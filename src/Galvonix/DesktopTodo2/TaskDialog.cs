@@ -12,7 +12,7 @@ namespace Galvonix.DesktopTodo2 {
 
         private static Logger logger = LogManager.GetCurrentClassLogger();
         
-        private DesktopTodoContext context;
+        private DesktopTodoContext dbContext;
         private Task task;
         private DateTime completionDate;
 
@@ -76,14 +76,14 @@ namespace Galvonix.DesktopTodo2 {
         /// </summary>
         public TaskDialog(Task task, IList<Folder> folders, IList<Context> contexts, DesktopTodoContext dbContext) {
             InitializeComponent();
-            this.context = dbContext;
+            this.dbContext = dbContext;
             this.task = task;
             this.folderLookUpEdit.Properties.DataSource = folders;
             this.folderLookUpEdit.EditValue = Folder.NONE;
             this.contextLookUpEdit.Properties.DataSource = contexts;
             this.contextLookUpEdit.EditValue = Context.NONE;
             loadComboBoxData();
-            tagEdit1.Load(this.context.GetTagsSortedByName());
+            tagEdit1.Load(this.dbContext.GetTagsSortedByName());
             this.xtraTabControl.SelectedTabPageIndex = 0;
         }
 
@@ -192,7 +192,7 @@ namespace Galvonix.DesktopTodo2 {
             // epoch) and is now completed is rolled forward. A recurring task that was already
             // complete is left alone, so pressing OK again never advances it twice.
             if (task.Completed && task.Repeat != "" && completionDate == UnixDateTimeHelper.UnixEpoch) {
-                TaskUtil.CompleteRepeatedTask(task, this.context);
+                TaskUtil.CompleteRepeatedTask(task, this.dbContext);
             }
             logger.Debug("Reminder dismissed = {0}", task.ReminderDismissed);
         }
