@@ -53,9 +53,9 @@ namespace Galvonix.DesktopTodo2.Controller
             // setup
             SetupTodoNavItem();
             // Restore the saved layout before taking group references, since restoring replaces
-            // the groups that SetupGroupFolder picks by index.
+            // the groups that SetupGroups picks by index.
             LoadLayout();
-            SetupGroupFolder();
+            SetupGroups();
 
             // navigation
             LoadNavs();
@@ -84,7 +84,7 @@ namespace Galvonix.DesktopTodo2.Controller
             _navBarControl.OptionsNavPane.NavPaneState = NavPaneState.Expanded;
 
             // The restored groups are new objects, so the group references are taken again.
-            SetupGroupFolder();
+            SetupGroups();
             LoadNavs();
         }
 
@@ -170,7 +170,7 @@ namespace Galvonix.DesktopTodo2.Controller
             // A saved layout from an older format is replaced with the default, then group
             // references are refreshed because the groups are new objects.
             ResetLayout();
-            SetupGroupFolder();
+            SetupGroups();
             LoadNavs();
         }
 
@@ -238,7 +238,7 @@ namespace Galvonix.DesktopTodo2.Controller
                 _navBarControl.RestoreFromXml(layoutFilePath);
         }
 
-        private void SetupGroupFolder()
+        private void SetupGroups()
         {
             // Groups are taken by position, so the layout must keep folder, context, tag and due
             // as groups 0 to 3.
