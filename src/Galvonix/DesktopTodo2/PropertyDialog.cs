@@ -59,7 +59,7 @@ namespace Galvonix.DesktopTodo2
 			// propertyGridControl
 			// 
 			propertyGridControl.Location = new System.Drawing.Point(12, 12);
-			propertyGridControl.Name = "IJRLRWLVZDQHSHIQJZVXMATYXCFGUMQFKZNR";
+			propertyGridControl.Name = "propertyGridControl";
 			propertyGridControl.Size = new System.Drawing.Size(361, 303);
 			propertyGridControl.TabIndex = 0;
 			// 
@@ -69,7 +69,7 @@ namespace Galvonix.DesktopTodo2
 			layoutControl.Controls.Add(propertyGridControl);
 			layoutControl.Dock = System.Windows.Forms.DockStyle.Fill;
 			layoutControl.Location = new System.Drawing.Point(0, 0);
-			layoutControl.Name = "PBXFORIBQHZQJBMGQKXQYFCIYORWIHZDZY";
+			layoutControl.Name = "layoutControl";
 			layoutControl.Root = layoutControlGroup;
 			layoutControl.Size = new System.Drawing.Size(385, 363);
 			layoutControl.TabIndex = 1;
@@ -79,7 +79,7 @@ namespace Galvonix.DesktopTodo2
 			// 
 			okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			okButton.Location = new System.Drawing.Point(238, 329);
-			okButton.Name = "ACPKJLNJCFHIAJNYFOTISFWHWWJAGDYPHHLL";
+			okButton.Name = "okButton";
 			okButton.Size = new System.Drawing.Size(135, 22);
 			okButton.StyleController = layoutControl;
 			okButton.TabIndex = 4;
@@ -96,7 +96,7 @@ namespace Galvonix.DesktopTodo2
 															buttonSpaceItem,
 															gridSpaceItem});
 			layoutControlGroup.Location = new System.Drawing.Point(0, 0);
-			layoutControlGroup.Name = "BVXEPZIGMDNQHOZFQPIDOCSVAVSYLJODPQAW";
+			layoutControlGroup.Name = "layoutControlGroup";
 			layoutControlGroup.Size = new System.Drawing.Size(385, 363);
 			layoutControlGroup.Text = "Root";
 			layoutControlGroup.TextVisible = false;
@@ -106,7 +106,7 @@ namespace Galvonix.DesktopTodo2
 			propertyGridItem.Control = propertyGridControl;
 			propertyGridItem.CustomizationFormText = "layoutControlItem1";
 			propertyGridItem.Location = new System.Drawing.Point(0, 0);
-			propertyGridItem.Name = "CFIKVGRDDRSFBBEBYHUZWYKURFCBCEROWSUH";
+			propertyGridItem.Name = "propertyGridItem";
 			propertyGridItem.Size = new System.Drawing.Size(365, 307);
 			propertyGridItem.Text = "layoutControlItem1";
 			propertyGridItem.TextSize = new System.Drawing.Size(0, 0);
@@ -118,7 +118,7 @@ namespace Galvonix.DesktopTodo2
 			okButtonItem.Control = okButton;
 			okButtonItem.CustomizationFormText = "layoutControlItem2";
 			okButtonItem.Location = new System.Drawing.Point(226, 317);
-			okButtonItem.Name = "NMNQJFXIJIMVEBOFIZQVLCGVYTPMFOSZYJKW";
+			okButtonItem.Name = "okButtonItem";
 			okButtonItem.Size = new System.Drawing.Size(139, 26);
 			okButtonItem.Text = "layoutControlItem2";
 			okButtonItem.TextSize = new System.Drawing.Size(0, 0);
@@ -130,7 +130,7 @@ namespace Galvonix.DesktopTodo2
 			buttonSpaceItem.AllowHotTrack = false;
 			buttonSpaceItem.CustomizationFormText = "emptySpaceItem1";
 			buttonSpaceItem.Location = new System.Drawing.Point(0, 317);
-			buttonSpaceItem.Name = "EBJIKIWZJGGWKFSZRPGDQTZHCZNAWUNQDYYX";
+			buttonSpaceItem.Name = "buttonSpaceItem";
 			buttonSpaceItem.Size = new System.Drawing.Size(226, 26);
 			buttonSpaceItem.Text = "emptySpaceItem1";
 			buttonSpaceItem.TextSize = new System.Drawing.Size(0, 0);
@@ -140,7 +140,7 @@ namespace Galvonix.DesktopTodo2
 			gridSpaceItem.AllowHotTrack = false;
 			gridSpaceItem.CustomizationFormText = "emptySpaceItem2";
 			gridSpaceItem.Location = new System.Drawing.Point(0, 307);
-			gridSpaceItem.Name = "QOXIXUWRQKGPOEWIZPWEZZROWFPOIJNJFLYQ";
+			gridSpaceItem.Name = "gridSpaceItem";
 			gridSpaceItem.Size = new System.Drawing.Size(365, 10);
 			gridSpaceItem.Text = "emptySpaceItem2";
 			gridSpaceItem.TextSize = new System.Drawing.Size(0, 0);
@@ -152,7 +152,7 @@ namespace Galvonix.DesktopTodo2
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			ClientSize = new System.Drawing.Size(385, 363);
 			Controls.Add(layoutControl);
-			Name = "IXQIRFYYZZJYIWIGZWLQBCQETMKYWXEZEQOD";
+			Name = "PropertyDialog";
 			ShowIcon = false;
 			StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			Text = "Properties";
