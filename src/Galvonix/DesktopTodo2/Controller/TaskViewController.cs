@@ -64,14 +64,13 @@ namespace Galvonix.DesktopTodo2.Controller
         {
             if (TaskDialogUtil.DeleteTasks(mTaskView.SelectedTasks, mTaskSync, mDbContext))
             {
-                List<Galvonix.DesktopTodo2.Model.Task> taskstodelete;
-                taskstodelete = mTaskView.SelectedTasks;
-                mTaskView.Delete(taskstodelete);
+                List<Galvonix.DesktopTodo2.Model.Task> tasksToDelete = mTaskView.SelectedTasks;
+                mTaskView.Delete(tasksToDelete);
 
                 // The calendar has its own binding list, so deleted tasks are removed from it by
                 // hand to keep it in step with the grid.
                 var calTasks = mCalView.Storage.Appointments.DataSource as BindingList<Galvonix.DesktopTodo2.Model.Task>;
-                taskstodelete.ForEach(x => calTasks.Remove(x));
+                tasksToDelete.ForEach(x => calTasks.Remove(x));
             }
         }
         public override void Find()
@@ -102,8 +101,7 @@ namespace Galvonix.DesktopTodo2.Controller
         {
             if (mNavigation != null)
             {
-                var res = mNavigation.GetTasks(mDbContext);
-                mTaskView.SetTasks(new BindingList<Galvonix.DesktopTodo2.Model.Task>(res.Where(e => e.IsParent).ToList()));
+                mTaskView.SetTasks(new BindingList<Galvonix.DesktopTodo2.Model.Task>(mNavigation.GetTasks(mDbContext).Where(t => t.IsParent).ToList()));
             }
         }
 
