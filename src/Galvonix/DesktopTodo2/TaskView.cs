@@ -120,7 +120,7 @@ namespace Galvonix.DesktopTodo2
 
         public void SetTags(BindingList<Tag> tags)
         {
-            _tagEditor.LoadTags(tags.ToList<Tag>());
+            _tagEditor.LoadTags(tags.ToList());
         }
 
         public void SetFilterString(string filter)

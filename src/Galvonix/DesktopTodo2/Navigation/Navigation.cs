@@ -9,22 +9,22 @@ namespace Galvonix.DesktopTodo2.Navigation
     {
         public virtual List<Task> GetTasks(DesktopTodoContext dbContext)
         {
-            return (dbContext.Tasks.ToList());
+            return dbContext.Tasks.ToList();
         }
 
         public virtual List<Note> GetNotes(DesktopTodoContext dbContext)
         {
-            return (dbContext.Notes.ToList());
+            return dbContext.Notes.ToList();
         }
 
         public virtual Task NewTask()
         {
-            return (new Task());
+            return new Task();
         }
 
         public virtual Note NewNote()
         {
-            return (new Note());
+            return new Note();
         }
     }
 }
