@@ -23,7 +23,7 @@ namespace Galvonix.DesktopTodo2
         private void InitializeComponent()
         {
             global::DevExpress.XtraGrid.StyleFormatCondition styleFormatCondition1 = new global::DevExpress.XtraGrid.StyleFormatCondition();
-            this.grColumn = new global::DevExpress.XtraGrid.Columns.GridColumn();
+            this.g_clm_Folder = new global::DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemLookUpEdit = new global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.mainSplitContainer = new global::DevExpress.XtraEditors.SplitContainerControl();
             this.mainGrid = new global::DevExpress.XtraGrid.GridControl();
@@ -51,17 +51,17 @@ namespace Galvonix.DesktopTodo2
             ((System.ComponentModel.ISupportInitialize)(this.lcTextView)).BeginInit();
             this.SuspendLayout();
             // 
-            // grColumn
+            // g_clm_Folder
             // 
-            this.grColumn.Caption = "Folder";
-            this.grColumn.ColumnEdit = this.repositoryItemLookUpEdit;
-            this.grColumn.FieldName = "Folder";
-            this.grColumn.Name = "grColumn";
-            this.grColumn.OptionsColumn.AllowShowHide = false;
-            this.grColumn.OptionsFilter.FilterPopupMode = global::DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
-            this.grColumn.Visible = true;
-            this.grColumn.VisibleIndex = 1;
-            this.grColumn.Width = 83;
+            this.g_clm_Folder.Caption = "Folder";
+            this.g_clm_Folder.ColumnEdit = this.repositoryItemLookUpEdit;
+            this.g_clm_Folder.FieldName = "Folder";
+            this.g_clm_Folder.Name = "g_clm_Folder";
+            this.g_clm_Folder.OptionsColumn.AllowShowHide = false;
+            this.g_clm_Folder.OptionsFilter.FilterPopupMode = global::DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
+            this.g_clm_Folder.Visible = true;
+            this.g_clm_Folder.VisibleIndex = 1;
+            this.g_clm_Folder.Width = 83;
             // 
             // repositoryItemLookUpEdit
             // 
@@ -106,10 +106,10 @@ namespace Galvonix.DesktopTodo2
             // 
             this.mainGridView.Columns.AddRange(new global::DevExpress.XtraGrid.Columns.GridColumn[] {
             this.g_clm_Title,
-            this.grColumn});
+            this.g_clm_Folder});
             styleFormatCondition1.Appearance.ForeColor = System.Drawing.Color.Silver;
             styleFormatCondition1.Appearance.Options.UseForeColor = true;
-            styleFormatCondition1.Column = this.grColumn;
+            styleFormatCondition1.Column = this.g_clm_Folder;
             styleFormatCondition1.Condition = global::DevExpress.XtraGrid.FormatConditionEnum.Equal;
             styleFormatCondition1.Value1 = "";
             this.mainGridView.FormatConditions.AddRange(new global::DevExpress.XtraGrid.StyleFormatCondition[] {
@@ -260,7 +260,7 @@ namespace Galvonix.DesktopTodo2
         private global::DevExpress.XtraGrid.GridControl mainGrid;
         private global::DevExpress.XtraGrid.Views.Grid.GridView mainGridView;
         private global::DevExpress.XtraGrid.Columns.GridColumn g_clm_Title;
-        private global::DevExpress.XtraGrid.Columns.GridColumn grColumn;
+        private global::DevExpress.XtraGrid.Columns.GridColumn g_clm_Folder;
         private global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit;
         private global::DevExpress.XtraLayout.LayoutControl layoutControl;
         private Galvonix.DesktopTodo2.MarkdownViewControl markdownViewControl;
