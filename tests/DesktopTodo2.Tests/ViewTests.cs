@@ -100,7 +100,7 @@ namespace DesktopTodo2.Tests
             var detail = view.GetDetailView(parentRow, 0) as GridView;
             detail.FocusedRowHandle = -1;
             detail.FocusedRowHandle = 0;
-            Assert.Equal("child", taskView.Controls.Find("checkEditImportant", true).Single().Text);
+            Assert.Equal("child", taskView.Controls.Find("labelControlTitle", true).Single().Text);
         }
 
         [Fact]

@@ -57,15 +57,15 @@ namespace Galvonix.DesktopTodo2
             this.gridColumnTaskTimeTemp = new DevExpress.XtraGrid.Columns.GridColumn();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.viewNotes1 = new Galvonix.DesktopTodo2.MarkdownViewControl();
-            this.textEditSpentMinutes = new DevExpress.XtraEditors.TextEdit();
-            this.textEditTotalTime = new DevExpress.XtraEditors.TextEdit();
-            this.textEditLateDueDate = new DevExpress.XtraEditors.TextEdit();
-            this.textEditRemainingTime = new DevExpress.XtraEditors.TextEdit();
+            this.textEditTag = new DevExpress.XtraEditors.TextEdit();
+            this.textEditContext = new DevExpress.XtraEditors.TextEdit();
+            this.textEditFolder = new DevExpress.XtraEditors.TextEdit();
+            this.textEditStart = new DevExpress.XtraEditors.TextEdit();
             this.textEditRepeat = new DevExpress.XtraEditors.TextEdit();
-            this.textEditTaskId = new DevExpress.XtraEditors.TextEdit();
-            this.textEditSpentMinutesDisplay = new DevExpress.XtraEditors.TextEdit();
-            this.textEditRecurType = new DevExpress.XtraEditors.TextEdit();
-            this.checkEditImportant = new DevExpress.XtraEditors.LabelControl();
+            this.textEditDue = new DevExpress.XtraEditors.TextEdit();
+            this.textEditStatus = new DevExpress.XtraEditors.TextEdit();
+            this.textEditPriority = new DevExpress.XtraEditors.TextEdit();
+            this.labelControlTitle = new DevExpress.XtraEditors.LabelControl();
             this.layoutControlTask = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItemTaskId = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItemRecurType = new DevExpress.XtraLayout.LayoutControlItem();
@@ -98,14 +98,14 @@ namespace Galvonix.DesktopTodo2
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBoxReminder)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
             this.layoutControl1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditSpentMinutes.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditTotalTime.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditLateDueDate.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditRemainingTime.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditTag.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditContext.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditFolder.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditStart.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEditRepeat.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditTaskId.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditSpentMinutesDisplay.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditRecurType.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditDue.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditStatus.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditPriority.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlTask)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemTaskId)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemRecurType)).BeginInit();
@@ -678,15 +678,15 @@ namespace Galvonix.DesktopTodo2
             // layoutControl1
             // 
             this.layoutControl1.Controls.Add(this.viewNotes1);
-            this.layoutControl1.Controls.Add(this.textEditSpentMinutes);
-            this.layoutControl1.Controls.Add(this.textEditTotalTime);
-            this.layoutControl1.Controls.Add(this.textEditLateDueDate);
-            this.layoutControl1.Controls.Add(this.textEditRemainingTime);
+            this.layoutControl1.Controls.Add(this.textEditTag);
+            this.layoutControl1.Controls.Add(this.textEditContext);
+            this.layoutControl1.Controls.Add(this.textEditFolder);
+            this.layoutControl1.Controls.Add(this.textEditStart);
             this.layoutControl1.Controls.Add(this.textEditRepeat);
-            this.layoutControl1.Controls.Add(this.textEditTaskId);
-            this.layoutControl1.Controls.Add(this.textEditSpentMinutesDisplay);
-            this.layoutControl1.Controls.Add(this.textEditRecurType);
-            this.layoutControl1.Controls.Add(this.checkEditImportant);
+            this.layoutControl1.Controls.Add(this.textEditDue);
+            this.layoutControl1.Controls.Add(this.textEditStatus);
+            this.layoutControl1.Controls.Add(this.textEditPriority);
+            this.layoutControl1.Controls.Add(this.labelControlTitle);
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Location = new System.Drawing.Point(0, 0);
             this.layoutControl1.Name = "layoutControl1";
@@ -709,46 +709,46 @@ namespace Galvonix.DesktopTodo2
             this.viewNotes1.Size = new System.Drawing.Size(202, 68);
             this.viewNotes1.TabIndex = 16;
             // 
-            // textEditSpentMinutes
+            // textEditTag
             // 
-            this.textEditSpentMinutes.Location = new System.Drawing.Point(185, 84);
-            this.textEditSpentMinutes.Name = "textEditSpentMinutes";
-            this.textEditSpentMinutes.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.textEditSpentMinutes.Properties.ReadOnly = true;
-            this.textEditSpentMinutes.Size = new System.Drawing.Size(75, 20);
-            this.textEditSpentMinutes.StyleController = this.layoutControl1;
-            this.textEditSpentMinutes.TabIndex = 14;
+            this.textEditTag.Location = new System.Drawing.Point(185, 84);
+            this.textEditTag.Name = "textEditTag";
+            this.textEditTag.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.textEditTag.Properties.ReadOnly = true;
+            this.textEditTag.Size = new System.Drawing.Size(75, 20);
+            this.textEditTag.StyleController = this.layoutControl1;
+            this.textEditTag.TabIndex = 14;
             // 
-            // textEditTotalTime
+            // textEditContext
             // 
-            this.textEditTotalTime.Location = new System.Drawing.Point(185, 60);
-            this.textEditTotalTime.Name = "textEditTotalTime";
-            this.textEditTotalTime.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.textEditTotalTime.Properties.ReadOnly = true;
-            this.textEditTotalTime.Size = new System.Drawing.Size(75, 20);
-            this.textEditTotalTime.StyleController = this.layoutControl1;
-            this.textEditTotalTime.TabIndex = 13;
+            this.textEditContext.Location = new System.Drawing.Point(185, 60);
+            this.textEditContext.Name = "textEditContext";
+            this.textEditContext.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.textEditContext.Properties.ReadOnly = true;
+            this.textEditContext.Size = new System.Drawing.Size(75, 20);
+            this.textEditContext.StyleController = this.layoutControl1;
+            this.textEditContext.TabIndex = 13;
             // 
-            // textEditLateDueDate
+            // textEditFolder
             // 
-            this.textEditLateDueDate.Location = new System.Drawing.Point(59, 60);
-            this.textEditLateDueDate.Name = "textEditLateDueDate";
-            this.textEditLateDueDate.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.textEditLateDueDate.Properties.ReadOnly = true;
-            this.textEditLateDueDate.Size = new System.Drawing.Size(75, 20);
-            this.textEditLateDueDate.StyleController = this.layoutControl1;
-            this.textEditLateDueDate.TabIndex = 12;
+            this.textEditFolder.Location = new System.Drawing.Point(59, 60);
+            this.textEditFolder.Name = "textEditFolder";
+            this.textEditFolder.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.textEditFolder.Properties.ReadOnly = true;
+            this.textEditFolder.Size = new System.Drawing.Size(75, 20);
+            this.textEditFolder.StyleController = this.layoutControl1;
+            this.textEditFolder.TabIndex = 12;
             // 
-            // textEditRemainingTime
+            // textEditStart
             // 
-            this.textEditRemainingTime.EditValue = "2";
-            this.textEditRemainingTime.Location = new System.Drawing.Point(437, 12);
-            this.textEditRemainingTime.Name = "textEditRemainingTime";
-            this.textEditRemainingTime.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.textEditRemainingTime.Properties.ReadOnly = true;
-            this.textEditRemainingTime.Size = new System.Drawing.Size(76, 20);
-            this.textEditRemainingTime.StyleController = this.layoutControl1;
-            this.textEditRemainingTime.TabIndex = 11;
+            this.textEditStart.EditValue = "2";
+            this.textEditStart.Location = new System.Drawing.Point(437, 12);
+            this.textEditStart.Name = "textEditStart";
+            this.textEditStart.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.textEditStart.Properties.ReadOnly = true;
+            this.textEditStart.Size = new System.Drawing.Size(76, 20);
+            this.textEditStart.StyleController = this.layoutControl1;
+            this.textEditStart.TabIndex = 11;
             // 
             // textEditRepeat
             // 
@@ -761,45 +761,45 @@ namespace Galvonix.DesktopTodo2
             this.textEditRepeat.StyleController = this.layoutControl1;
             this.textEditRepeat.TabIndex = 9;
             // 
-            // textEditTaskId
+            // textEditDue
             // 
-            this.textEditTaskId.Location = new System.Drawing.Point(59, 84);
-            this.textEditTaskId.Name = "textEditTaskId";
-            this.textEditTaskId.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.textEditTaskId.Properties.ReadOnly = true;
-            this.textEditTaskId.Size = new System.Drawing.Size(75, 20);
-            this.textEditTaskId.StyleController = this.layoutControl1;
-            this.textEditTaskId.TabIndex = 3;
+            this.textEditDue.Location = new System.Drawing.Point(59, 84);
+            this.textEditDue.Name = "textEditDue";
+            this.textEditDue.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.textEditDue.Properties.ReadOnly = true;
+            this.textEditDue.Size = new System.Drawing.Size(75, 20);
+            this.textEditDue.StyleController = this.layoutControl1;
+            this.textEditDue.TabIndex = 3;
             // 
-            // textEditSpentMinutesDisplay
+            // textEditStatus
             // 
-            this.textEditSpentMinutesDisplay.Location = new System.Drawing.Point(185, 36);
-            this.textEditSpentMinutesDisplay.Name = "textEditSpentMinutesDisplay";
-            this.textEditSpentMinutesDisplay.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.textEditSpentMinutesDisplay.Properties.ReadOnly = true;
-            this.textEditSpentMinutesDisplay.Size = new System.Drawing.Size(75, 20);
-            this.textEditSpentMinutesDisplay.StyleController = this.layoutControl1;
-            this.textEditSpentMinutesDisplay.TabIndex = 2;
+            this.textEditStatus.Location = new System.Drawing.Point(185, 36);
+            this.textEditStatus.Name = "textEditStatus";
+            this.textEditStatus.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.textEditStatus.Properties.ReadOnly = true;
+            this.textEditStatus.Size = new System.Drawing.Size(75, 20);
+            this.textEditStatus.StyleController = this.layoutControl1;
+            this.textEditStatus.TabIndex = 2;
             // 
-            // textEditRecurType
+            // textEditPriority
             // 
-            this.textEditRecurType.Location = new System.Drawing.Point(59, 36);
-            this.textEditRecurType.Name = "textEditRecurType";
-            this.textEditRecurType.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.textEditRecurType.Properties.ReadOnly = true;
-            this.textEditRecurType.Size = new System.Drawing.Size(75, 20);
-            this.textEditRecurType.StyleController = this.layoutControl1;
-            this.textEditRecurType.TabIndex = 0;
+            this.textEditPriority.Location = new System.Drawing.Point(59, 36);
+            this.textEditPriority.Name = "textEditPriority";
+            this.textEditPriority.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.textEditPriority.Properties.ReadOnly = true;
+            this.textEditPriority.Size = new System.Drawing.Size(75, 20);
+            this.textEditPriority.StyleController = this.layoutControl1;
+            this.textEditPriority.TabIndex = 0;
             // 
-            // checkEditImportant
+            // labelControlTitle
             // 
-            this.checkEditImportant.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
-            this.checkEditImportant.Location = new System.Drawing.Point(12, 12);
-            this.checkEditImportant.Name = "checkEditImportant";
-            this.checkEditImportant.Size = new System.Drawing.Size(28, 13);
-            this.checkEditImportant.StyleController = this.layoutControl1;
-            this.checkEditImportant.TabIndex = 4;
-            this.checkEditImportant.Text = "(...)";
+            this.labelControlTitle.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.labelControlTitle.Location = new System.Drawing.Point(12, 12);
+            this.labelControlTitle.Name = "labelControlTitle";
+            this.labelControlTitle.Size = new System.Drawing.Size(28, 13);
+            this.labelControlTitle.StyleController = this.layoutControl1;
+            this.labelControlTitle.TabIndex = 4;
+            this.labelControlTitle.Text = "(...)";
             // 
             // layoutControlTask
             // 
@@ -826,7 +826,7 @@ namespace Galvonix.DesktopTodo2
             // 
             // layoutControlItemTaskId
             // 
-            this.layoutControlItemTaskId.Control = this.checkEditImportant;
+            this.layoutControlItemTaskId.Control = this.labelControlTitle;
             this.layoutControlItemTaskId.CustomizationFormText = "checkEdit4";
             this.layoutControlItemTaskId.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItemTaskId.Name = "layoutControlItemTaskId";
@@ -838,7 +838,7 @@ namespace Galvonix.DesktopTodo2
             // 
             // layoutControlItemRecurType
             // 
-            this.layoutControlItemRecurType.Control = this.textEditRecurType;
+            this.layoutControlItemRecurType.Control = this.textEditPriority;
             this.layoutControlItemRecurType.CustomizationFormText = "layoutControlItemRecurType";
             this.layoutControlItemRecurType.Location = new System.Drawing.Point(0, 24);
             this.layoutControlItemRecurType.Name = "layoutControlItemRecurType";
@@ -868,7 +868,7 @@ namespace Galvonix.DesktopTodo2
             // 
             // layoutControlItemLateDueDate
             // 
-            this.layoutControlItemLateDueDate.Control = this.textEditRemainingTime;
+            this.layoutControlItemLateDueDate.Control = this.textEditStart;
             this.layoutControlItemLateDueDate.CustomizationFormText = "layoutControlItemLateDueDate";
             this.layoutControlItemLateDueDate.Location = new System.Drawing.Point(378, 0);
             this.layoutControlItemLateDueDate.Name = "layoutControlItemLateDueDate";
@@ -878,7 +878,7 @@ namespace Galvonix.DesktopTodo2
             // 
             // layoutControlItemSpentMinutesDisplay
             // 
-            this.layoutControlItemSpentMinutesDisplay.Control = this.textEditSpentMinutesDisplay;
+            this.layoutControlItemSpentMinutesDisplay.Control = this.textEditStatus;
             this.layoutControlItemSpentMinutesDisplay.CustomizationFormText = "layoutControlItemLateDueDate";
             this.layoutControlItemSpentMinutesDisplay.Location = new System.Drawing.Point(126, 24);
             this.layoutControlItemSpentMinutesDisplay.Name = "layoutControlItemSpentMinutesDisplay";
@@ -888,7 +888,7 @@ namespace Galvonix.DesktopTodo2
             // 
             // layoutControlItemRemainingTime
             // 
-            this.layoutControlItemRemainingTime.Control = this.textEditTaskId;
+            this.layoutControlItemRemainingTime.Control = this.textEditDue;
             this.layoutControlItemRemainingTime.CustomizationFormText = "layoutControlItemRemainingTime";
             this.layoutControlItemRemainingTime.Location = new System.Drawing.Point(0, 72);
             this.layoutControlItemRemainingTime.Name = "layoutControlItemRemainingTime";
@@ -898,7 +898,7 @@ namespace Galvonix.DesktopTodo2
             // 
             // layoutControlItemTotalTime
             // 
-            this.layoutControlItemTotalTime.Control = this.textEditSpentMinutes;
+            this.layoutControlItemTotalTime.Control = this.textEditTag;
             this.layoutControlItemTotalTime.CustomizationFormText = "layoutControlItemTotalTime";
             this.layoutControlItemTotalTime.Location = new System.Drawing.Point(126, 72);
             this.layoutControlItemTotalTime.Name = "layoutControlItemTotalTime";
@@ -908,7 +908,7 @@ namespace Galvonix.DesktopTodo2
             // 
             // layoutControlItem15
             // 
-            this.layoutControlItem15.Control = this.textEditLateDueDate;
+            this.layoutControlItem15.Control = this.textEditFolder;
             this.layoutControlItem15.CustomizationFormText = "layoutControlItemRepeat";
             this.layoutControlItem15.Location = new System.Drawing.Point(0, 48);
             this.layoutControlItem15.Name = "layoutControlItem15";
@@ -918,7 +918,7 @@ namespace Galvonix.DesktopTodo2
             // 
             // layoutControlItemRepeat
             // 
-            this.layoutControlItemRepeat.Control = this.textEditTotalTime;
+            this.layoutControlItemRepeat.Control = this.textEditContext;
             this.layoutControlItemRepeat.CustomizationFormText = "layoutControlItemProgressIndicator";
             this.layoutControlItemRepeat.Location = new System.Drawing.Point(126, 48);
             this.layoutControlItemRepeat.Name = "layoutControlItemRepeat";
@@ -989,14 +989,14 @@ namespace Galvonix.DesktopTodo2
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBoxReminder)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
             this.layoutControl1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.textEditSpentMinutes.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditTotalTime.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditLateDueDate.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditRemainingTime.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditTag.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditContext.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditFolder.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditStart.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEditRepeat.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditTaskId.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditSpentMinutesDisplay.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEditRecurType.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditDue.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditStatus.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditPriority.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlTask)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemTaskId)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItemRecurType)).EndInit();
@@ -1061,14 +1061,14 @@ namespace Galvonix.DesktopTodo2
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnTaskParent;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnTaskTimeTemp;
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
-        private DevExpress.XtraEditors.LabelControl checkEditImportant;
+        private DevExpress.XtraEditors.LabelControl labelControlTitle;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnCompleted;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEditFolder;
-        private DevExpress.XtraEditors.TextEdit textEditRecurType;
-        private DevExpress.XtraEditors.TextEdit textEditTaskId;
-        private DevExpress.XtraEditors.TextEdit textEditSpentMinutesDisplay;
+        private DevExpress.XtraEditors.TextEdit textEditPriority;
+        private DevExpress.XtraEditors.TextEdit textEditDue;
+        private DevExpress.XtraEditors.TextEdit textEditStatus;
         private DevExpress.XtraEditors.TextEdit textEditRepeat;
-        private DevExpress.XtraEditors.TextEdit textEditRemainingTime;
+        private DevExpress.XtraEditors.TextEdit textEditStart;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlTask;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemTaskId;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemRecurType;
@@ -1080,9 +1080,9 @@ namespace Galvonix.DesktopTodo2
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemTotalTime;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem15;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemRepeat;
-        private DevExpress.XtraEditors.TextEdit textEditLateDueDate;
-        private DevExpress.XtraEditors.TextEdit textEditTotalTime;
-        private DevExpress.XtraEditors.TextEdit textEditSpentMinutes;
+        private DevExpress.XtraEditors.TextEdit textEditFolder;
+        private DevExpress.XtraEditors.TextEdit textEditContext;
+        private DevExpress.XtraEditors.TextEdit textEditTag;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemNotes;
         private MarkdownViewControl viewNotes1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemProgressIndicator;

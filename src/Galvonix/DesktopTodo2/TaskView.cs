@@ -453,17 +453,17 @@ namespace Galvonix.DesktopTodo2
             if (Settings.Default.NewUIShowWhat == Constants.NewUIShowWhat.Task) return;
             if (t != null)
             {
-                checkEditImportant.Text = t.Title;
-                textEditRecurType.Text = t.PriorityString;
-                textEditSpentMinutesDisplay.Text = t.StatusString;
+                labelControlTitle.Text = t.Title;
+                textEditPriority.Text = t.PriorityString;
+                textEditStatus.Text = t.StatusString;
                 // A task without a folder or context shows the name of the "none" placeholder
                 // instead of blank text.
-                textEditLateDueDate.Text = (t.Folder != null) ? t.Folder.Name : Folder.CreateNone().Name;
-                textEditTotalTime.Text = (t.Context != null) ? t.Context.Name : Context.CreateNone().Name;
-                textEditRemainingTime.Text = t.StartDateTimeString;
-                textEditTaskId.Text = t.DueDateTimeString;
+                textEditFolder.Text = (t.Folder != null) ? t.Folder.Name : Folder.CreateNone().Name;
+                textEditContext.Text = (t.Context != null) ? t.Context.Name : Context.CreateNone().Name;
+                textEditStart.Text = t.StartDateTimeString;
+                textEditDue.Text = t.DueDateTimeString;
                 textEditRepeat.Text = t.Repeat;
-                textEditSpentMinutes.Text = t.Tag;
+                textEditTag.Text = t.Tag;
                 viewNotes1.LoadMarkdownText(t.Note);
             }
         }
